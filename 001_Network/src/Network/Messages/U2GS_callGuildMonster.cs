@@ -1,0 +1,39 @@
+using System.IO;
+using Network;
+
+namespace Network.Messages
+{
+    /// <summary>
+    /// 召唤公会怪物
+    /// </summary>
+    public class U2GS_callGuildMonster : BaseMessage
+    {
+        
+		public const MessageType ID = MessageType.MSG_U2GS_callGuildMonster; 
+		
+        /// <summary>
+        /// Request with no payload; only the message type is sent.
+        /// </summary>
+        public U2GS_callGuildMonster()
+		{
+			
+		}
+
+        public override MessageType GetId()
+		{
+			return MessageType.MSG_U2GS_callGuildMonster;
+		}
+
+		/// <summary>
+		/// Writes nothing and returns 0.
+		/// </summary>
+		public override int Serialize(System.IO.BinaryWriter writer)
+		{
+		    long oldPos = writer.BaseStream.Position;
+		
+
+		    return (int)(writer.BaseStream.Position - oldPos);
+		}
+  
+    }
+}

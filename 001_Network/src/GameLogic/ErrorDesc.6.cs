@@ -2,12 +2,13 @@
 
 namespace GameLogic
 {
-    public class ErrorDesc
+    public partial class ErrorDesc
     {
         /// <summary>
         /// Each value other than Default is a distinct bit, so values can be tested with bitwise
         /// AND.
         /// </summary>
+        [System.Flags]
         public enum DescType
         {
             Default = 0x00,
@@ -17,6 +18,13 @@ namespace GameLogic
             Chat = 0x04,
             Msgbox = 0x08,
             Fatal = 0x10,
+            Popup = 0x20,
+            CenterWindow = 0x40,
+            Warning = 0x80,
+            Critical = 0x100,
+            Log = 0x200,
+            UITips = 0x400,
+            All = Tips | Hide | Chat | Msgbox | Fatal | Popup | CenterWindow | Warning | Critical | Log | UITips,
         }
         public class Desc
         {

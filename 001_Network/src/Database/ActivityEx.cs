@@ -3,7 +3,7 @@ namespace Database
     //------------------------------------------------------------
     // ACTIVITY config database class: External Ex Implemention
     //------------------------------------------------------------
-    public class ActivityEx
+    public partial class ActivityEx
     {
         /// <summary>
         /// Hook signature used by Activity.ReadOne for array fields.

@@ -5,7 +5,7 @@ namespace Database
     /// Decides from the game clock whether an activity is running now; only daily (Periodic) and
     /// weekly (Weak) cycles can ever return true.
     /// </summary>
-    public class ActivityEx
+    public partial class ActivityEx
     {
         public static bool IsOpenActivity(int id)
         {

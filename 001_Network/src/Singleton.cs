@@ -1,0 +1,26 @@
+/// <summary>
+/// The one instance of T, made on first use. Managers set themselves up in Initialize and tear
+/// down in Uninitialize, which the game's lifecycle calls.
+/// </summary>
+public class Singleton<T> where T : new()
+{
+    static T s_instance;
+
+    public static T Instance
+    {
+        get
+        {
+            if (s_instance == null)
+                s_instance = new T();
+            return s_instance;
+        }
+    }
+
+    public virtual void Initialize()
+    {
+    }
+
+    public virtual void Uninitialize()
+    {
+    }
+}

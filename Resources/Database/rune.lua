@@ -1,0 +1,6 @@
+-- Runes: name, quality, type (0 player, 1 pet) and the level, smelt-cost and property groups they use.
+return {
+  [1001] = { Name = "Red Rune", Description = "A red rune", Explain = "Adds attack", Icon = 5001, Type = 0, Subtype = 1, quality = 1, stage = 1, EquipLevel = 10, inbind = 0, need_equipit = 0, min_num = 1, max_num = 99, usefulLife = 0, battlepower_add = 1.0, level_up_group_id = 100, exp_group_id = 100, smeltcost = 10, based_property_group_id = 301, random_property_group_id = 401, property_suite_id = 0 },
+  [1002] = { Name = "Blue Rune", Description = "A blue rune", Explain = "Adds defense", Icon = 5002, Type = 0, Subtype = 2, quality = 2, stage = 2, EquipLevel = 20, inbind = 1, need_equipit = 0, min_num = 1, max_num = 99, usefulLife = 0, battlepower_add = 1.25, level_up_group_id = 100, exp_group_id = 100, smeltcost = 10, based_property_group_id = 302, random_property_group_id = 401, property_suite_id = 0 },
+  [1003] = { Name = "Gold Rune", Description = "A gold pet rune", Explain = "Adds health", Icon = 5003, Type = 1, Subtype = 1, quality = 3, stage = 3, EquipLevel = 30, inbind = 1, need_equipit = 1, min_num = 1, max_num = 1, usefulLife = 0, battlepower_add = 1.5, level_up_group_id = 200, exp_group_id = 200, smeltcost = 20, based_property_group_id = 303, random_property_group_id = 402, property_suite_id = 0 },
+}

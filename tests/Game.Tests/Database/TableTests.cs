@@ -1,0 +1,100 @@
+using System.Linq;
+using Database;
+using UniLuax;
+using Xunit;
+
+namespace Game.Tests.Database
+{
+    public class TableTests
+    {
+        [Fact]
+        public void GetKeysCacheAllAndReloadReadTheDatasetFile()
+        {
+            Rune.ClearCache();
+            Rune red = Rune.Get(1001);
+            Assert.Equal("Red Rune", red.Name);
+            Assert.Equal(1.25f, Rune.Get(1002).battlepower_add);
+            Assert.Same(red, Rune.Get(1001));
+
+            Assert.Equal(new[] { 1001, 1002, 1003 }, Rune.GetKeys().OrderBy(k => k));
+            Assert.Equal(new[] { 1003, 1002, 1001 }, Rune.GetKeys(true, (a, b) => b.CompareTo(a)));
+            Assert.Equal(new[] { 1001, 1002, 1003 }, Rune.GetKeys(true));
+
+            Assert.Equal(3, Rune.CacheAll());
+            Assert.Equal(3, Rune.idCacheData.Count);
+
+            Assert.True(Rune.Reload());
+            Assert.Empty(Rune.idCacheData);
+            Assert.NotSame(red, Rune.Get(1001));
+        }
+
+        [Fact]
+        public void ComplexFieldsArrive()
+        {
+            var reward = RechargeFirst.Get(1).reward;
+            Assert.Equal(new[] { 101, 201, 202 }, reward.Select(r => r.id));
+            Assert.True(reward[0].effect);
+            Assert.Equal(2, reward[2].carrer);
+
+            var bidding = Fumo_bidding.Get(1).item;
+            Assert.Equal(new[] { 101, 102 }, bidding.Select(i => i.itemId));
+
+            var monsters = PetWar.Get(1).monster;
+            Assert.Equal(2, monsters.GetArrayCount());
+            Assert.Equal(3001, monsters.GetInteger(0));
+            Assert.Equal("icon_bear", PetWar.Get(1).monstericon.Get<string>(1));
+        }
+
+        [Fact]
+        public void AMissingRowGivesNullAndLeavesTheStack()
+        {
+            int top = LuaDatabase.sharedInstance.GetLuaTop();
+            Assert.Null(Rune.Get(0));
+            Assert.Null(Rune.Get(4242));
+            Assert.Null(WeddingType.Get(4242));
+            Assert.Null(RuneLevel.GetById(4242));
+            Rune.Get(1003);
+            RuneLevel.GetById(100);
+            Assert.Equal(top, LuaDatabase.sharedInstance.GetLuaTop());
+        }
+
+        [Fact]
+        public void RuneLevelsGiveLevelsAndAttributes()
+        {
+            RuneLevel.ClearCacheEx();
+            Assert.Equal(1, RuneLevel.GetAddedExpLevel(100, 1, 99));
+            Assert.Equal(3, RuneLevel.GetAddedExpLevel(100, 1, 300));
+            Assert.Equal(4, RuneLevel.GetAddedExpLevel(100, 3, 400));
+            Assert.Equal(30f, RuneLevel.GetTargetAtt(100, 1, 3, 10f));
+            Assert.Equal(10f, RuneLevel.GetTargetAtt(100, 2, 2, 10f));
+            Assert.Equal(30f, RuneLevel.GetTargetAtt(100, 4, 6, 10f));
+        }
+
+        [Fact]
+        public void SmeltCostFollowsQuality()
+        {
+            Assert.Equal(300, RuneSmeltcost.GetCost(Rune.Get(1001)));
+            Assert.Equal(2000, RuneSmeltcost.GetCost(Rune.Get(1003)));
+            Assert.Equal(0, RuneSmeltcost.GetCost(null));
+        }
+
+        [Fact]
+        public void AchievementsGroupByType()
+        {
+            Achievement.ClearCacheEx();
+            Achievement.CalculateTotalPointAndDiamend();
+            Assert.Equal(new[] { 1001, 1002 }, Achievement.GetAchievementByType(1).Select(a => a.id));
+            Assert.Null(Achievement.GetAchievementByType(2));
+            Assert.Null(Achievement.GetAchievementByType(3));
+            Assert.Equal("Kill 50 monsters", Achievement.Get(1002).Getdescription(0));
+            Assert.Equal(5, Achievecollection.GetTotalItemsCount());
+        }
+
+        [Fact]
+        public void PlayerModelsPathsComeFromTheirNames()
+        {
+            Assert.Equal("Prefab/role/paladin_01", PlayerDesc.GetModelPath(PlayerDesc.Get(1).model_1));
+            Assert.Equal("Prefab/role/wizard_high_01", PlayerDesc.GetChangeHighModelPath(PlayerDesc.Get(2).changehighmodel));
+        }
+    }
+}

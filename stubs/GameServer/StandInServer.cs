@@ -99,7 +99,10 @@ namespace GameServer
 
         void Answer(BinaryWriter writer, string on)
         {
-            foreach (ReplyRule rule in m_rules)
+            ReplyRule[] rules;
+            lock (m_rules)
+                rules = m_rules.ToArray();
+            foreach (ReplyRule rule in rules)
             {
                 if (rule.on != on)
                     continue;

@@ -1995,6 +1995,9 @@ namespace Locale
 		/// The last member has an explicit value like every other, so appending after it still
 		/// needs its own number rather than relying on automatic increment.
 		/// </summary>
-		attribute_playerName_show = 128636
+		attribute_playerName_show = 128636,
+		HelpFriend = 530001,
+		Enter = 530002,
+		NotUseJiafang = 530003,
 	}
 }

@@ -1,58 +1,34 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
-using GameServer;
 using Network;
 using Network.Messages;
 using Xunit;
 
 namespace Game.Tests.Network
 {
-    public class NetworkerTests : IDisposable
+    [Collection("Game")]
+    public class NetworkerTests
     {
-        readonly StringWriter m_serverLog = new StringWriter();
-        StandInServer m_server;
+        readonly GameFixture m_game;
 
-        void StartServer(params string[] replyLines)
+        public NetworkerTests(GameFixture game)
         {
-            m_server = new StandInServer(0, ReplyRule.Parse(replyLines), m_serverLog);
-            m_server.Start();
-            Networker.Instance.Connect("127.0.0.1", m_server.Port);
-            Assert.Equal(SocketClient.Status.Connected, Networker.Instance.status);
-        }
-
-        /// <summary>Runs the network pump, as the frame loop does, until done says so or 5 s pass.</summary>
-        static void PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                Networker.Instance.Update();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        public void Dispose()
-        {
-            Networker.Instance.Disconnect();
-            m_server?.Stop();
+            m_game = game;
         }
 
         [Fact]
         public void ARequestsReplyReachesItsHandlerWithItsFields()
         {
-            StartServer("on U2GS_QueryExpeditionMapBattleInfo send GS2U_ExpeditionMapBattleInfoList " +
+            m_game.Reply("on U2GS_QueryExpeditionMapBattleInfo send GS2U_ExpeditionMapBattleInfoList " +
                 "{\"m_mapid\": 12, \"m_selfScore\": 300, \"m_selfGuildBattleInfo\": {\"m_guildID\": 5, \"m_guildName\": \"Wolves\", \"m_guildScore\": 300}, " +
                 "\"m_topGuildInfoList\": [{\"m_guildID\": 5, \"m_guildName\": \"Wolves\", \"m_guildScore\": 300}, {\"m_guildID\": 6, \"m_guildName\": \"Bears\", \"m_guildScore\": 200}]}");
             GS2U_ExpeditionMapBattleInfoList got = null;
             using (new NetMessageReg(NetMessageReg.Bind<GS2U_ExpeditionMapBattleInfoList>(m => got = m)))
             {
                 Networker.Instance.SendMessage(new U2GS_QueryExpeditionMapBattleInfo { m_mapid = 12 });
-                PumpUntil(() => got != null);
+                m_game.RunUntil(() => got != null);
             }
 
-            Assert.Contains("recv U2GS_QueryExpeditionMapBattleInfo {\"m_mapid\":12}", m_serverLog.ToString());
+            Assert.Contains("recv U2GS_QueryExpeditionMapBattleInfo {\"m_mapid\":12}", m_game.serverLog.ToString());
             Assert.NotNull(got);
             Assert.Equal(12u, got.m_mapid);
             Assert.Equal("Wolves", got.m_selfGuildBattleInfo.m_guildName);
@@ -63,10 +39,9 @@ namespace Game.Tests.Network
         [Fact]
         public void AfterDisposeAndForUnboundTypesNothingArrives()
         {
-            StartServer(
-                "on U2GS_QueryExpeditionMapInfo send GS2U_ExpeditionQuenenState {\"m_mapid\": 1}",
-                "on U2GS_QueryExpeditionMapInfo send GS2U_ExpeditionMapInfoList {}",
-                "on U2GS_QueryExpeditionMapInfo send GS2U_ExpeditionQuenenState {\"m_mapid\": 2}");
+            m_game.Reply("on U2GS_QueryExpeditionMapInfo send GS2U_ExpeditionQuenenState {\"m_mapid\": 1}");
+            m_game.Reply("on U2GS_QueryExpeditionMapInfo send GS2U_ExpeditionMapInfoList {}");
+            m_game.Reply("on U2GS_QueryExpeditionMapInfo send GS2U_ExpeditionQuenenState {\"m_mapid\": 2}");
             var disposed = new List<uint>();
             var live = new List<uint>();
             var reg = new NetMessageReg(NetMessageReg.Bind<GS2U_ExpeditionQuenenState>(m => disposed.Add(m.m_mapid)));
@@ -75,7 +50,7 @@ namespace Game.Tests.Network
             using (new NetMessageReg(NetMessageReg.Bind<GS2U_ExpeditionQuenenState>(m => live.Add(m.m_mapid + 100))))
             {
                 Networker.Instance.SendMessage(new U2GS_QueryExpeditionMapInfo());
-                PumpUntil(() => live.Count == 4);
+                m_game.RunUntil(() => live.Count == 4);
             }
 
             Assert.Empty(disposed);
@@ -90,8 +65,9 @@ namespace Game.Tests.Network
             int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            Networker.Instance.Connect("127.0.0.1", port);
-            Assert.Equal(SocketClient.Status.Disconnected, Networker.Instance.status);
+            var socket = new SocketClient();
+            socket.Connect("127.0.0.1", port);
+            Assert.Equal(SocketClient.Status.Disconnected, socket.status);
         }
     }
 }

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Common
+{
+    /// <summary>
+    /// Opens the UI's panels from their prefabs under the UI root, finds them and closes them.
+    /// </summary>
+    public class UIManager : Singleton<UIManager>
+    {
+        Transform m_uiRoot;
+        readonly List<UIScene> m_scenes = new List<UIScene>();
+
+        public override void Initialize()
+        {
+            if (m_uiRoot == null)
+            {
+                m_uiRoot = new GameObject("UIRoot").transform;
+                m_uiRoot.parent = Root.root;
+            }
+        }
+
+        public override void Uninitialize()
+        {
+            foreach (UIScene scene in m_scenes.ToArray())
+                CloseScene(scene, true);
+            if (m_uiRoot != null)
+                Object.Destroy(m_uiRoot.gameObject);
+            m_uiRoot = null;
+        }
+
+        /// <summary>
+        /// Instantiates the prefab at that Resources path under the UI root, named as the prefab,
+        /// and puts T on it. The flags say how the engine's UI layers and shows the panel; nothing
+        /// is drawn here, so they change nothing.
+        /// </summary>
+        public T OpenScene<T>(string prefabPath, params bool[] displayFlags) where T : UIScene
+        {
+            GameObject prefab = Resources.Load<GameObject>(prefabPath);
+            GameObject go = Object.Instantiate(prefab);
+            go.name = prefab.name;
+            go.transform.parent = m_uiRoot;
+            T scene = go.GetComponent<T>() ?? go.AddComponent<T>();
+            m_scenes.Add(scene);
+            return scene;
+        }
+
+        /// <summary>The open (or hidden) panel of type T, or null.</summary>
+        public T FindUISceneByType<T>() where T : UIScene
+        {
+            m_scenes.RemoveAll(s => s == null);
+            foreach (UIScene scene in m_scenes)
+                if (scene is T)
+                    return (T)scene;
+            return null;
+        }
+
+        /// <summary>
+        /// Hides the panel, or, with destroy, calls its OnPreDestroy and destroys it.
+        /// </summary>
+        public void CloseScene(UIScene scene, bool destroy = false)
+        {
+            if (!destroy)
+            {
+                scene.gameObject.SetActive(false);
+                return;
+            }
+            scene.PreDestroy();
+            m_scenes.Remove(scene);
+            Object.Destroy(scene.gameObject);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+// HelpConfirmPanel.cs names this namespace in a using; nothing of it is used.
+namespace Effect
+{
+}

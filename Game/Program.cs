@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Common;
+using UnityEngine;
+
+/// <summary>
+/// The host's part, in place of the Unity player: puts GameMain on the root object, runs the
+/// engine's frames in real time, and reads typed commands from standard input in place of the
+/// screen and the mouse: show, click PATH, type PATH TEXT, open PANELCLASS [ARGS], wait SECONDS,
+/// quit. A path starts with the panel's name, as show prints it.
+/// </summary>
+public static class Program
+{
+    const float FrameSeconds = 1 / 30f;
+
+    public static int Main(string[] args)
+    {
+        var commands = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+                commands.Add(line);
+            commands.CompleteAdding();
+        }) { IsBackground = true }.Start();
+
+        var root = new GameObject("GameMain");
+        root.AddComponent<GameMain>();
+        float waitUntil = 0;
+        while (true)
+        {
+            Thread.Sleep((int)(FrameSeconds * 1000));
+            RunSafely(() => EngineLoop.RunFrame(FrameSeconds));
+            if (Time.time < waitUntil)
+                continue;
+            string command;
+            if (commands.TryTake(out command))
+            {
+                string[] words = command.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0)
+                    continue;
+                if (words[0] == "quit")
+                    break;
+                if (words[0] == "wait")
+                    waitUntil = Time.time + float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture);
+                else
+                    RunSafely(() => Run(words[0], words.Length > 1 ? words[1] : string.Empty));
+            }
+            else if (commands.IsCompleted)
+                break;
+        }
+        UnityEngine.Object.Destroy(root);
+        EngineLoop.RunFrame(FrameSeconds);
+        return 0;
+    }
+
+    static void RunSafely(Action action)
+    {
+        try
+        {
+            action();
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine("error: " + e);
+        }
+    }
+
+    static void Run(string verb, string rest)
+    {
+        switch (verb)
+        {
+            case "show":
+                Show();
+                break;
+            case "click":
+                GameObject target = Find(rest);
+                if (target != null)
+                    UICamera.Click(target);
+                break;
+            case "type":
+                string[] pathAndText = rest.Split(' ', 2);
+                GameObject field = Find(pathAndText[0]);
+                UIInput input = field == null ? null : field.GetComponent<UIInput>();
+                if (input != null)
+                    input.value = pathAndText.Length > 1 ? pathAndText[1] : string.Empty;
+                else if (field != null)
+                    Console.WriteLine("no input at " + pathAndText[0]);
+                break;
+            case "open":
+                Open(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries));
+                break;
+            default:
+                Console.WriteLine("commands: show, click PATH, type PATH TEXT, open PANELCLASS [ARGS], wait SECONDS, quit");
+                break;
+        }
+    }
+
+    static UIScene[] OpenPanels()
+    {
+        return Root.root.GetComponentsInChildren<UIScene>();
+    }
+
+    static void Show()
+    {
+        UIScene[] panels = OpenPanels();
+        if (panels.Length == 0)
+            Console.WriteLine("no panel is open");
+        foreach (UIScene panel in panels)
+            Show(panel.transform, panel.name);
+    }
+
+    static void Show(Transform node, string path)
+    {
+        string line = path;
+        UILabel label = node.GetComponent<UILabel>();
+        UIInput input = node.GetComponent<UIInput>();
+        UIToggle toggle = node.GetComponent<UIToggle>();
+        if (label != null)
+            line += " \"" + label.text + "\"";
+        if (input != null)
+            line += " [input: " + input.value + "]";
+        if (toggle != null)
+            line += toggle.value ? " [x]" : " [ ]";
+        UIEventListener listener = node.GetComponent<UIEventListener>();
+        if (listener != null && listener.onClick != null)
+            line += " (click)";
+        Console.WriteLine(line);
+        foreach (Transform child in node)
+            if (child.gameObject.activeSelf)
+                Show(child, path + "/" + child.name);
+    }
+
+    /// <summary>The object at a path under an open panel, or null (and says so).</summary>
+    static GameObject Find(string path)
+    {
+        string[] parts = path.Split('/', 2);
+        foreach (UIScene panel in OpenPanels())
+        {
+            if (panel.name != parts[0])
+                continue;
+            Transform node = parts.Length == 1 ? panel.transform : panel.transform.Find(parts[1]);
+            if (node != null && node.gameObject.activeInHierarchy)
+                return node.gameObject;
+        }
+        Console.WriteLine("no object at " + path);
+        return null;
+    }
+
+    /// <summary>Calls the panel class's static Open, as the menus outside this client would.</summary>
+    static void Open(string[] words)
+    {
+        Type type = typeof(GameMain).Assembly.GetTypes().FirstOrDefault(t => t.Name == words[0] && typeof(UIScene).IsAssignableFrom(t));
+        MethodInfo open = type == null ? null : type.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == "Open" && m.GetParameters().Length >= words.Length - 1);
+        if (open == null)
+        {
+            Console.WriteLine("no panel class with Open: " + words[0]);
+            return;
+        }
+        ParameterInfo[] parameters = open.GetParameters();
+        var values = new object[parameters.Length];
+        for (int i = 0; i < parameters.Length; i++)
+        {
+            Type p = parameters[i].ParameterType;
+            if (i + 1 < words.Length)
+                values[i] = p.IsEnum ? Enum.Parse(p, words[i + 1]) : Convert.ChangeType(words[i + 1], p, System.Globalization.CultureInfo.InvariantCulture);
+            else
+                values[i] = parameters[i].HasDefaultValue ? parameters[i].DefaultValue : (p.IsValueType ? Activator.CreateInstance(p) : null);
+        }
+        open.Invoke(null, values);
+    }
+}

@@ -1,0 +1,108 @@
+// Stand-in for UnityEngine.Transform (the Unity engine is not rebuilt): the object tree (parent,
+// children, Find by path) and the placement values, which are only kept; the world position is
+// the sum of the local ones.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Transform : Component, IEnumerable
+    {
+        Transform m_parent;
+        readonly List<Transform> m_children = new List<Transform>();
+
+        public Vector3 localPosition;
+        public Vector3 localScale = new Vector3(1, 1, 1);
+        public Quaternion localRotation = new Quaternion(0, 0, 0, 1);
+
+        public Transform parent
+        {
+            get { return m_parent; }
+            set
+            {
+                bool was = gameObject.activeInHierarchy;
+                AddChild(value);
+                if (gameObject.activeInHierarchy != was)
+                    gameObject.HierarchyActiveChanged(!was);
+            }
+        }
+
+        internal void AddChild(Transform newParent)
+        {
+            RemoveFromParent();
+            m_parent = newParent;
+            if (newParent != null)
+                newParent.m_children.Add(this);
+        }
+
+        internal void RemoveFromParent()
+        {
+            if (m_parent != null)
+                m_parent.m_children.Remove(this);
+            m_parent = null;
+        }
+
+        internal List<Transform> Children()
+        {
+            return new List<Transform>(m_children);
+        }
+
+        internal void CopyPlacement(Transform from)
+        {
+            localPosition = from.localPosition;
+            localScale = from.localScale;
+            localRotation = from.localRotation;
+        }
+
+        public Vector3 position
+        {
+            get { return m_parent == null ? localPosition : m_parent.position + localPosition; }
+            set { localPosition = m_parent == null ? value : value - m_parent.position; }
+        }
+
+        public int childCount
+        {
+            get { return m_children.Count; }
+        }
+
+        public Transform GetChild(int index)
+        {
+            return m_children[index];
+        }
+
+        /// <summary>
+        /// The descendant at a path of names such as "Anchor/Offset/Close", inactive ones included;
+        /// null when there is none.
+        /// </summary>
+        public Transform Find(string path)
+        {
+            Transform node = this;
+            foreach (string part in path.Split('/'))
+            {
+                Transform next = null;
+                foreach (Transform child in node.m_children)
+                {
+                    if (child.name == part && !child.m_destroyed)
+                    {
+                        next = child;
+                        break;
+                    }
+                }
+                if (next == null)
+                    return null;
+                node = next;
+            }
+            return node;
+        }
+
+        public Transform FindChild(string path)
+        {
+            return Find(path);
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return Children().GetEnumerator();
+        }
+    }
+}

@@ -3,7 +3,10 @@ using System.IO;
 using System.Text.Json;
 using Common;
 using Database;
+using Guild;
 using Network;
+using Network.Messages;
+using PelnoTra;
 using UnityEngine;
 
 /// <summary>
@@ -14,6 +17,9 @@ public class GameMain : MonoBehaviour
 {
     /// <summary>The settings: the server's host and port, and the language.</summary>
     public static string settingsFile = Path.Combine(AppContext.BaseDirectory, "Resources", "settings.json");
+
+    readonly GuildPVPLogic m_guildPVPLogic = new GuildPVPLogic();
+    NetMessageReg m_uiMsgReg;
 
     class Settings
     {
@@ -29,6 +35,17 @@ public class GameMain : MonoBehaviour
         Localize.language = (LanguageType)Enum.Parse(typeof(LanguageType), settings.language);
         UIManager.Instance.Initialize();
         GameObjectPool.Instance.Initialize();
+        GameTime.Initialize();
+        LPersistentData.Initialize();
+        WorldState.Initialize();
+        GuildManager.Instance.Initialize();
+        GuildBattleManager.Instance.Initialize();
+        m_guildPVPLogic.Initialize();
+        m_uiMsgReg = new NetMessageReg(
+            NetMessageReg.Bind<GS2U_WaitReviveTime>(m_guildPVPLogic.OnRecei_WaitReviveTime),
+            NetMessageReg.Bind<GS2U_GuildBattlePoint>(m_guildPVPLogic.OnRecei_GuildBattlePoint),
+            NetMessageReg.Bind<GS2U_GuildBattleRank>(m_guildPVPLogic.OnRecei_GuildBattleRank),
+            NetMessageReg.Bind<GS2U_GuildBattleList>(m_guildPVPLogic.OnRecei_GuildBattleList));
         Networker.Instance.Connect(settings.host, settings.port);
     }
 
@@ -40,6 +57,13 @@ public class GameMain : MonoBehaviour
     void OnDestroy()
     {
         Networker.Instance.Disconnect();
+        m_uiMsgReg.Dispose();
+        m_guildPVPLogic.Uninitialize();
+        GuildBattleManager.Instance.Uninitialize();
+        GuildManager.Instance.Uninitialize();
+        WorldState.Uninitialize();
+        LPersistentData.Uninitialize();
+        GameTime.Uninitialize();
         GameObjectPool.Instance.Uninitialize();
         UIManager.Instance.Uninitialize();
     }

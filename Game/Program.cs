@@ -99,9 +99,18 @@ public static class Program
         }
     }
 
+    /// <summary>The open panels, not those held inside another panel.</summary>
     static UIScene[] OpenPanels()
     {
-        return Root.root.GetComponentsInChildren<UIScene>();
+        return Root.root.GetComponentsInChildren<UIScene>().Where(p => !InsidePanel(p.transform)).ToArray();
+    }
+
+    static bool InsidePanel(Transform node)
+    {
+        for (node = node.parent; node != null; node = node.parent)
+            if (node.GetComponent<UIScene>() != null)
+                return true;
+        return false;
     }
 
     static void Show()

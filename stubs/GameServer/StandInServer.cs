@@ -16,6 +16,7 @@ namespace GameServer
         readonly TcpListener m_listener;
         readonly List<ReplyRule> m_rules;
         readonly TextWriter m_log;
+        readonly List<BinaryWriter> m_clients = new List<BinaryWriter>();
 
         public StandInServer(int port, List<ReplyRule> rules, TextWriter log)
         {
@@ -75,6 +76,8 @@ namespace GameServer
                 var writer = new BinaryWriter(stream);
                 Print("connect");
                 Answer(writer, "connect");
+                lock (m_clients)
+                    m_clients.Add(writer);
                 try
                 {
                     while (true)
@@ -94,6 +97,8 @@ namespace GameServer
                 {
                     Print("disconnect");
                 }
+                lock (m_clients)
+                    m_clients.Remove(writer);
             }
         }
 
@@ -103,19 +108,31 @@ namespace GameServer
             lock (m_rules)
                 rules = m_rules.ToArray();
             foreach (ReplyRule rule in rules)
+                if (rule.on == on)
+                    Send(writer, rule.send, rule.json);
+        }
+
+        /// <summary>Sends a message to every connected client, as the server does unasked.</summary>
+        public void Send(string type, string json)
+        {
+            lock (m_clients)
+                foreach (BinaryWriter writer in m_clients)
+                    Send(writer, type, json);
+        }
+
+        void Send(BinaryWriter writer, string type, string json)
+        {
+            var msg = (BaseMessage)FieldCodec.FromJson(MessageClass(type), json);
+            var payload = new MemoryStream();
+            FieldCodec.WriteFields(new BinaryWriter(payload), msg);
+            lock (writer)
             {
-                if (rule.on != on)
-                    continue;
-                Type type = MessageClass(rule.send);
-                var msg = (BaseMessage)FieldCodec.FromJson(type, rule.json);
-                var payload = new MemoryStream();
-                FieldCodec.WriteFields(new BinaryWriter(payload), msg);
                 writer.Write((int)payload.Length + sizeof(ushort));
                 writer.Write((ushort)msg.GetId());
                 payload.WriteTo(writer.BaseStream);
                 writer.Flush();
-                Print("send " + rule.send + " " + FieldCodec.ToJson(msg));
             }
+            Print("send " + type + " " + FieldCodec.ToJson(msg));
         }
     }
 }

@@ -3,12 +3,32 @@ using UnityEngine;
 
 public class UICamera : MonoBehaviour
 {
+    /// <summary>A touch: where it is on the screen and the camera that saw it.</summary>
+    public class MouseOrTouch
+    {
+        public Vector2 pos;
+        public Camera pressedCam;
+    }
+
+    /// <summary>The touch of the click being handled.</summary>
+    public static MouseOrTouch currentTouch;
+
+    static Camera s_camera;
+
     /// <summary>
     /// The stand-in's mouse (not NGUI API): clicks the object, as NGUI does, by sending OnClick
-    /// to its scripts (listeners, buttons, toggles).
+    /// to its scripts (listeners, buttons, toggles), with the touch at the object's position.
+    /// An object whose collider is switched off takes no click.
     /// </summary>
     public static void Click(GameObject go)
     {
+        Collider collider = go.GetComponent<Collider>();
+        if (collider != null && !collider.enabled)
+            return;
+        if (s_camera == null)
+            s_camera = new GameObject("UICamera").AddComponent<Camera>();
+        Vector3 at = go.transform.position;
+        currentTouch = new MouseOrTouch { pos = new Vector2(at.x, at.y), pressedCam = s_camera };
         go.SendMessage("OnClick");
     }
 }

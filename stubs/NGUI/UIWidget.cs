@@ -1,6 +1,10 @@
-// Stand-in for NGUI's UIWidget: the base of the drawn widgets; nothing is drawn.
+// Stand-in for NGUI's UIWidget: the base of the drawn widgets; its colour and size are kept and
+// nothing is drawn.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    public Color color = Color.white;
+    public int width = 100;
+    public int height = 100;
 }

@@ -130,11 +130,13 @@ namespace UnityEngine
 
         static object Parse(Type type, string value)
         {
-            float[] n = type == typeof(Vector2) || type == typeof(Vector3) ? value.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray() : null;
+            float[] n = type.Name.StartsWith("Vector") ? value.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray() : null;
             if (type == typeof(Vector2))
                 return new Vector2(n[0], n[1]);
             if (type == typeof(Vector3))
                 return new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
+            if (type == typeof(Vector4))
+                return new Vector4(n[0], n[1], n[2], n[3]);
             if (type.IsEnum)
                 return Enum.Parse(type, value);
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);

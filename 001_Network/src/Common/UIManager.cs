@@ -10,6 +10,11 @@ namespace Common
     {
         Transform m_uiRoot;
         readonly List<UIScene> m_scenes = new List<UIScene>();
+        /// <summary>The panels hidden by ShowAllExclude, which ShowAll shows again.</summary>
+        readonly List<UIScene> m_layerHidden = new List<UIScene>();
+
+        /// <summary>The camera the UI is seen through.</summary>
+        public Camera camera { get; private set; }
 
         public override void Initialize()
         {
@@ -17,6 +22,8 @@ namespace Common
             {
                 m_uiRoot = new GameObject("UIRoot").transform;
                 m_uiRoot.parent = Root.root;
+                camera = new GameObject("Camera").AddComponent<Camera>();
+                camera.transform.parent = m_uiRoot;
             }
         }
 
@@ -53,6 +60,28 @@ namespace Common
                 if (scene is T)
                     return (T)scene;
             return null;
+        }
+
+        /// <summary>Shows every open panel but those of the named types, which are hidden until ShowAll.</summary>
+        public void ShowAllExclude(params string[] typeNames)
+        {
+            foreach (UIScene scene in m_scenes)
+            {
+                if (scene != null && System.Array.IndexOf(typeNames, scene.GetType().Name) >= 0 && scene.gameObject.activeSelf)
+                {
+                    scene.gameObject.SetActive(false);
+                    m_layerHidden.Add(scene);
+                }
+            }
+        }
+
+        /// <summary>Shows again the panels that ShowAllExclude hid.</summary>
+        public void ShowAll()
+        {
+            foreach (UIScene scene in m_layerHidden)
+                if (scene != null)
+                    scene.gameObject.SetActive(true);
+            m_layerHidden.Clear();
         }
 
         /// <summary>

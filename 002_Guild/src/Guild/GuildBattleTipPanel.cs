@@ -7,6 +7,7 @@ namespace Guild
 	using Common;
 	using Database;
 	using GameLogic;
+	using Locale;
 	using PelnoTra;
 	using Network;
 	using Network.Messages;

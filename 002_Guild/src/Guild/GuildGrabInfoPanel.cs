@@ -206,9 +206,9 @@ namespace Guild
             {
                 t = setup.setpara.Get<float>(0);
             }
-            // AutoExtend cancels itself on its first call, so with a first delay of 0 it runs once
-            // at startup and the configured period t never matters.
-            InvokeRepeating("AutoExtend", 0, t);
+            // AutoExtend cancels itself on its first call, so it runs once, t seconds after the
+            // panel opens, and opens the bars again if they were folded.
+            InvokeRepeating("AutoExtend", t, t);
 
             // Hides other UI while this panel is open, keeping the three trace panels;
             // OnPreDestroy restores everything with ShowAll.
@@ -247,7 +247,7 @@ namespace Guild
 
         #region Function
         /// <summary>
-        /// Both flags are set false before toggling, so each bar ends up collapsed no matter what
+        /// Both flags are set false before toggling, so each bar ends up expanded no matter what
         /// state it was in.
         /// </summary>
         private void AutoExtend()
@@ -441,11 +441,10 @@ namespace Guild
                     m_grabName[pInfo.m_pointIndex - 1].text = pInfo.m_guildName;
                 }
             }
-            for (int i = 0; info != null && info.m_topGuildInfoList != null && i < info.m_topGuildInfoList.Count; ++i)
+            // Only the first three top guilds have labels.
+            for (int i = 0; info != null && info.m_topGuildInfoList != null && i < info.m_topGuildInfoList.Count && i < m_guildName.Length; ++i)
             {
                 ExpeditionGuildBattleInfo gInfo = info.m_topGuildInfoList[i];
-                // Assumes the server sends at most three top guilds; a fourth entry would index
-                // past the three labels.
                 m_guildName[i].text = gInfo.m_guildName;
                 m_guildPointName[i].text = string.Format(TextManager.GetText_S((TextDef)79471), gInfo.m_guildScore);
             }

@@ -334,5 +334,165 @@ namespace Network.Messages
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }
+        public static BiddingGuild Read_BiddingGuild(BinaryReader s)
+        {
+            return ReadRecord<BiddingGuild>(s);
+        }
+        public static void Write_BiddingGuild(BinaryWriter s, BiddingGuild value)
+        {
+            value.Serialize(s);
+        }
+        public static List<BiddingGuild> ReadList_BiddingGuild(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<BiddingGuild>);
+        }
+        public static void WriteList_BiddingGuild(BinaryWriter s, List<BiddingGuild> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildWar Read_GuildWar(BinaryReader s)
+        {
+            return ReadRecord<GuildWar>(s);
+        }
+        public static void Write_GuildWar(BinaryWriter s, GuildWar value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildWar> ReadList_GuildWar(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildWar>);
+        }
+        public static void WriteList_GuildWar(BinaryWriter s, List<GuildWar> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildWarRank Read_GuildWarRank(BinaryReader s)
+        {
+            return ReadRecord<GuildWarRank>(s);
+        }
+        public static void Write_GuildWarRank(BinaryWriter s, GuildWarRank value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildWarRank> ReadList_GuildWarRank(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildWarRank>);
+        }
+        public static void WriteList_GuildWarRank(BinaryWriter s, List<GuildWarRank> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static PebbleState Read_PebbleState(BinaryReader s)
+        {
+            return ReadRecord<PebbleState>(s);
+        }
+        public static void Write_PebbleState(BinaryWriter s, PebbleState value)
+        {
+            value.Serialize(s);
+        }
+        public static List<PebbleState> ReadList_PebbleState(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<PebbleState>);
+        }
+        public static void WriteList_PebbleState(BinaryWriter s, List<PebbleState> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildIDList Read_GuildIDList(BinaryReader s)
+        {
+            return ReadRecord<GuildIDList>(s);
+        }
+        public static void Write_GuildIDList(BinaryWriter s, GuildIDList value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildIDList> ReadList_GuildIDList(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildIDList>);
+        }
+        public static void WriteList_GuildIDList(BinaryWriter s, List<GuildIDList> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildWarInfoIntegral Read_GuildWarInfoIntegral(BinaryReader s)
+        {
+            return ReadRecord<GuildWarInfoIntegral>(s);
+        }
+        public static void Write_GuildWarInfoIntegral(BinaryWriter s, GuildWarInfoIntegral value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildWarInfoIntegral> ReadList_GuildWarInfoIntegral(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildWarInfoIntegral>);
+        }
+        public static void WriteList_GuildWarInfoIntegral(BinaryWriter s, List<GuildWarInfoIntegral> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildWarInfo Read_GuildWarInfo(BinaryReader s)
+        {
+            return ReadRecord<GuildWarInfo>(s);
+        }
+        public static void Write_GuildWarInfo(BinaryWriter s, GuildWarInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildWarInfo> ReadList_GuildWarInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildWarInfo>);
+        }
+        public static void WriteList_GuildWarInfo(BinaryWriter s, List<GuildWarInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildWarReward_item Read_GuildWarReward_item(BinaryReader s)
+        {
+            return ReadRecord<GuildWarReward_item>(s);
+        }
+        public static void Write_GuildWarReward_item(BinaryWriter s, GuildWarReward_item value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildWarReward_item> ReadList_GuildWarReward_item(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildWarReward_item>);
+        }
+        public static void WriteList_GuildWarReward_item(BinaryWriter s, List<GuildWarReward_item> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static GuildWarReward_coin Read_GuildWarReward_coin(BinaryReader s)
+        {
+            return ReadRecord<GuildWarReward_coin>(s);
+        }
+        public static void Write_GuildWarReward_coin(BinaryWriter s, GuildWarReward_coin value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GuildWarReward_coin> ReadList_GuildWarReward_coin(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GuildWarReward_coin>);
+        }
+        public static void WriteList_GuildWarReward_coin(BinaryWriter s, List<GuildWarReward_coin> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static RoleProperty Read_RoleProperty(BinaryReader s)
+        {
+            return ReadRecord<RoleProperty>(s);
+        }
+        public static void Write_RoleProperty(BinaryWriter s, RoleProperty value)
+        {
+            value.Serialize(s);
+        }
+        public static List<RoleProperty> ReadList_RoleProperty(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<RoleProperty>);
+        }
+        public static void WriteList_RoleProperty(BinaryWriter s, List<RoleProperty> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
     }
 }

@@ -1,0 +1,19 @@
+// Several files name the role's properties without a using that reaches Network.Messages.
+global using RolebaseAttribute = Network.Messages.RolebaseAttribute;
+
+namespace Network.Messages
+{
+    /// <summary>
+    /// The role's properties, by the ids that GS2U_RoleProperties carries.
+    /// </summary>
+    public enum RolebaseAttribute : ushort
+    {
+        RoleID = 1,
+        Name = 2,
+        Level = 3,
+        Camp = 4,
+        GuildID = 5,
+        GuildName = 6,
+        GuildLevel = 7,
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>
+/// A button of a message box: its text and what a click on it runs. buttonFunc is the same
+/// click without the clicked object.
+/// </summary>
+public class ButtonInformation
+{
+    public string buttonName;
+    public UIEventListener.VoidDelegate buttonDelegate;
+
+    public Action buttonFunc
+    {
+        set { buttonDelegate = value == null ? null : new UIEventListener.VoidDelegate(go => value()); }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using Database;
+using Network.Messages;
+using PelnoTra;
+
+namespace Game
+{
+    /// <summary>
+    /// The game's signals: each group has slot_ events to subscribe to and emit_ methods that
+    /// call every subscriber.
+    /// </summary>
+    public static class Sig
+    {
+        public static class scene
+        {
+            /// <summary>The player entered another map.</summary>
+            public static event Action<Mapsetting> slot_ChangeMap;
+
+            public static void emit_ChangeMap(Mapsetting map)
+            {
+                if (slot_ChangeMap != null)
+                    slot_ChangeMap(map);
+            }
+        }
+
+        public static class property
+        {
+            public delegate void AttributeChange_int(Character character, RolebaseAttribute type, int value, bool relativeValue);
+
+            /// <summary>A number property of a character changed.</summary>
+            public static event AttributeChange_int slot_AttributeChange_int;
+
+            public static void emit_AttributeChange_int(Character character, RolebaseAttribute type, int value, bool relativeValue)
+            {
+                if (slot_AttributeChange_int != null)
+                    slot_AttributeChange_int(character, type, value, relativeValue);
+            }
+        }
+
+        public static class guild
+        {
+            /// <summary>The guild's details arrived.</summary>
+            public static event Action<GS2U_OpenGuildForm> slot_OnGuildDetailInfo;
+
+            public static void emit_OnGuildDetailInfo(GS2U_OpenGuildForm info)
+            {
+                if (slot_OnGuildDetailInfo != null)
+                    slot_OnGuildDetailInfo(info);
+            }
+        }
+
+        public static class Map
+        {
+            /// <summary>The guild grab maps' state arrived.</summary>
+            public static event Action<List<ExpeditionMapInfo>> slot_GuildGrabMap;
+
+            public static void emit_GuildGrabMap(List<ExpeditionMapInfo> maps)
+            {
+                if (slot_GuildGrabMap != null)
+                    slot_GuildGrabMap(maps);
+            }
+        }
+    }
+}

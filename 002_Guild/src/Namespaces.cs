@@ -1,0 +1,36 @@
+// Namespaces that files of this part name in using lines and use nothing of.
+namespace gui
+{
+}
+
+namespace Global
+{
+}
+
+namespace Local
+{
+}
+
+namespace Event
+{
+}
+
+namespace Punch.OptionalType
+{
+}
+
+namespace PelnoTra.GwUtility.Common
+{
+}
+
+namespace JsonFx.Json
+{
+}
+
+namespace Daily
+{
+}
+
+namespace PelnoTra.VFX
+{
+}

@@ -1,0 +1,7 @@
+namespace NewMission
+{
+    /// <summary>The mission trace overlay (repeating missions).</summary>
+    public class CycleTracePanel : UIScene
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace NewMission
+{
+    /// <summary>The mission trace overlay (epic missions).</summary>
+    public class EpicTracePanel : UIScene
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace NewMission
+{
+    /// <summary>
+    /// Plain stand-in for the game's mission system, which this client part does not hold: the
+    /// running missions and the mission objects they use (none until one is added).
+    /// </summary>
+    public class MissionManager : Singleton<MissionManager>
+    {
+        public readonly Dictionary<int, Mission> missionObjects = new Dictionary<int, Mission>();
+        public readonly MissionUtils MissUtils = new MissionUtils();
+
+        public bool IsMissionObject(int objectId, int targetType, out Mission mission)
+        {
+            return missionObjects.TryGetValue(objectId, out mission);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace PelnoTra
+{
+    /// <summary>
+    /// Plain stand-in for a character of the game's world: its properties.
+    /// </summary>
+    public class Character : Entity
+    {
+        public PropertySet props;
+
+        public virtual bool IsLocal()
+        {
+            return false;
+        }
+    }
+}

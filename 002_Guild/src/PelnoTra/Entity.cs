@@ -1,0 +1,11 @@
+namespace PelnoTra
+{
+    /// <summary>
+    /// Plain stand-in for an entity of the game's world, which this client part does not hold:
+    /// its code.
+    /// </summary>
+    public class Entity
+    {
+        public ulong code;
+    }
+}

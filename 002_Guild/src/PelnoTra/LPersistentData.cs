@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using Game;
+using Network;
+using Network.Messages;
+
+namespace PelnoTra
+{
+    /// <summary>
+    /// The local player's role, kept for the whole session: its properties arrive from the server
+    /// (GS2U_RoleProperties), and stay null until they do.
+    /// </summary>
+    public static class LPersistentData
+    {
+        public static PropertySet props;
+        static NetMessageReg s_msgReg;
+
+        public static ulong lpRoleId
+        {
+            get { return props == null ? 0 : props.GetBaseProp<ulong>(RolebaseAttribute.RoleID); }
+        }
+
+        public static void Initialize()
+        {
+            s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_RoleProperties>(OnNetMessage));
+        }
+
+        public static void Uninitialize()
+        {
+            if (s_msgReg != null)
+                s_msgReg.Dispose();
+            s_msgReg = null;
+            props = null;
+        }
+
+        /// <summary>Sets each property, and tells of each number that changed.</summary>
+        static void OnNetMessage(GS2U_RoleProperties msg)
+        {
+            if (props == null)
+                props = new PropertySet();
+            foreach (RoleProperty p in msg.m_props ?? new List<RoleProperty>())
+            {
+                var attr = (RolebaseAttribute)p.m_attribute;
+                props.SetBaseProp(attr, string.IsNullOrEmpty(p.m_text) ? (object)p.m_value : p.m_text);
+                Scene scene = WorldState.activeScene;
+                if (string.IsNullOrEmpty(p.m_text))
+                    Sig.property.emit_AttributeChange_int(scene == null ? null : scene.GetLocalPlayer(), attr, (int)p.m_value, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PelnoTra
+{
+    /// <summary>
+    /// Plain stand-in for a player of the game's world.
+    /// </summary>
+    public class Player : Character
+    {
+    }
+}

@@ -1,0 +1,65 @@
+using Common;
+
+/// <summary>
+/// The game's message box, and the panels that one of a kind is open of, found or opened by
+/// name.
+/// </summary>
+public class SinglePanelMgr : Singleton<SinglePanelMgr>
+{
+    /// <summary>
+    /// Shows a message: a prompt goes by itself, any other type waits in a box with an OK button
+    /// (ok, or a plain OK when none is given) and, when given, a Cancel button.
+    /// </summary>
+    public void MessagePanel(MsgType type, string text, ButtonInformation ok = null, ButtonInformation cancel = null, int countDown = 0, MsgPriority priority = MsgPriority.Low, bool force = false)
+    {
+        MessageBox.Show(type, text, ok, cancel);
+    }
+
+    static T Find<T>() where T : UIScene
+    {
+        return UIManager.Instance.FindUISceneByType<T>();
+    }
+
+    /// <summary>The open panel of type T, or a newly opened one from its prefab.</summary>
+    static T FindOrOpen<T>(string prefabPath) where T : UIScene
+    {
+        T panel = Find<T>();
+        if (panel == null)
+            panel = UIManager.Instance.OpenScene<T>(prefabPath);
+        panel.gameObject.SetActive(true);
+        return panel;
+    }
+
+    /// <summary>Destroys the open panel of type T, if there is one.</summary>
+    public static void ClosePanel<T>() where T : UIScene
+    {
+        T panel = Find<T>();
+        if (panel != null)
+            UIManager.Instance.CloseScene(panel, true);
+    }
+
+    public GuildPVPShowPanel TryGetGuildPVPShowPanel()
+    {
+        return Find<GuildPVPShowPanel>();
+    }
+
+    public GuildPVPShowPanel GetGuildPVPShowPanel()
+    {
+        return FindOrOpen<GuildPVPShowPanel>("UI/Panel/GuildPVP/GuildPVPShowPanel");
+    }
+
+    public GuildPVPResultPanel GetGuildPVPResultPanel()
+    {
+        return FindOrOpen<GuildPVPResultPanel>("UI/Panel/GuildPVP/GuildPVPResultPanel");
+    }
+
+    public GuildPVPPanel GetGuildPVPPanel()
+    {
+        return FindOrOpen<GuildPVPPanel>("UI/Panel/GuildPVP/GuildPVPPanel");
+    }
+
+    public WorldMap worldMapPanel
+    {
+        get { return FindOrOpen<WorldMap>("UI/Panel/WorldMap/WorldMap"); }
+    }
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Sets the UI's sprites by their atlas and name (no art here: a sprite is its name).
+/// </summary>
+public static class UIResourPath
+{
+    public static void SetAllIcon(ResourceType type, UISprite sprite, string name)
+    {
+        sprite.spriteName = string.IsNullOrEmpty(name) ? string.Empty : type + "/" + name;
+    }
+
+    public static void SetMoneyIcon(WealthType type, UISprite sprite)
+    {
+        sprite.spriteName = "Money/" + type;
+    }
+}

@@ -1,0 +1,4 @@
+-- Texts the server names by key.
+return {
+  guild_none = { chs = "No holder" },
+}

@@ -1,0 +1,5 @@
+// Stand-in for NGUI's UISprite: the name of the sprite it shows (no art).
+public class UISprite : UIWidget
+{
+    public string spriteName = string.Empty;
+}

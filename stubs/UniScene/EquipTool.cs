@@ -1,0 +1,17 @@
+// Plain stand-in for UniScene.EquipTool, which dresses a model in its suit (no models here).
+using UnityEngine;
+
+namespace UniScene
+{
+    public static class EquipTool
+    {
+        public enum Usage
+        {
+            Default,
+        }
+
+        public static void MakeSuit(Transform root, Usage usage)
+        {
+        }
+    }
+}

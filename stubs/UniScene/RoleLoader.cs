@@ -1,0 +1,25 @@
+// Plain stand-in for UniScene.RoleLoader, which describes and loads the world's models.
+using UnityEngine;
+
+namespace UniScene
+{
+    public static class RoleLoader
+    {
+        /// <summary>A mission object's init info: its object id and facing.</summary>
+        public class MissObjInfo : EntityInitInfo
+        {
+            public Vector3 direction;
+
+            public Vector3 GetDirection()
+            {
+                return direction;
+            }
+
+            /// <summary>The model of an object id in one of its animation states.</summary>
+            public static string GetResourcePath(int id, int anim)
+            {
+                return string.Format("Prefab/missionobject/{0}_{1}", id, anim);
+            }
+        }
+    }
+}

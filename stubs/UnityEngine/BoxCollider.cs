@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.BoxCollider (the Unity engine is not rebuilt): its size, kept.
+namespace UnityEngine
+{
+    public class BoxCollider : Collider
+    {
+        public Vector3 size;
+    }
+}

@@ -35,7 +35,7 @@ class GoodGrid : MonoBehaviour
     private Goods.GoodsInfoBase m_good = null;
     private Equipment m_equip = null;
     private Item m_item = null;
-    private Rune m_rune = null;
+    private Database.Rune m_rune = null;
     private int m_param = 0;
     private TDataType m_dataType = TDataType.EDType_Empty;
 
@@ -218,7 +218,7 @@ class GoodGrid : MonoBehaviour
         m_param = num;
         SetupUI();
     }
-    public void Set(Rune rune, int param)
+    public void Set(Database.Rune rune, int param)
     {
         if (m_rune == rune && m_param == param && m_dataType == TDataType.EDType_Rune)
         {
@@ -522,7 +522,7 @@ class GoodGrid : MonoBehaviour
         }
     }
 
-    void SetupRune(Rune rune)
+    void SetupRune(Database.Rune rune)
     {
         if (rune != null)
         {

@@ -34,3 +34,31 @@ namespace Daily
 namespace PelnoTra.VFX
 {
 }
+
+namespace Module.Log
+{
+}
+
+namespace ProtoObject
+{
+}
+
+namespace Protocol
+{
+}
+
+namespace UIWidgets
+{
+}
+
+namespace GALVOTIX_Engine
+{
+}
+
+namespace UI.PetSkin
+{
+}
+
+namespace UI.RoleSkin
+{
+}

@@ -3,6 +3,9 @@
 /// </summary>
 public enum ResourceType
 {
+    Public,
     Item,
     Skill,
+    Rune,
+    Equip,
 }

@@ -58,6 +58,24 @@ public class SinglePanelMgr : Singleton<SinglePanelMgr>
         return FindOrOpen<GuildPVPPanel>("UI/Panel/GuildPVP/GuildPVPPanel");
     }
 
+    public ManualSelectionPanel manualSelectionPanel
+    {
+        get { return FindOrOpen<ManualSelectionPanel>("UI/Panel/ManualSelectionPanel/ManualSelectionPanel"); }
+    }
+
+    /// <summary>Lets the player pick one piece of the equipment (by its name) and hands it to onSelect.</summary>
+    public void EquipSelectpanel(EquipInfoDel onSelect, SelectType type, System.Collections.Generic.List<Goods.EquipInfo> equips)
+    {
+        System.Collections.Generic.List<ManualSelectionPanel.Btn> buttons = null;
+        ManualSelectionPanel.CreateNewPanel(equips.Count, ref buttons);
+        for (int i = 0; buttons != null && i < equips.Count; i++)
+        {
+            Goods.EquipInfo equip = equips[i];
+            Database.Equipment row = Database.Equipment.Get((int)equip.m_id);
+            buttons[i].SetButton(row == null ? equip.m_id.ToString() : row.name, go => onSelect(equip));
+        }
+    }
+
     public WorldMap worldMapPanel
     {
         get { return FindOrOpen<WorldMap>("UI/Panel/WorldMap/WorldMap"); }

@@ -8,6 +8,11 @@ public static class UIResourPath
         sprite.spriteName = string.IsNullOrEmpty(name) ? string.Empty : type + "/" + name;
     }
 
+    public static void SetAllSprite(ResourceType type, UISprite sprite, string name)
+    {
+        SetAllIcon(type, sprite, name);
+    }
+
     public static void SetMoneyIcon(WealthType type, UISprite sprite)
     {
         sprite.spriteName = "Money/" + type;

@@ -4,13 +4,24 @@ using UnityEngine;
 public class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
+    public delegate void VectorDelegate(GameObject go, Vector2 delta);
 
+    /// <summary>Any value hung on the listener, for its handlers.</summary>
+    public object parameter;
     public VoidDelegate onClick;
+    public VectorDelegate onDrag;
 
     void OnClick()
     {
         if (onClick != null)
             onClick(gameObject);
+    }
+
+    /// <summary>The stand-in's drag (not NGUI API): runs onDrag with the move.</summary>
+    public void Drag(Vector2 delta)
+    {
+        if (onDrag != null)
+            onDrag(gameObject, delta);
     }
 
     /// <summary>The object's listener, added on first use.</summary>

@@ -1,12 +1,53 @@
-// Stand-in for NGUI's UIToggle: a check box; a click turns it over.
+// Stand-in for NGUI's UIToggle: a check box, or a tab of a group (one of a group is on). A change
+// runs onChange with current set to the toggle; a click turns a box over, or a tab on.
+using System.Collections.Generic;
 using UnityEngine;
 
 public class UIToggle : MonoBehaviour
 {
-    public bool value;
+    static readonly List<UIToggle> s_all = new List<UIToggle>();
+
+    /// <summary>The toggle whose onChange is running.</summary>
+    public static UIToggle current;
+
+    public int group;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+    [SerializeField] bool m_value;
+
+    public bool value
+    {
+        get { return m_value; }
+        set { SetValue(value); }
+    }
+
+    void Awake()
+    {
+        s_all.Add(this);
+    }
+
+    void OnDestroy()
+    {
+        s_all.Remove(this);
+    }
+
+    /// <summary>Sets the value; turning a tab on turns the others of its group off. A change runs onChange.</summary>
+    public void SetValue(bool state)
+    {
+        if (m_value == state)
+            return;
+        if (state && group != 0)
+            foreach (UIToggle other in s_all.ToArray())
+                if (other != this && other.group == group && other.m_value)
+                    other.SetValue(false);
+        m_value = state;
+        UIToggle previous = current;
+        current = this;
+        EventDelegate.Execute(onChange);
+        current = previous;
+    }
 
     void OnClick()
     {
-        value = !value;
+        SetValue(group != 0 ? true : !m_value);
     }
 }

@@ -62,9 +62,17 @@ namespace UniScene
         {
             var info = new EquipInfo { id = equipId };
             m_equips[slot] = info;
-            owner.OnEquipVisualChanged(info);
-            owner.OnEquipVisualChangeJustDone();
+            if (owner != null)
+            {
+                owner.OnEquipVisualChanged(info);
+                owner.OnEquipVisualChangeJustDone();
+            }
             return true;
+        }
+
+        /// <summary>Puts the model's effects back after it changed (no effects are drawn).</summary>
+        public static void ResetModelVFX(EntitySkin skin)
+        {
         }
     }
 }

@@ -8,6 +8,7 @@ namespace UniScene
         public enum Usage
         {
             Default,
+            UI,
         }
 
         public static void MakeSuit(Transform root, Usage usage)

@@ -17,6 +17,7 @@ namespace UniScene
     /// <summary>The parts of a loaded model that InitCommonWithLayer sets up (flags).</summary>
     public enum ModelComponent
     {
+        Particle = 1,
     }
 
     public enum ModelLODLevel

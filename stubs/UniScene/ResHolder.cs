@@ -4,6 +4,8 @@ namespace UniScene
     public class ResHolder
     {
         public readonly string path;
+        /// <summary>Whether the model is still loading; models load at once here.</summary>
+        public bool async;
 
         public ResHolder(string path)
         {

@@ -21,5 +21,19 @@ namespace UniScene
                 return string.Format("Prefab/missionobject/{0}_{1}", id, anim);
             }
         }
+
+        /// <summary>A pet's init info: its pet id.</summary>
+        public class PetInitInfo : EntityInitInfo
+        {
+            public static string GetResourcePath(int id)
+            {
+                return string.Format("Prefab/pet/{0}", id);
+            }
+        }
+
+        /// <summary>Gives a monster's model its own materials back (no materials here).</summary>
+        public static void ResetMonsterMaterials(Transform model)
+        {
+        }
     }
 }

@@ -15,11 +15,29 @@ namespace UnityEngine
         BasedOnRenderers = 1,
     }
 
+    /// <summary>One clip's settings on an Animation.</summary>
+    public class AnimationState
+    {
+        public WrapMode wrapMode;
+    }
+
     public class Animation : Behaviour
     {
         public WrapMode wrapMode;
         public AnimationCullingType cullingType;
         public string playing;
+        readonly System.Collections.Generic.Dictionary<string, AnimationState> m_states = new System.Collections.Generic.Dictionary<string, AnimationState>();
+
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationState state;
+                if (!m_states.TryGetValue(name, out state))
+                    m_states[name] = state = new AnimationState();
+                return state;
+            }
+        }
 
         public bool Play(string animation)
         {

@@ -8,5 +8,16 @@ namespace UnityEngine
         {
             return position;
         }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            return position;
+        }
+
+        /// <summary>A viewport point (0 to 1) on the screen.</summary>
+        public Vector3 ViewportToScreenPoint(Vector3 position)
+        {
+            return new Vector3(position.x * Screen.width, position.y * Screen.height, position.z);
+        }
     }
 }

@@ -21,6 +21,12 @@ namespace UnityEngine
             set { m_gameObject.name = value; }
         }
 
+        /// <summary>The object's Animation (Unity 4's shortcut).</summary>
+        public Animation animation
+        {
+            get { return GetComponent<Animation>(); }
+        }
+
         public T GetComponent<T>() where T : class
         {
             return m_gameObject.GetComponent<T>();

@@ -48,6 +48,12 @@ namespace UnityEngine
                 EngineLoop.QueueDestroy(obj);
         }
 
+        /// <summary>Destroy's older name.</summary>
+        public static void DestroyObject(Object obj)
+        {
+            Destroy(obj);
+        }
+
         public static void DestroyImmediate(Object obj)
         {
             if (!IsNull(obj))

@@ -60,6 +60,27 @@ namespace UnityEngine
             set { localPosition = m_parent == null ? value : value - m_parent.position; }
         }
 
+        /// <summary>The world rotation: the rotations of the parents are not composed here.</summary>
+        public Quaternion rotation
+        {
+            get { return localRotation; }
+            set { localRotation = value; }
+        }
+
+        /// <summary>Turns by Euler angles (kept as the turn's angles; nothing is drawn).</summary>
+        public void Rotate(float x, float y, float z)
+        {
+            Rotate(new Vector3(x, y, z));
+        }
+
+        public void Rotate(Vector3 eulerAngles)
+        {
+            localEulerAngles += eulerAngles;
+            localRotation = Quaternion.Euler(localEulerAngles.x, localEulerAngles.y, localEulerAngles.z);
+        }
+
+        public Vector3 localEulerAngles;
+
         public int childCount
         {
             get { return m_children.Count; }

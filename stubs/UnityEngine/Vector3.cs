@@ -14,9 +14,36 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public static Vector3 one
+        public Vector3(float x, float y)
         {
-            get { return new Vector3(1, 1, 1); }
+            this.x = x;
+            this.y = y;
+            z = 0;
+        }
+
+        public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
+        public static Vector3 one { get { return new Vector3(1, 1, 1); } }
+        public static Vector3 up { get { return new Vector3(0, 1, 0); } }
+        public static Vector3 down { get { return new Vector3(0, -1, 0); } }
+        public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
+
+        public Vector3 normalized
+        {
+            get
+            {
+                float length = (float)System.Math.Sqrt(x * x + y * y + z * z);
+                return length > 0 ? this * (1 / length) : zero;
+            }
+        }
+
+        public static Vector3 operator *(float d, Vector3 a)
+        {
+            return a * d;
+        }
+
+        public static Vector3 operator -(Vector3 a)
+        {
+            return new Vector3(-a.x, -a.y, -a.z);
         }
 
         public static Vector3 operator *(Vector3 a, float d)

@@ -16,6 +16,15 @@ namespace Common
         /// <summary>The camera the UI is seen through.</summary>
         public Camera camera { get; private set; }
 
+        /// <summary>The camera of the UI's top layer (tips).</summary>
+        public Camera CameraUITop
+        {
+            get { return camera; }
+        }
+
+        /// <summary>The camera that shows 3D models in the UI; on while a panel has it open.</summary>
+        public Camera Camera3D { get; private set; }
+
         public override void Initialize()
         {
             if (m_uiRoot == null)
@@ -24,6 +33,9 @@ namespace Common
                 m_uiRoot.parent = Root.root;
                 camera = new GameObject("Camera").AddComponent<Camera>();
                 camera.transform.parent = m_uiRoot;
+                Camera3D = new GameObject("Camera3D").AddComponent<Camera>();
+                Camera3D.transform.parent = m_uiRoot;
+                Camera3D.enabled = false;
             }
         }
 
@@ -60,6 +72,16 @@ namespace Common
                 if (scene is T)
                     return (T)scene;
             return null;
+        }
+
+        public void OpenCamera(CameraType type)
+        {
+            Camera3D.enabled = true;
+        }
+
+        public void CloseCamera(CameraType type)
+        {
+            Camera3D.enabled = false;
         }
 
         /// <summary>Shows every open panel but those of the named types, which are hidden until ShowAll.</summary>

@@ -5,11 +5,19 @@ namespace Common
     public static class UnityUtils
     {
         /// <summary>Puts a transform back at its parent's origin, unrotated and unscaled.</summary>
-        public static void Reset(Transform t)
+        public static void Reset(this Transform t)
         {
             t.localPosition = new Vector3(0, 0, 0);
             t.localRotation = new Quaternion(0, 0, 0, 1);
             t.localScale = new Vector3(1, 1, 1);
+        }
+
+        /// <summary>Puts the object and all below it on the layer.</summary>
+        public static void SetLayer(this GameObject go, int layer)
+        {
+            go.layer = layer;
+            foreach (Transform child in go.transform)
+                child.gameObject.SetLayer(layer);
         }
 
         /// <summary>The object's component of type T, added if it has none.</summary>

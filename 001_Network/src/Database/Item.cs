@@ -1,7 +1,7 @@
 namespace Database
 {
     /// <summary>
-    /// An item: its name, quality and icon.
+    /// An item: its name, quality, icon and what using it does.
     /// </summary>
     public class Item
     {
@@ -11,12 +11,14 @@ namespace Database
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
             quality = q.RawGetInt("quality"),
             iconPath = q.RawGetInt("iconPath"),
+            useType = q.RawGetInt("useType"),
         });
 
         public int id;
         public string name;
         public int quality;
         public int iconPath;
+        public int useType;
 
         public static Item Get(int id)
         {

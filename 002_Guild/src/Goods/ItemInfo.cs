@@ -1,10 +1,9 @@
 namespace Goods
 {
     /// <summary>
-    /// A stack of items, and whether it is bound to the role.
+    /// A stack of items.
     /// </summary>
     public class ItemInfo : GoodsInfoBase
     {
-        public bool isBind;
     }
 }

@@ -5,7 +5,7 @@ namespace PelnoTra
     /// </summary>
     public class Character : Entity
     {
-        public PropertySet props;
+        public RolePropertyComponent props;
 
         public virtual bool IsLocal()
         {

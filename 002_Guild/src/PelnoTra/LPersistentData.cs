@@ -11,7 +11,7 @@ namespace PelnoTra
     /// </summary>
     public static class LPersistentData
     {
-        public static PropertySet props;
+        public static RolePropertyComponent props;
         static NetMessageReg s_msgReg;
 
         public static ulong lpRoleId
@@ -36,7 +36,7 @@ namespace PelnoTra
         static void OnNetMessage(GS2U_RoleProperties msg)
         {
             if (props == null)
-                props = new PropertySet();
+                props = new RolePropertyComponent();
             foreach (RoleProperty p in msg.m_props ?? new List<RoleProperty>())
             {
                 var attr = (RolebaseAttribute)p.m_attribute;

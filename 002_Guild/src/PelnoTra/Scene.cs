@@ -34,10 +34,10 @@ namespace PelnoTra
             return entities.TryGetValue(code, out entity) ? entity as T : null;
         }
 
-        /// <summary>Starts loading a model for the object (none is loaded here); the handle names its path.</summary>
-        public static ResHolder LoadModelAsyncEx(RoleLoader.MissObjInfo info, object userData, GameAssetsLoader.PostLoadModelInit postInit, ModelLODLevel lod, AssetLoadOption option)
+        /// <summary>Starts loading the model of a mission object or a pet (none is loaded here); the handle names its path.</summary>
+        public static ResHolder LoadModelAsyncEx(EntityInitInfo info, object userData, GameAssetsLoader.PostLoadModelInit postInit, ModelLODLevel lod, AssetLoadOption option)
         {
-            return new ResHolder(RoleLoader.MissObjInfo.GetResourcePath((int)info.m_id, 0));
+            return new ResHolder(info is RoleLoader.PetInitInfo ? RoleLoader.PetInitInfo.GetResourcePath((int)info.m_id) : RoleLoader.MissObjInfo.GetResourcePath((int)info.m_id, 0));
         }
     }
 }

@@ -177,7 +177,7 @@ namespace Rune
                 // A returned value here leaves cast_lblCost and cast_cost holding their previous
                 // values, and cast_BtnDoHandler compares gold against that stale cast_cost.
                 if (info.m_randProps == null) return;
-                Database.Rune runeInfo = Database.Rune.Get(info.m_runeID);
+                Database.Rune runeInfo = Database.Rune.Get((int)info.m_runeID);
                 cast_cost = Database.RuneSmeltcost.GetCost(runeInfo);
                 UILabelTool.SetMaterial(cast_lblCost, -1, cast_cost);
             }
@@ -237,7 +237,7 @@ namespace Rune
             }
 
             RuneInfo ri = RuneManager.Instance.GetRuneInfo(runeUID);
-            Database.Rune rune = Database.Rune.Get(ri.m_runeID);
+            Database.Rune rune = Database.Rune.Get((int)ri.m_runeID);
 
             // ri from a non-zero UID is not null-checked; CheckSelectRune is what clears UIDs of
             // vanished items.
@@ -553,7 +553,7 @@ namespace Rune
             // 正在进化的符文
             else
             {
-                Database.Rune rune = Database.Rune.Get(ri.m_runeID);
+                Database.Rune rune = Database.Rune.Get((int)ri.m_runeID);
                 uint expChanged;    // 进化后的经验
                 uint expNextLevelUp = 1;
                 melt_cost = 0;      // 进化消耗的金币数
@@ -655,7 +655,7 @@ namespace Rune
                 // expected to run first, since meltRi is not null-checked.
                 RuneInfo meltRi = RuneManager.Instance.GetRuneInfo(melt_listSelectedUID[i]);
 
-                Database.Rune meltRuneInfo = Database.Rune.Get(meltRi.m_runeID);
+                Database.Rune meltRuneInfo = Database.Rune.Get((int)meltRi.m_runeID);
                 // Each material contributes the exp given by GetLevelExp for its level and current
                 // exp, and the cost of its level row; a material whose level row is missing adds
                 // no gold cost.
@@ -753,7 +753,7 @@ namespace Rune
             {
                 trans.gameObject.SetActive(true);
                 RuneInfo ri = RuneManager.Instance.GetRuneInfo(runeUID);
-                Database.Rune rune = Database.Rune.Get(ri.m_runeID);
+                Database.Rune rune = Database.Rune.Get((int)ri.m_runeID);
                 trans.FindChild("LblLv").GetComponent<UILabel>().text = "LV." + ri.m_level;
                 UIResourPath.SetAllIcon(ResourceType.Rune, trans.FindChild("SpItem").GetComponent<UISprite>(), "" + rune.Icon);
                 UISprite sp = trans.Find("SpQuality").GetComponent<UISprite>();
@@ -1031,9 +1031,9 @@ namespace Rune
             goBtnQBXX.SetActive(currMainTabIndex == 0 || currMainTabIndex == 1);
 
             RuneInfo rune = RuneManager.Instance.GetRuneInfo(player_currSelectedRuneUID);
-            Database.Rune runeInfo = Database.Rune.Get(rune != null ? rune.m_runeID : 0);
+            Database.Rune runeInfo = Database.Rune.Get((int)(rune != null ? rune.m_runeID : 0));
             RuneInfo pRune = RuneManager.Instance.GetRuneInfo(pet_currSelectedRuneUID);
-            Database.Rune pRuneInfo = Database.Rune.Get(pRune != null ? pRune.m_runeID : 0);
+            Database.Rune pRuneInfo = Database.Rune.Get((int)(pRune != null ? pRune.m_runeID : 0));
             // Unload is offered per page: equipped on the player (m_pos 1), on the current pet
             // (m_pos equals the pet id), or sitting in a melt or cast slot.
             goBtnXX.SetActive(
@@ -1383,7 +1383,7 @@ namespace Rune
         private void BtnYJFRHandler(GameObject go)
         {
             Network.Messages.RuneInfo rii = RuneManager.Instance.GetRuneInfo(melt_currUID);
-            Database.Rune ri = Database.Rune.Get(rii.m_runeID);
+            Database.Rune ri = Database.Rune.Get((int)rii.m_runeID);
             // Auto-fill replaces the current materials with up to ten items from this query,
             // excluding the target itself; melt_currUID is assumed non-zero because the button is
             // hidden otherwise.
@@ -1495,7 +1495,7 @@ namespace Rune
         private void ShowRuneInfo(ulong uid)
         {
             RuneInfo ri = RuneManager.Instance.GetRuneInfo(uid);
-            Database.Rune rInfo = Database.Rune.Get(ri.m_runeID);
+            Database.Rune rInfo = Database.Rune.Get((int)ri.m_runeID);
             int power = RuneManager.Instance.GetRuneInfoPower(ri);
             string content = string.Format("LV.{0}  [{1}]{2}[-]  {3}:{4}",
                                             ri.m_level,
@@ -1798,7 +1798,7 @@ namespace Rune
             // that worn item is left out of exclude as it would be replaced.
             if (_ri != null && _ri.m_pos == 0)
             {
-                _rune = Database.Rune.Get(_ri.m_runeID);
+                _rune = Database.Rune.Get((int)_ri.m_runeID);
                 if (_rune.Type == 1)
                 {
                     exclude = new List<RuneBaseProp>();
@@ -1844,7 +1844,7 @@ namespace Rune
                     {
                         hasRune = true;
                         sp.gameObject.SetActive(ri.m_runeUID == pet_currSelectedRuneUID);
-                        Database.Rune runeInfo = Database.Rune.Get(ri.m_runeID);
+                        Database.Rune runeInfo = Database.Rune.Get((int)ri.m_runeID);
                         UIResourPath.SetAllIcon(ResourceType.Rune, spItem, "" + runeInfo.Icon);
                         lblName.text = string.Empty;
                         lblLv.text = "LV." + ri.m_level;
@@ -2082,7 +2082,7 @@ namespace Rune
             Database.Rune _rune = null;
             if (_ri != null && _ri.m_pos == 0)
             {
-                _rune = Database.Rune.Get(_ri.m_runeID);
+                _rune = Database.Rune.Get((int)_ri.m_runeID);
                 // Same comparison as on the pet page, for player-type items (Type 0) against what
                 // the player (target 1) wears.
                 if (_rune.Type == 0)
@@ -2134,7 +2134,7 @@ namespace Rune
                     {
                         hasRune = true;
                         sp.gameObject.SetActive(ri.m_runeUID == player_currSelectedRuneUID);
-                        Database.Rune runeInfo = Database.Rune.Get(ri.m_runeID);
+                        Database.Rune runeInfo = Database.Rune.Get((int)ri.m_runeID);
                         UIResourPath.SetAllIcon(ResourceType.Rune, spItem, "" + runeInfo.Icon);
                         lblName.text = string.Empty;
                         lblLv.text = "LV." + ri.m_level;

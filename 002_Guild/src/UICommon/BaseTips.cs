@@ -1,3 +1,5 @@
+using Goods;
+using Network.Messages;
 using UnityEngine;
 
 namespace UICommon
@@ -13,6 +15,45 @@ namespace UICommon
         public ItemTips TipsPanelShow(int itemId, GameObject anchor, bool showButtons = true, UIEventListener.VoidDelegate left = null, UIEventListener.VoidDelegate right = null, bool autoClose = false)
         {
             return ItemTips.Open(itemId, showButtons ? left : null, showButtons ? right : null);
+        }
+
+        public ItemTips TipsPanelShow(Database.Item item, GameObject anchor, bool showButtons = true)
+        {
+            return TipsPanelShow(item.id, anchor, showButtons);
+        }
+
+        /// <summary>The tip of goods in the role's containers, found by their unique id.</summary>
+        public ItemTips TipsPanelShow(ulong uid, GameObject anchor, UIEventListener.VoidDelegate left = null, UIEventListener.VoidDelegate right = null, bool autoClose = false)
+        {
+            foreach (ContainerType type in System.Enum.GetValues(typeof(ContainerType)))
+                foreach (GoodsInfoBase info in BackpackInfoManager.Instance.GetBackpackInfoByType(type).m_goodsOfIndex.Values)
+                    if (info.m_uid == uid)
+                        return TipsPanelShow(info, anchor);
+            return null;
+        }
+
+        public ItemTips TipsPanelShow(GoodsInfoBase info, GameObject anchor)
+        {
+            return TipsPanelShow((int)info.m_id, anchor, false);
+        }
+
+        /// <summary>The tip of a piece of equipment of a quality.</summary>
+        public ItemTips TipsPanelShow(int equipId, int quality, bool showButtons, GameObject anchor)
+        {
+            return TipsPanelShow(equipId, anchor, showButtons);
+        }
+
+        /// <summary>Shows a rune's tip (RuneTips), with its melt and cast buttons when showButtons.</summary>
+        public RuneTips RuneTipsShow(GameObject anchor, RuneInfo rune, bool showButtons = true, bool remote = false)
+        {
+            if (rune == null)
+                return null;
+            RuneTips tips = Common.UIManager.Instance.FindUISceneByType<RuneTips>();
+            if (tips == null)
+                tips = Common.UIManager.Instance.OpenScene<RuneTips>("UI/Panel/Tips/RuneTips");
+            tips.gameObject.SetActive(true);
+            tips.SetInfo(anchor, rune, showButtons);
+            return tips;
         }
     }
 }

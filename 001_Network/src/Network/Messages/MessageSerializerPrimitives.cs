@@ -494,5 +494,53 @@ namespace Network.Messages
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }
+        public static GoodsItem Read_GoodsItem(BinaryReader s)
+        {
+            return ReadRecord<GoodsItem>(s);
+        }
+        public static void Write_GoodsItem(BinaryWriter s, GoodsItem value)
+        {
+            value.Serialize(s);
+        }
+        public static List<GoodsItem> ReadList_GoodsItem(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<GoodsItem>);
+        }
+        public static void WriteList_GoodsItem(BinaryWriter s, List<GoodsItem> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static EquipRefineLevel Read_EquipRefineLevel(BinaryReader s)
+        {
+            return ReadRecord<EquipRefineLevel>(s);
+        }
+        public static void Write_EquipRefineLevel(BinaryWriter s, EquipRefineLevel value)
+        {
+            value.Serialize(s);
+        }
+        public static List<EquipRefineLevel> ReadList_EquipRefineLevel(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<EquipRefineLevel>);
+        }
+        public static void WriteList_EquipRefineLevel(BinaryWriter s, List<EquipRefineLevel> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static PetNode Read_PetNode(BinaryReader s)
+        {
+            return ReadRecord<PetNode>(s);
+        }
+        public static void Write_PetNode(BinaryWriter s, PetNode value)
+        {
+            value.Serialize(s);
+        }
+        public static List<PetNode> ReadList_PetNode(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<PetNode>);
+        }
+        public static void WriteList_PetNode(BinaryWriter s, List<PetNode> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
     }
 }

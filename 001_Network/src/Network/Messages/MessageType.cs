@@ -174,5 +174,15 @@ namespace Network.Messages
         MSG_GS2U_RoleProperties,
         MSG_GS2U_EnterMap,
         MSG_GS2U_ServerTime,
+        MSG_GS2U_ContainerGoods,
+        MSG_GS2U_QueryRuneTipsAck,
+        MSG_U2GS_RuneCast,
+        MSG_GS2U_RuneCastProp,
+        MSG_U2GS_RuneCastAffirm,
+        MSG_GS2U_RuneCastAck,
+        MSG_GS2U_RuneCompoundAck,
+        MSG_U2GS_EqupmentCombin,
+        MSG_GS2U_EqupmentCombinAck,
+        MSG_GS2U_PetList,
     }
 }

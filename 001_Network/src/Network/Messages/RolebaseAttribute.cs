@@ -15,5 +15,13 @@ namespace Network.Messages
         GuildID = 5,
         GuildName = 6,
         GuildLevel = 7,
+        Gold = 8,
+        BindGold = 9,
+        Diamond = 10,
+        BindDiamond = 11,
+        Career = 12,
+        EquipWingModelID = 13,
+        MinEnhanceLevel = 14,
+        VipLevel = 15,
     }
 }

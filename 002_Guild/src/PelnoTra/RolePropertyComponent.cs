@@ -7,7 +7,7 @@ namespace PelnoTra
     /// <summary>
     /// A character's properties by RolebaseAttribute: numbers and texts, as the server sets them.
     /// </summary>
-    public class PropertySet
+    public class RolePropertyComponent
     {
         readonly Dictionary<RolebaseAttribute, object> m_values = new Dictionary<RolebaseAttribute, object>();
 
@@ -23,6 +23,12 @@ namespace PelnoTra
         public void SetBaseProp(RolebaseAttribute attr, object value)
         {
             m_values[attr] = value;
+        }
+
+        /// <summary>The lowest enhance level of the worn equipment, which the role's model shows.</summary>
+        public int minEnhanceLevel
+        {
+            get { return GetBaseProp<int>(RolebaseAttribute.MinEnhanceLevel); }
         }
     }
 }

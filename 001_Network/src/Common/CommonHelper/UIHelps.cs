@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+namespace Common.CommonHelper
+{
+    /// <summary>
+    /// Helpers for the UI's objects: finding them by path, labels, masks, and placing 3D models in
+    /// the UI (nothing is drawn: a model goes where its anchor is).
+    /// </summary>
+    public static class UIHelps
+    {
+        public enum UICameraType
+        {
+            Camera3D,
+        }
+
+        /// <summary>The UI's scale against the screen; the UI here is not scaled.</summary>
+        public static float activeScale = 1;
+
+        public static T GetComponentInChild<T>(Transform root, string path) where T : Component
+        {
+            Transform node = root.Find(path);
+            return node == null ? null : node.GetComponent<T>();
+        }
+
+        public static T GetComponentInChild<T>(GameObject root, string path) where T : Component
+        {
+            return GetComponentInChild<T>(root.transform, path);
+        }
+
+        public static void WriteLabel(GameObject root, string path, string text)
+        {
+            UILabel label = GetComponentInChild<UILabel>(root, path);
+            if (label != null)
+                label.text = text;
+        }
+
+        /// <summary>Runs before, waits the seconds, then runs after (either may be null).</summary>
+        public static IEnumerator DoFuncAfterFunc(Action before, float seconds, Action after)
+        {
+            if (before != null)
+                before();
+            yield return new WaitForSeconds(seconds);
+            if (after != null)
+                after();
+        }
+
+        /// <summary>Makes the object catch the clicks that fall on it, so they go no further.</summary>
+        public static void CreateMaskCollider(GameObject go)
+        {
+            UnityUtils.RequireComponent<BoxCollider>(go);
+        }
+
+        /// <summary>Destroys the open panel of type T, if there is one.</summary>
+        public static void CloseOpenedUIPanel<T>() where T : UIScene
+        {
+            T panel = UIManager.Instance.FindUISceneByType<T>();
+            if (panel != null)
+                UIManager.Instance.CloseScene(panel, true);
+        }
+
+        /// <summary>Where a model of that size shows at a UI anchor: the anchor's position.</summary>
+        public static void GetTargetObjectWorldPosAdjustedByUISize(GameObject anchor, float modelSize, float uiSize, Camera uiCamera, Camera camera3D, ref Vector3 pos)
+        {
+            pos = anchor.transform.position;
+        }
+
+        public static Vector3 GetUIRootBaseScaleToOne()
+        {
+            return Vector3.one;
+        }
+
+        /// <summary>Turns a model to face the camera (no drawing here: it keeps its rotation).</summary>
+        public static void SetLookAtCamera(Transform model, UICameraType camera)
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace Database
+{
+    /// <summary>
+    /// A battle property: how its value is shown (display) and its name (desc).
+    /// </summary>
+    public class BattlePropInfo
+    {
+        static readonly DatasetRows<BattlePropInfo> s_rows = new DatasetRows<BattlePropInfo>("battle_prop_info", (q, id) => new BattlePropInfo
+        {
+            id = id,
+            display = Dataset.DecodeFromUtf8(q.RawGetString("display")),
+            desc = Dataset.DecodeFromUtf8(q.RawGetString("desc")),
+        });
+
+        public int id;
+        public string display;
+        public string desc;
+
+        public static BattlePropInfo Get(int id)
+        {
+            return s_rows.Get(id);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.IO;
+
+namespace Network.Messages
+{
+    /// <summary>
+    /// The refine level of one equipment slot.
+    /// </summary>
+    public class EquipRefineLevel : SerializeAble
+    {
+        public byte m_level;
+
+        public override int Serialize(BinaryWriter writer)
+        {
+            var beginPos = writer.BaseStream.Position;
+            MessageSerializer.Write_Byte(writer, m_level);
+            return (int)(writer.BaseStream.Position - beginPos);
+        }
+
+        public override int Deserialize(BinaryReader reader)
+        {
+            var beginPos = reader.BaseStream.Position;
+            m_level = MessageSerializer.Read_Byte(reader);
+            return (int)(reader.BaseStream.Position - beginPos);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Network.Messages;
+using PelnoTra;
+
+/// <summary>
+/// What goods the role can use.
+/// </summary>
+public static class ItemCheck
+{
+    /// <summary>Whether goods for that career (0 for any) suit the role.</summary>
+    public static bool CheckEquipCareer(int career)
+    {
+        return career == 0 || (LPersistentData.props != null && LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Career) == career);
+    }
+}

@@ -1,0 +1,28 @@
+namespace MountAndPet
+{
+    /// <summary>
+    /// One of the role's pets, as the server sent it.
+    /// </summary>
+    public class MAPNode
+    {
+        public ushort ID;
+        public string Name;
+        public int Icon;
+        public int Quality;
+        public int BattleValue;
+        public int Status;
+        public bool IsLight;
+        public bool IsSpecial;
+        public int reBorn;
+
+        /// <summary>The scale of the pet's model in the UI (the pet table's).</summary>
+        public float UIModelScale
+        {
+            get
+            {
+                Database.Pet pet = Database.Pet.Get(ID);
+                return pet == null ? 1 : pet.UIModelScale;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for NGUI's NGUITools: adding children and setting layers.
+using UnityEngine;
+
+public static class NGUITools
+{
+    /// <summary>A copy of the prefab as a child of parent, placed at its origin, on its layer.</summary>
+    public static GameObject AddChild(GameObject parent, GameObject prefab)
+    {
+        GameObject go = Object.Instantiate(prefab);
+        go.transform.parent = parent.transform;
+        go.transform.localPosition = Vector3.zero;
+        go.transform.localRotation = Quaternion.identity;
+        go.transform.localScale = Vector3.one;
+        go.layer = parent.layer;
+        return go;
+    }
+
+    /// <summary>Puts the object and all below it on the layer.</summary>
+    public static void SetLayer(GameObject go, int layer)
+    {
+        go.layer = layer;
+        foreach (Transform child in go.transform)
+            SetLayer(child.gameObject, layer);
+    }
+}

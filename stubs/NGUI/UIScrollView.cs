@@ -1,0 +1,9 @@
+// Stand-in for NGUI's UIScrollView: nothing scrolls on a screen here.
+using UnityEngine;
+
+public class UIScrollView : MonoBehaviour
+{
+    public void ResetPosition()
+    {
+    }
+}

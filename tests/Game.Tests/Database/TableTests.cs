@@ -1,5 +1,6 @@
 using System.Linq;
 using Database;
+using RuneTable = Database.Rune;
 using UniLuax;
 using Xunit;
 
@@ -10,22 +11,22 @@ namespace Game.Tests.Database
         [Fact]
         public void GetKeysCacheAllAndReloadReadTheDatasetFile()
         {
-            Rune.ClearCache();
-            Rune red = Rune.Get(1001);
+            RuneTable.ClearCache();
+            RuneTable red = RuneTable.Get(1001);
             Assert.Equal("Red Rune", red.Name);
-            Assert.Equal(1.25f, Rune.Get(1002).battlepower_add);
-            Assert.Same(red, Rune.Get(1001));
+            Assert.Equal(1.25f, RuneTable.Get(1002).battlepower_add);
+            Assert.Same(red, RuneTable.Get(1001));
 
-            Assert.Equal(new[] { 1001, 1002, 1003 }, Rune.GetKeys().OrderBy(k => k));
-            Assert.Equal(new[] { 1003, 1002, 1001 }, Rune.GetKeys(true, (a, b) => b.CompareTo(a)));
-            Assert.Equal(new[] { 1001, 1002, 1003 }, Rune.GetKeys(true));
+            Assert.Equal(new[] { 1001, 1002, 1003 }, RuneTable.GetKeys().OrderBy(k => k));
+            Assert.Equal(new[] { 1003, 1002, 1001 }, RuneTable.GetKeys(true, (a, b) => b.CompareTo(a)));
+            Assert.Equal(new[] { 1001, 1002, 1003 }, RuneTable.GetKeys(true));
 
-            Assert.Equal(3, Rune.CacheAll());
-            Assert.Equal(3, Rune.idCacheData.Count);
+            Assert.Equal(3, RuneTable.CacheAll());
+            Assert.Equal(3, RuneTable.idCacheData.Count);
 
-            Assert.True(Rune.Reload());
-            Assert.Empty(Rune.idCacheData);
-            Assert.NotSame(red, Rune.Get(1001));
+            Assert.True(RuneTable.Reload());
+            Assert.Empty(RuneTable.idCacheData);
+            Assert.NotSame(red, RuneTable.Get(1001));
         }
 
         [Fact]
@@ -49,11 +50,11 @@ namespace Game.Tests.Database
         public void AMissingRowGivesNullAndLeavesTheStack()
         {
             int top = LuaDatabase.sharedInstance.GetLuaTop();
-            Assert.Null(Rune.Get(0));
-            Assert.Null(Rune.Get(4242));
+            Assert.Null(RuneTable.Get(0));
+            Assert.Null(RuneTable.Get(4242));
             Assert.Null(WeddingType.Get(4242));
             Assert.Null(RuneLevel.GetById(4242));
-            Rune.Get(1003);
+            RuneTable.Get(1003);
             RuneLevel.GetById(100);
             Assert.Equal(top, LuaDatabase.sharedInstance.GetLuaTop());
         }
@@ -73,8 +74,8 @@ namespace Game.Tests.Database
         [Fact]
         public void SmeltCostFollowsQuality()
         {
-            Assert.Equal(300, RuneSmeltcost.GetCost(Rune.Get(1001)));
-            Assert.Equal(2000, RuneSmeltcost.GetCost(Rune.Get(1003)));
+            Assert.Equal(300, RuneSmeltcost.GetCost(RuneTable.Get(1001)));
+            Assert.Equal(2000, RuneSmeltcost.GetCost(RuneTable.Get(1003)));
             Assert.Equal(0, RuneSmeltcost.GetCost(null));
         }
 

@@ -9,8 +9,9 @@ using UnityEngine;
 /// <summary>
 /// The host's part, in place of the Unity player: puts GameMain on the root object, runs the
 /// engine's frames in real time, and reads typed commands from standard input in place of the
-/// screen and the mouse: show, click PATH, type PATH TEXT, open PANELCLASS [ARGS], wait SECONDS,
-/// quit. A path starts with the panel's name, as show prints it.
+/// screen and the mouse: show, click PATH, type PATH TEXT, open PANELCLASS[.METHOD] [ARGS], wait SECONDS,
+/// quit. A path starts with the panel's name, as show prints it (#n picks the n-th of children
+/// that share a name).
 /// </summary>
 public static class Program
 {
@@ -94,7 +95,7 @@ public static class Program
                 Open(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries));
                 break;
             default:
-                Console.WriteLine("commands: show, click PATH, type PATH TEXT, open PANELCLASS [ARGS], wait SECONDS, quit");
+                Console.WriteLine("commands: show, click PATH, type PATH TEXT, open PANELCLASS[.METHOD] [ARGS], wait SECONDS, quit");
                 break;
         }
     }
@@ -140,18 +141,46 @@ public static class Program
         Console.WriteLine(line);
         foreach (Transform child in node)
             if (child.gameObject.activeSelf)
-                Show(child, path + "/" + child.name);
+                Show(child, path + "/" + Segment(child));
+    }
+
+    /// <summary>A child's name in a path, with #n for the n-th of children that share it.</summary>
+    static string Segment(Transform child)
+    {
+        int index = 0, count = 0;
+        foreach (Transform sibling in child.parent)
+        {
+            if (sibling.name != child.name)
+                continue;
+            if (sibling == child)
+                index = count;
+            count++;
+        }
+        return count > 1 ? child.name + "#" + index : child.name;
+    }
+
+    /// <summary>The child of that path segment (name, or name#n), or null.</summary>
+    static Transform Child(Transform node, string segment)
+    {
+        string[] parts = segment.Split('#');
+        int wanted = parts.Length > 1 ? int.Parse(parts[1]) : 0;
+        foreach (Transform child in node)
+            if (child.name == parts[0] && wanted-- == 0)
+                return child;
+        return null;
     }
 
     /// <summary>The object at a path under an open panel, or null (and says so).</summary>
     static GameObject Find(string path)
     {
-        string[] parts = path.Split('/', 2);
+        string[] parts = path.Split('/');
         foreach (UIScene panel in OpenPanels())
         {
             if (panel.name != parts[0])
                 continue;
-            Transform node = parts.Length == 1 ? panel.transform : panel.transform.Find(parts[1]);
+            Transform node = panel.transform;
+            for (int i = 1; node != null && i < parts.Length; i++)
+                node = Child(node, parts[i]);
             if (node != null && node.gameObject.activeInHierarchy)
                 return node.gameObject;
         }
@@ -159,14 +188,19 @@ public static class Program
         return null;
     }
 
-    /// <summary>Calls the panel class's static Open, as the menus outside this client would.</summary>
+    /// <summary>
+    /// Calls the panel class's static Open (or the Open... method named as PanelClass.Method), as
+    /// the menus outside this client would.
+    /// </summary>
     static void Open(string[] words)
     {
-        Type type = typeof(GameMain).Assembly.GetTypes().FirstOrDefault(t => t.Name == words[0] && typeof(UIScene).IsAssignableFrom(t));
-        MethodInfo open = type == null ? null : type.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == "Open" && m.GetParameters().Length >= words.Length - 1);
+        string[] names = words[0].Split('.');
+        string method = names.Length > 1 ? names[1] : "Open";
+        Type type = typeof(GameMain).Assembly.GetTypes().FirstOrDefault(t => t.Name == names[0] && typeof(UIScene).IsAssignableFrom(t));
+        MethodInfo open = type == null ? null : type.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == method && m.GetParameters().Length >= words.Length - 1);
         if (open == null)
         {
-            Console.WriteLine("no panel class with Open: " + words[0]);
+            Console.WriteLine("no panel class with " + method + ": " + names[0]);
             return;
         }
         ParameterInfo[] parameters = open.GetParameters();

@@ -1,5 +1,5 @@
--- Pets: name and the scale of the model in the UI.
+-- Pets: name and the scale of the model in the UI (ids from 2: a rune's position 1 is the role).
 return {
-  [1] = { name = "Fox", UIModelScale = 1.0 },
-  [2] = { name = "Wolf", UIModelScale = 1.5 },
+  [2] = { name = "Fox", UIModelScale = 1.0 },
+  [3] = { name = "Wolf", UIModelScale = 1.5 },
 }

@@ -11,5 +11,7 @@ return {
     [1] = { exp = 50, smeltRatio = 0.5, growRatio = 1.5, cost = 5 },
     [2] = { exp = 100, smeltRatio = 0.5, growRatio = 1.5, cost = 10 },
     [3] = { exp = 150, smeltRatio = 0.5, growRatio = 1.5, cost = 15 },
+    [4] = { exp = 200, smeltRatio = 0.5, growRatio = 1.5, cost = 20 },
+    [5] = { exp = 250, smeltRatio = 0.5, growRatio = 1.5, cost = 25 },
   },
 }

@@ -355,11 +355,7 @@ namespace Rune
                 // the player coefficient.
                 power += GetRuneBaseProPower(ri.m_baseProps[i], runeDB1.Type == 1);
             }
-            if (ri.m_randProps == null)
-            {
-                return power;
-            }
-            for (int i = 0; i < ri.m_randProps.Count; i++)
+            for (int i = 0; ri.m_randProps != null && i < ri.m_randProps.Count; i++)
             {
                 power += GetRuneBaseProPower(ri.m_randProps[i].m_prop, runeDB1.Type == 1);
             }

@@ -43,8 +43,11 @@ namespace UICommon
             return TipsPanelShow(equipId, anchor, showButtons);
         }
 
-        /// <summary>Shows a rune's tip (RuneTips), with its melt and cast buttons when showButtons.</summary>
-        public RuneTips RuneTipsShow(GameObject anchor, RuneInfo rune, bool showButtons = true, bool remote = false)
+        /// <summary>
+        /// Shows a rune's tip (RuneTips) by the anchor, with its melt and cast buttons for the
+        /// role's own runes (operable).
+        /// </summary>
+        public RuneTips RuneTipsShow(GameObject anchor, RuneInfo rune, bool atAnchor = true, bool operable = true)
         {
             if (rune == null)
                 return null;
@@ -52,7 +55,7 @@ namespace UICommon
             if (tips == null)
                 tips = Common.UIManager.Instance.OpenScene<RuneTips>("UI/Panel/Tips/RuneTips");
             tips.gameObject.SetActive(true);
-            tips.SetInfo(anchor, rune, showButtons);
+            tips.SetInfo(anchor, rune, operable);
             return tips;
         }
     }

@@ -38,6 +38,16 @@ namespace Game.Tests.Rune
             GameFixture.Click(panel, "Tab/" + name);
         }
 
+        /// <summary>On the melt page, puts bag cell 0 in as the target and cell 1 as its material.</summary>
+        static void PutToMelt(RunePanel panel)
+        {
+            Tab(panel, "Melt");
+            UICamera.Click(Bag(panel, 0));
+            GameFixture.Click(panel, "BgBag/BtnFR");
+            UICamera.Click(Bag(panel, 1));
+            GameFixture.Click(panel, "BgBag/BtnFR");
+        }
+
         [Fact]
         public void EquippingOnTheRoleTakesOffTheRuneItReplaces()
         {
@@ -101,11 +111,7 @@ namespace Game.Tests.Rune
         {
             m_game.Send("GS2U_RoleProperties", "{\"m_props\": [{\"m_attribute\": 8, \"m_value\": 1000}]}");
             RunePanel panel = Open(RuneJson(31, 0, 1001, 1, 50, 1), RuneJson(32, 0, 1002, 2, 40, 2, 50), RuneJson(33, 0, 1003));
-            Tab(panel, "Melt");
-            UICamera.Click(Bag(panel, 0));
-            GameFixture.Click(panel, "BgBag/BtnFR");
-            UICamera.Click(Bag(panel, 1));
-            GameFixture.Click(panel, "BgBag/BtnFR");
+            PutToMelt(panel);
 
             Assert.Equal("0[00ff00](+112)[-]/100", GameFixture.Label(panel, "Pages/Melt/SpProgress/Label"));
             Assert.Equal("20", GameFixture.Label(panel, "Pages/Melt/LblCost"));
@@ -122,11 +128,7 @@ namespace Game.Tests.Rune
         {
             m_game.Send("GS2U_RoleProperties", "{\"m_props\": [{\"m_attribute\": 8, \"m_value\": 10}]}");
             RunePanel panel = Open(RuneJson(41, 0, 1001), RuneJson(42, 0, 1002, 2, 40, 2, 50));
-            Tab(panel, "Melt");
-            UICamera.Click(Bag(panel, 0));
-            GameFixture.Click(panel, "BgBag/BtnFR");
-            UICamera.Click(Bag(panel, 1));
-            GameFixture.Click(panel, "BgBag/BtnFR");
+            PutToMelt(panel);
             int melts = m_game.Count("recv U2GS_RuneMelt");
             GameFixture.Click(panel, "Pages/Melt/BtnDo");
             Assert.Equal("Not enough gold.", GameFixture.Label(GameFixture.Panel<MessageBox>(), "Text"));

@@ -10,6 +10,7 @@ using Rune;
 using Network;
 using Network.Messages;
 using PelnoTra;
+using PetExplore;
 using UnityEngine;
 
 /// <summary>
@@ -45,6 +46,7 @@ public class GameMain : MonoBehaviour
         MAndPManager.Instance.Initialize();
         RuneManager.Instance.Initialize();
         ResourceMakeManager.Instance.Initialize();
+        PetExploreTreasureManager.Instance.Initialize();
         GuildManager.Instance.Initialize();
         GuildBattleManager.Instance.Initialize();
         m_guildPVPLogic.Initialize();
@@ -68,6 +70,7 @@ public class GameMain : MonoBehaviour
         m_guildPVPLogic.Uninitialize();
         GuildBattleManager.Instance.Uninitialize();
         GuildManager.Instance.Uninitialize();
+        PetExploreTreasureManager.Instance.Uninitialize();
         ResourceMakeManager.Instance.Uninitialize();
         RuneManager.Instance.Uninitialize();
         MAndPManager.Instance.Uninitialize();

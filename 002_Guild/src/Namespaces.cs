@@ -62,3 +62,7 @@ namespace UI.PetSkin
 namespace UI.RoleSkin
 {
 }
+
+namespace Property
+{
+}

@@ -82,7 +82,8 @@ public class PetTreasureItemBar : MonoBehaviour
 
         
         GameObject itemGo = transform.FindChild("item").gameObject;
-        SetbonusReward(pt.bonus[0].itemId,pt.bonus[0].itemNum, itemGo);
+        if (pt.bonus != null && pt.bonus.Length > 0)
+            SetbonusReward(pt.bonus[0].itemId,pt.bonus[0].itemNum, itemGo);
 
         UILabel taskTitle = transform.FindChild("0").GetComponent<UILabel>();
         taskTitle.text = pt.name;

@@ -336,7 +336,7 @@ public class StartExploreTreasurePanel : UIScene
                 SetFixedReward(petInfo);
 
                 //奖励
-                Database.Item itemInfo = Database.Item.Get(petInfo.bonus[0].itemId);
+                Database.Item itemInfo = petInfo.bonus != null && petInfo.bonus.Length > 0 ? Database.Item.Get(petInfo.bonus[0].itemId) : null;
 
                 int battleValue = 0;
 

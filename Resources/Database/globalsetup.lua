@@ -13,4 +13,9 @@ return {
   rune_openlv_player = { setpara = { { 0, 0, 1 }, { 1, 0, 10 }, { 2, 0, 20 }, { 3, 0, 30 }, { 4, 0, 40 }, { 5, 1, 3 } } },
   rune_openlv_mount = { setpara = { { 0, 1 }, { 1, 10 }, { 2, 20 }, { 3, 30 }, { 4, 40 } } },
   rune_regain = { setpara = { 50 } },
+  qichong_price = { setpara = { 20 } },
+  qichong_hugeprice = { setpara = { 50 } },
+  qichong_freenumber = { setpara = { 2 } },
+  qichong_dailynumber = { setpara = { 5 } },
+  qichong_doublereward = { setpara = { 30 } },
 }

@@ -2,4 +2,5 @@
 return {
   [2] = { name = "Fox", UIModelScale = 1.0 },
   [3] = { name = "Wolf", UIModelScale = 1.5 },
+  [4] = { name = "Owl", UIModelScale = 0.8 },
 }

@@ -15,6 +15,13 @@ public static class NGUITools
         return go;
     }
 
+    /// <summary>The object's component of type T, added when it has none.</summary>
+    public static T AddMissingComponent<T>(GameObject go) where T : Component
+    {
+        T comp = go.GetComponent<T>();
+        return comp != null ? comp : go.AddComponent<T>();
+    }
+
     /// <summary>Puts the object and all below it on the layer.</summary>
     public static void SetLayer(GameObject go, int layer)
     {

@@ -17,13 +17,6 @@ public class UIEventListener : MonoBehaviour
             onClick(gameObject);
     }
 
-    /// <summary>The stand-in's drag (not NGUI API): runs onDrag with the move.</summary>
-    public void Drag(Vector2 delta)
-    {
-        if (onDrag != null)
-            onDrag(gameObject, delta);
-    }
-
     /// <summary>The object's listener, added on first use.</summary>
     public static UIEventListener Get(GameObject go)
     {

@@ -6,4 +6,8 @@ public class UIScrollView : MonoBehaviour
     public void ResetPosition()
     {
     }
+
+    public void SetDragAmount(float x, float y, bool updateScrollbars)
+    {
+    }
 }

@@ -13,6 +13,12 @@ namespace Common
         /// <summary>The panels hidden by ShowAllExclude, which ShowAll shows again.</summary>
         readonly List<UIScene> m_layerHidden = new List<UIScene>();
 
+        /// <summary>Another name for Instance.</summary>
+        public static UIManager sharedInstance
+        {
+            get { return Instance; }
+        }
+
         /// <summary>The camera the UI is seen through.</summary>
         public Camera camera { get; private set; }
 

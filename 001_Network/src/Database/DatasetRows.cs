@@ -66,10 +66,10 @@ namespace Database
             return row;
         }
 
-        /// <summary>The dataset's ids, in order.</summary>
-        public List<int> GetKeys()
+        /// <summary>The dataset's ids, sorted by comparison (or in order) when sort is set.</summary>
+        public List<int> GetKeys(bool sort = true, Comparison<int> comparison = null)
         {
-            return LuaDatabase.sharedInstance.GetDatasetIKeys(m_dbName, true, null);
+            return LuaDatabase.sharedInstance.GetDatasetIKeys(m_dbName, sort, comparison);
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace Database
 {
     /// <summary>
-    /// An item: its name, quality, icon and what using it does.
+    /// An item: its name, quality, icon what using it does and its two parameters (a skill book: the skill and its level).
     /// </summary>
     public class Item
     {
@@ -12,6 +12,8 @@ namespace Database
             quality = q.RawGetInt("quality"),
             iconPath = q.RawGetInt("iconPath"),
             useType = q.RawGetInt("useType"),
+            useParam1 = q.RawGetInt("useParam1"),
+            useParam2 = q.RawGetInt("useParam2"),
         });
 
         public int id;
@@ -19,6 +21,8 @@ namespace Database
         public int quality;
         public int iconPath;
         public int useType;
+        public int useParam1;
+        public int useParam2;
 
         public static Item Get(int id)
         {

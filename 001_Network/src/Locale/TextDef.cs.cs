@@ -2028,5 +2028,16 @@ namespace Locale
 		UI_Rune_Filter_Type4 = 530019,
 		UI_Rune_Filter_Type5 = 530020,
 		UI_Rune_Filter_Type6 = 530021,
+		PetNotInBattle = 530022,
+		PetNOHaveSkill = 530023,
+		PetSkillRemove = 530024,
+		PetSkillTitle = 530025,
+		MerlintctStringLevelStringString = 530026,
+		PetOpen = 530027,
+		PetOpenLevel = 530028,
+		TID_Pet_Explore_NoRecruit = 530029,
+		TID_PetExplore_DoubleRewardConsume_CloseCleanUp = 530030,
+		TID_function_uncomplished_diamond = NotEnough_dimond,
+		TID_combatEffectiveness = common_FightingForce,
 	}
 }

@@ -61,5 +61,17 @@ namespace Game
                     slot_GuildGrabMap(maps);
             }
         }
+
+        public static class MountAndPet
+        {
+            /// <summary>The pets' spirit (level and points) arrived.</summary>
+            public static event Action slot_PetSpirite;
+
+            public static void emit_PetSpirite()
+            {
+                if (slot_PetSpirite != null)
+                    slot_PetSpirite();
+            }
+        }
     }
 }

@@ -9,11 +9,14 @@ namespace MountAndPet
         public string Name;
         public int Icon;
         public int Quality;
+        /// <summary>The fighting power the server sent, without the runes.</summary>
+        public int BaseBattleValue;
         public int BattleValue;
         public int Status;
         public bool IsLight;
         public bool IsSpecial;
         public int reBorn;
+        public System.Collections.Generic.List<Network.Messages.PetSkillBaseInfo> SkillList;
 
         /// <summary>The scale of the pet's model in the UI (the pet table's).</summary>
         public float UIModelScale

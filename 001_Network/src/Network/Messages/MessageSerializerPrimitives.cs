@@ -542,5 +542,21 @@ namespace Network.Messages
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }
+        public static PetSkillBaseInfo Read_PetSkillBaseInfo(BinaryReader s)
+        {
+            return ReadRecord<PetSkillBaseInfo>(s);
+        }
+        public static void Write_PetSkillBaseInfo(BinaryWriter s, PetSkillBaseInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<PetSkillBaseInfo> ReadList_PetSkillBaseInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<PetSkillBaseInfo>);
+        }
+        public static void WriteList_PetSkillBaseInfo(BinaryWriter s, List<PetSkillBaseInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
     }
 }

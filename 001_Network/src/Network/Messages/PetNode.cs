@@ -1,9 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 
 namespace Network.Messages
 {
     /// <summary>
-    /// One of the role's pets: its pet id, name, icon, quality, fighting power, status (2 and up: in use), whether it is unlocked (lit) or special, and its rebirths.
+    /// One of the role's pets: its pet id, name, icon, quality, fighting power, status (2 and up: in use), whether it is unlocked (lit) or special, its rebirths and its skills.
     /// </summary>
     public class PetNode : SerializeAble
     {
@@ -16,6 +17,7 @@ namespace Network.Messages
         public bool m_isLight;
         public bool m_isSpecial;
         public byte m_reBorn;
+        public List<PetSkillBaseInfo> m_skills;
 
         public override int Serialize(BinaryWriter writer)
         {
@@ -29,6 +31,7 @@ namespace Network.Messages
             MessageSerializer.Write_Boolean(writer, m_isLight);
             MessageSerializer.Write_Boolean(writer, m_isSpecial);
             MessageSerializer.Write_Byte(writer, m_reBorn);
+            MessageSerializer.WriteList_PetSkillBaseInfo(writer, m_skills);
             return (int)(writer.BaseStream.Position - beginPos);
         }
 
@@ -44,6 +47,7 @@ namespace Network.Messages
             m_isLight = MessageSerializer.Read_Boolean(reader);
             m_isSpecial = MessageSerializer.Read_Boolean(reader);
             m_reBorn = MessageSerializer.Read_Byte(reader);
+            m_skills = MessageSerializer.ReadList_PetSkillBaseInfo(reader);
             return (int)(reader.BaseStream.Position - beginPos);
         }
     }

@@ -1,0 +1,27 @@
+using System;
+using Common;
+
+/// <summary>
+/// The skill panel's logic: fills skill descriptions with their data.
+/// </summary>
+public class SkillPanelLogic
+{
+    /// <summary>
+    /// A skill's description with each {n} replaced by the n-th list of its data at the level:
+    /// level 1 takes the first value, and a level past the list takes its last.
+    /// </summary>
+    public static string NewReplaceString(string info, DataTable skillData, int level)
+    {
+        if (string.IsNullOrEmpty(info) || skillData == null)
+            return info;
+        for (int i = 0; i < skillData.GetArrayCount(); i++)
+        {
+            DataTable values = skillData.GetTable(i);
+            if (values == null || values.GetArrayCount() == 0)
+                continue;
+            int index = Math.Min(Math.Max(level, 1), values.GetArrayCount()) - 1;
+            info = info.Replace("{" + i + "}", values.GetNumber(index).ToString());
+        }
+        return info;
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for UnityEngine.Random: random numbers from System.Random.
+namespace UnityEngine
+{
+    public static class Random
+    {
+        static readonly System.Random s_random = new System.Random();
+
+        /// <summary>A whole number from min up to, not including, max.</summary>
+        public static int Range(int min, int max)
+        {
+            return max <= min ? min : s_random.Next(min, max);
+        }
+    }
+}

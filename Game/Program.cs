@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -136,7 +137,7 @@ public static class Program
         if (toggle != null)
             line += toggle.value ? " [x]" : " [ ]";
         UIEventListener listener = node.GetComponent<UIEventListener>();
-        if (listener != null && listener.onClick != null)
+        if (listener != null && (listener.onClick != null || listener.onPress != null))
             line += " (click)";
         Console.WriteLine(line);
         foreach (Transform child in node)
@@ -198,6 +199,17 @@ public static class Program
         string method = names.Length > 1 ? names[1] : "Open";
         Type type = typeof(GameMain).Assembly.GetTypes().FirstOrDefault(t => t.Name == names[0] && typeof(UIScene).IsAssignableFrom(t));
         MethodInfo open = type == null ? null : type.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == method && m.GetParameters().Length >= words.Length - 1);
+        if (open == null && type != null && names.Length == 1 && words.Length == 1)
+        {
+            // A panel without an Open of its own (its opener lies outside this client): its prefab, found by its name.
+            string prefab = Directory.EnumerateFiles(Resources.Folder, names[0] + ".prefab", SearchOption.AllDirectories).FirstOrDefault();
+            if (prefab != null)
+            {
+                string path = Path.ChangeExtension(Path.GetRelativePath(Resources.Folder, prefab), null).Replace('\\', '/');
+                typeof(UIManager).GetMethod("OpenScene").MakeGenericMethod(type).Invoke(UIManager.Instance, new object[] { path, new bool[0] });
+                return;
+            }
+        }
         if (open == null)
         {
             Console.WriteLine("no panel class with " + method + ": " + names[0]);

@@ -9,8 +9,15 @@ public class ButtonInformation
     public string buttonName;
     public UIEventListener.VoidDelegate buttonDelegate;
 
+    Action m_func;
+
     public Action buttonFunc
     {
-        set { buttonDelegate = value == null ? null : new UIEventListener.VoidDelegate(go => value()); }
+        get { return m_func; }
+        set
+        {
+            m_func = value;
+            buttonDelegate = value == null ? null : new UIEventListener.VoidDelegate(go => value());
+        }
     }
 }

@@ -205,7 +205,7 @@ public class EquipRefiningPanel : UIScene
         else if (materialId < 0)
         {
             materialNum = BackpackInfoManager.GetItemNum(ContainerType.Item_Location_WealthyType, -materialId, true);
-            materialId = ItemSet.GetWealthyItemId((WealthType)-materialId);
+            materialId = ItemSet.GetWealthyItemId((WealthType)(-materialId));
         }
 
         // The per-slot cost is multiplied by the number of slots to refine. For example, 5 per
@@ -422,7 +422,7 @@ public class EquipRefiningPanel : UIScene
 
         // A nonzero materialNoEnoughId makes the improve button open the item jump for that
         // material instead of sending the refine request.
-        materialNoEnoughId = UILabelTool.SetMaterial(m_materialOneNum, materialId, materialCost) ? materialId : 0;
+        materialNoEnoughId = !UILabelTool.SetMaterial(m_materialOneNum, materialId, materialCost) ? materialId : 0;
 
         itemObj = ItemSet.SetEquip(m_currentIcon.gameObject,
             BackpackInfoManager.Instance.GetGoodsByIndex(ContainerType.Item_Location_Dress, (byte)this.currentType) as EquipInfo);

@@ -6,6 +6,12 @@ using PelnoTra;
 /// </summary>
 public static class ItemCheck
 {
+    /// <summary>The role's career (0 before the server has sent it).</summary>
+    public static int GetCareer
+    {
+        get { return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Career); }
+    }
+
     /// <summary>Whether goods for that career (0 for any) suit the role.</summary>
     public static bool CheckEquipCareer(int career)
     {

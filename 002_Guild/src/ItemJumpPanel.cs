@@ -1,13 +1,13 @@
 using Common;
 
 /// <summary>
-/// Where an item the player lacks can be had: its name, and the panel the player came from.
+/// Where an item the player lacks can be had: its name, and the panels the player came from.
 /// </summary>
 public class ItemJumpPanel : UIScene
 {
-    public UIPanelName from;
+    public UIPanelName[] from;
 
-    public static ItemJumpPanel ItemJump(int itemId, UIPanelName from)
+    public static ItemJumpPanel ItemJump(int itemId, params UIPanelName[] from)
     {
         ItemJumpPanel panel = UIManager.Instance.FindUISceneByType<ItemJumpPanel>();
         if (panel == null)

@@ -27,7 +27,7 @@ public static class ItemSet
         return SetCell(parent, new ItemInfo { m_id = (uint)id, m_count = (uint)count, isBind = bind });
     }
 
-    public static GameObject SetEquip(GameObject parent, EquipInfo equip, bool showTips)
+    public static GameObject SetEquip(GameObject parent, EquipInfo equip, bool showTips = false)
     {
         return SetCell(parent, equip);
     }

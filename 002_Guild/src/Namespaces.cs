@@ -66,3 +66,11 @@ namespace UI.RoleSkin
 namespace Property
 {
 }
+
+namespace Common.BaseParam
+{
+}
+
+namespace Foundation
+{
+}

@@ -104,7 +104,7 @@ public class RechargeSuggest : MonoBehaviour {
 			GameObject prefab = (prefabTrans==null) ? null : prefabTrans.gameObject;
 			if (grid) {
 				// set the first reward info
-				List<int> ids = Database.RechargeFirstAD.GetKeys();
+				List<int> ids = Database.RechargeFirstAD.GetKeys(true);
 				// At most KReward1MaxNum entries are shown; children past the template are cloned
 				// from child 0, so the grid needs at least one child.
 				for (int i=0; i<ids.Count && i<KReward1MaxNum; i++) {
@@ -150,7 +150,7 @@ public class RechargeSuggest : MonoBehaviour {
 			Transform gridTrans = transform.FindChild("Reward2/List/Grid");
 			if (gridTrans) {
 				// set the id sorted rewards
-				List<int> ids = Database.RechargeFirstAD.GetKeys();
+				List<int> ids = Database.RechargeFirstAD.GetKeys(true);
 				// The first KReward1MaxNum keys belong to the first-purchase panel, so this list
 				// starts after them; sorted key order is relied on to split the two lists.
 				for (int i=KReward1MaxNum; i<ids.Count; i++) {

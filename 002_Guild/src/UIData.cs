@@ -5,10 +5,10 @@ using System.Globalization;
 /// </summary>
 public static class UIData
 {
-    /// <summary>A property's value as shown: "+value", or "+value%" for a rate (0.25 is 25%); display, when given, is a format with {0} for it.</summary>
-    public static string GetAttributrInfo(string display, float value, bool calc)
+    /// <summary>A property's value as shown, with up to display decimals, or as a percentage for a rate (0.25 is 25%).</summary>
+    public static string GetAttributrInfo(int display, float value, bool calc)
     {
-        string number = calc ? (value * 100).ToString("0.##", CultureInfo.InvariantCulture) + "%" : value.ToString("0.##", CultureInfo.InvariantCulture);
-        return string.IsNullOrEmpty(display) ? "+" + number : string.Format(display, number);
+        string format = display > 0 ? "0." + new string('#', display) : "0";
+        return calc ? (value * 100).ToString(format, CultureInfo.InvariantCulture) + "%" : value.ToString(format, CultureInfo.InvariantCulture);
     }
 }

@@ -1,6 +1,6 @@
--- Battle properties: how a value is shown (display, {0} for the value) and the property's name.
+-- Battle properties: the decimals a value shows (display) and the property's name.
 return {
-  [1] = { display = "+{0}", desc = "Attack" },
-  [2] = { display = "+{0}", desc = "Defence" },
-  [3] = { display = "+{0}", desc = "Health" },
+  [1] = { display = 0, desc = "Attack" },
+  [2] = { display = 0, desc = "Defence" },
+  [3] = { display = 0, desc = "Health" },
 }

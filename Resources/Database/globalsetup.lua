@@ -18,4 +18,5 @@ return {
   qichong_freenumber = { setpara = { 2 } },
   qichong_dailynumber = { setpara = { 5 } },
   qichong_doublereward = { setpara = { 30 } },
+  fashion_foreverday = { setpara = { 3650 } },
 }

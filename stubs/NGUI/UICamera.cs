@@ -16,19 +16,33 @@ public class UICamera : MonoBehaviour
     static Camera s_camera;
 
     /// <summary>
-    /// The stand-in's mouse (not NGUI API): clicks the object, as NGUI does, by sending OnClick
-    /// to its scripts (listeners, buttons, toggles), with the touch at the object's position.
-    /// An object whose collider is switched off takes no click.
+    /// The stand-in's mouse (not NGUI API): clicks the object, as NGUI does, by sending
+    /// OnPress(true), OnPress(false) and OnClick to its scripts (listeners, buttons, toggles),
+    /// with the touch at the object's position. An object whose collider is switched off takes
+    /// no click.
     /// </summary>
     public static void Click(GameObject go)
     {
+        if (!Press(go, true))
+            return;
+        Press(go, false);
+        go.SendMessage("OnClick");
+    }
+
+    /// <summary>
+    /// The stand-in's mouse button held down (true) or let go (false) on the object (not NGUI
+    /// API): sends OnPress; false when the object's collider is switched off.
+    /// </summary>
+    public static bool Press(GameObject go, bool pressed)
+    {
         Collider collider = go.GetComponent<Collider>();
         if (collider != null && !collider.enabled)
-            return;
+            return false;
         if (s_camera == null)
             s_camera = new GameObject("UICamera").AddComponent<Camera>();
         Vector3 at = go.transform.position;
         currentTouch = new MouseOrTouch { pos = new Vector2(at.x, at.y), pressedCam = s_camera };
-        go.SendMessage("OnClick");
+        go.SendMessage("OnPress", pressed);
+        return true;
     }
 }

@@ -5,16 +5,24 @@ public class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
     public delegate void VectorDelegate(GameObject go, Vector2 delta);
+    public delegate void BoolDelegate(GameObject go, bool state);
 
     /// <summary>Any value hung on the listener, for its handlers.</summary>
     public object parameter;
     public VoidDelegate onClick;
     public VectorDelegate onDrag;
+    public BoolDelegate onPress;
 
     void OnClick()
     {
         if (onClick != null)
             onClick(gameObject);
+    }
+
+    void OnPress(bool isPressed)
+    {
+        if (onPress != null)
+            onPress(gameObject, isPressed);
     }
 
     /// <summary>The object's listener, added on first use.</summary>

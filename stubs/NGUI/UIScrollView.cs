@@ -7,6 +7,18 @@ public class UIScrollView : MonoBehaviour
     {
     }
 
+    /// <summary>Moves the content by the offset.</summary>
+    public void MoveRelative(Vector3 relative)
+    {
+        transform.localPosition += relative;
+    }
+
+    /// <summary>Moves the content back inside its bounds (there are none here); true when it moved.</summary>
+    public bool RestrictWithinBounds(bool instant)
+    {
+        return false;
+    }
+
     public void SetDragAmount(float x, float y, bool updateScrollbars)
     {
     }

@@ -8,4 +8,23 @@ public class UIWidget : MonoBehaviour
     public int width = 100;
     public int height = 100;
     public int depth;
+    public Pivot pivot = Pivot.Center;
+
+    public enum Pivot
+    {
+        TopLeft,
+        Top,
+        TopRight,
+        Left,
+        Center,
+        Right,
+        BottomLeft,
+        Bottom,
+        BottomRight,
+    }
+
+    /// <summary>Sizes the widget to its art (there is none here).</summary>
+    public void MakePixelPerfect()
+    {
+    }
 }

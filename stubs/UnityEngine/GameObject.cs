@@ -140,6 +140,14 @@ namespace UnityEngine
                     ((MonoBehaviour)c).CallMessage(methodName);
         }
 
+        /// <summary>Calls the method of that name that takes the value on each script of this object.</summary>
+        public void SendMessage(string methodName, object value)
+        {
+            foreach (Component c in m_components.ToArray())
+                if (c is MonoBehaviour && !c.m_destroyed)
+                    ((MonoBehaviour)c).CallMessage(methodName, value);
+        }
+
         /// <summary>A copy of this subtree (components created, fields not yet copied), noted in map.</summary>
         internal GameObject CloneTree(Transform parent, Dictionary<Object, Object> map)
         {

@@ -33,12 +33,25 @@ namespace UnityEngine
 
         internal void CallMessage(string name)
         {
-            MethodInfo method = FindMessage(GetType(), name);
+            CallMessage(name, FindMessage(GetType(), name), null);
+        }
+
+        /// <summary>Calls the method of that name that takes the value, if the script has one.</summary>
+        internal void CallMessage(string name, object value)
+        {
+            MethodInfo method = null;
+            for (Type t = GetType(); method == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                method = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new[] { value.GetType() }, null);
+            CallMessage(name, method, new[] { value });
+        }
+
+        void CallMessage(string name, MethodInfo method, object[] args)
+        {
             if (method == null)
                 return;
             try
             {
-                method.Invoke(this, null);
+                method.Invoke(this, args);
             }
             catch (TargetInvocationException e)
             {

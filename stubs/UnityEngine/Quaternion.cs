@@ -21,6 +21,11 @@ namespace UnityEngine
             get { return new Quaternion(0, 0, 0, 1); }
         }
 
+        public static Quaternion Euler(Vector3 euler)
+        {
+            return Euler(euler.x, euler.y, euler.z);
+        }
+
         /// <summary>A rotation by Euler angles in degrees (z, then x, then y, as Unity turns).</summary>
         public static Quaternion Euler(float x, float y, float z)
         {

@@ -21,6 +21,12 @@ namespace UnityEngine
             z = 0;
         }
 
+        public static float Distance(Vector3 a, Vector3 b)
+        {
+            Vector3 d = new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+            return (float)System.Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+        }
+
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
         public static Vector3 up { get { return new Vector3(0, 1, 0); } }

@@ -1,19 +1,19 @@
 namespace Database
 {
     /// <summary>
-    /// A battle property: how its value is shown (display) and its name (desc).
+    /// A battle property: how many decimals its value shows (display) and its name (desc).
     /// </summary>
     public class BattlePropInfo
     {
         static readonly DatasetRows<BattlePropInfo> s_rows = new DatasetRows<BattlePropInfo>("battle_prop_info", (q, id) => new BattlePropInfo
         {
             id = id,
-            display = Dataset.DecodeFromUtf8(q.RawGetString("display")),
+            display = q.RawGetInt("display"),
             desc = Dataset.DecodeFromUtf8(q.RawGetString("desc")),
         });
 
         public int id;
-        public string display;
+        public int display;
         public string desc;
 
         public static BattlePropInfo Get(int id)

@@ -18,6 +18,12 @@ namespace Database
         public int Icon;
         public int quality;
 
+        /// <summary>Another name for name.</summary>
+        public string Name
+        {
+            get { return name; }
+        }
+
         public static Equipment Get(int id)
         {
             return s_rows.Get(id);

@@ -73,5 +73,41 @@ namespace Game
                     slot_PetSpirite();
             }
         }
+
+        public static class fashion
+        {
+            /// <summary>One of the role's fashions arrived or changed.</summary>
+            public static event Action<Fashion.FashionData> slot_UpdateFashion;
+            /// <summary>A character's worn fashion (a RolebaseAttribute of the three) changed.</summary>
+            public static event Action<Character, RolebaseAttribute, int> slot_ChangeFashion;
+
+            public static void emit_UpdateFashion(Fashion.FashionData data)
+            {
+                if (slot_UpdateFashion != null)
+                    slot_UpdateFashion(data);
+            }
+
+            public static void emit_ChangeFashion(Character character, RolebaseAttribute type, int value)
+            {
+                if (slot_ChangeFashion != null)
+                    slot_ChangeFashion(character, type, value);
+            }
+        }
+
+        public static class goods
+        {
+            /// <summary>All the goods of a container (ContainerType) changed.</summary>
+            public static event Action<byte> slot_GoodsUpdateAll;
+            /// <summary>The goods at an index of a container changed (no message of this client tells of it).</summary>
+            public static event Action<byte, byte> slot_GoodsUpdateOne;
+            /// <summary>A container opened that many more slots (no message of this client tells of it).</summary>
+            public static event Action<byte, byte> slot_AddBagSlot;
+
+            public static void emit_GoodsUpdateAll(byte bagType)
+            {
+                if (slot_GoodsUpdateAll != null)
+                    slot_GoodsUpdateAll(bagType);
+            }
+        }
     }
 }

@@ -23,6 +23,8 @@ namespace Goods
         };
 
         readonly Dictionary<ContainerType, Backpack> m_containers = new Dictionary<ContainerType, Backpack>();
+        /// <summary>When each container was last sorted (Time.time).</summary>
+        readonly Dictionary<ContainerType, float> m_sortTimes = new Dictionary<ContainerType, float>();
         NetMessageReg m_msgReg;
 
         public override void Initialize()
@@ -36,6 +38,7 @@ namespace Goods
                 m_msgReg.Dispose();
             m_msgReg = null;
             m_containers.Clear();
+            m_sortTimes.Clear();
         }
 
         void OnNetMessage(GS2U_ContainerGoods msg)
@@ -51,6 +54,19 @@ namespace Goods
                 pack.m_goodsOfIndex[g.m_index] = info;
             }
             m_containers[(ContainerType)msg.m_container] = pack;
+            Game.Sig.goods.emit_GoodsUpdateAll(msg.m_container);
+        }
+
+        /// <summary>When the container was last sorted (Time.time); minus infinity for never.</summary>
+        public float GetBagSortTime(ContainerType type)
+        {
+            float time;
+            return m_sortTimes.TryGetValue(type, out time) ? time : float.NegativeInfinity;
+        }
+
+        public void SetBagSortTime(ContainerType type, float time)
+        {
+            m_sortTimes[type] = time;
         }
 
         /// <summary>The container's goods (empty while the server has sent none).</summary>
@@ -74,6 +90,12 @@ namespace Goods
                 if (info is EquipInfo && info.m_id == id)
                     list.Add((EquipInfo)info);
             return list;
+        }
+
+        /// <summary>How many of the item are in the bag, or, for money, how much the role has of the WealthType id.</summary>
+        public static long GetItemNum(ContainerType type, int id, bool wealth = false)
+        {
+            return GetItemNum((int)type, id, wealth);
         }
 
         /// <summary>How many of the item are in the bag, or, for money, how much the role has of the WealthType id.</summary>

@@ -11,5 +11,11 @@ namespace PelnoTra
         {
             return false;
         }
+
+        /// <summary>Another name for IsLocal.</summary>
+        public bool IsLocalPlayer()
+        {
+            return IsLocal();
+        }
     }
 }

@@ -19,6 +19,12 @@ namespace PelnoTra
             get { return props == null ? 0 : props.GetBaseProp<ulong>(RolebaseAttribute.RoleID); }
         }
 
+        /// <summary>The local player's code in the world: its role id.</summary>
+        public static ulong playerCode
+        {
+            get { return lpRoleId; }
+        }
+
         public static void Initialize()
         {
             s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_RoleProperties>(OnNetMessage));

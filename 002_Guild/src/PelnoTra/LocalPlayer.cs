@@ -21,6 +21,11 @@ namespace PelnoTra
             return true;
         }
 
+        public Career GetProp_Career()
+        {
+            return props == null ? 0 : (Career)props.GetBaseProp<int>(RolebaseAttribute.Career);
+        }
+
         public void SetCurSelectedTargetId(ulong code)
         {
             curSelectedTargetId = code;

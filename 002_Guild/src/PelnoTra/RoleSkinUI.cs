@@ -6,7 +6,7 @@ namespace PelnoTra
     /// Plain stand-in for a role's model shown in the UI (no model is loaded or drawn): an object
     /// standing for it, with an Animation, and the looks it is given.
     /// </summary>
-    public class RoleSkinUI
+    public class RoleSkinUI : RoleSkin
     {
         public readonly Career career;
         public readonly int[] equipIds;
@@ -14,6 +14,8 @@ namespace PelnoTra
         public int wingModelId;
         public int wingLevel;
         public int enhanceLevel;
+        /// <summary>The fashion shown on each part (0: none).</summary>
+        public readonly System.Collections.Generic.Dictionary<EquipType, int> fashionIds = new System.Collections.Generic.Dictionary<EquipType, int>();
 
         public RoleSkinUI(Career career, int weapon, int clothes, int head)
         {
@@ -31,6 +33,19 @@ namespace PelnoTra
         public void SetServerWingData(int level)
         {
             wingLevel = level;
+        }
+
+        public void SetFashionId(EquipType part, int id)
+        {
+            fashionIds[part] = id;
+        }
+
+        /// <summary>Plays an animation of the model.</summary>
+        public void Play(string name, WrapMode wrapMode, bool crossFade, float fadeLength, float speed, float time)
+        {
+            Animation animation = root.GetComponent<Animation>();
+            animation.wrapMode = wrapMode;
+            animation.Play(name);
         }
 
         public void SetEnhanceLevel(int level)

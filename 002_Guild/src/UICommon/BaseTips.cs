@@ -58,5 +58,11 @@ namespace UICommon
             tips.SetInfo(anchor, rune, operable);
             return tips;
         }
+
+        /// <summary>Shows a fashion's tip for a career.</summary>
+        public Fashion.FashionTips FashionTipsShow(GameObject anchor, int career, Fashion.FashionData data, bool showButtons)
+        {
+            return Fashion.FashionTips.Open(career, data);
+        }
     }
 }

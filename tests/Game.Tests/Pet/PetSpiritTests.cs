@@ -27,8 +27,8 @@ namespace Game.Tests.Pet
             Assert.Equal("150/300", GameFixture.Label(panel, "Spirite/Preview/Slider/Value"));
             Assert.Equal(0.5f, panel.transform.Find("Spirite/Preview/Slider").GetComponent<UISlider>().value);
             Assert.Equal("Attack", GameFixture.Label(panel, "Spirite/Property/Proper/List/0/Label"));
-            Assert.Equal("+50", GameFixture.Label(panel, "Spirite/Property/Proper/List/0/Value"));
-            Assert.Equal("+5%", GameFixture.Label(panel, "Spirite/Property/Proper/List/1/Value"));
+            Assert.Equal("50", GameFixture.Label(panel, "Spirite/Property/Proper/List/0/Value"));
+            Assert.Equal("5%", GameFixture.Label(panel, "Spirite/Property/Proper/List/1/Value"));
             Assert.False(panel.transform.Find("Spirite/Property/Skill/List/0/Hide").gameObject.activeSelf);
             Assert.True(panel.transform.Find("Spirite/Property/Skill/List/1/Hide").gameObject.activeSelf);
 

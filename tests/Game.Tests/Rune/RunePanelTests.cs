@@ -116,7 +116,7 @@ namespace Game.Tests.Rune
             Assert.Equal("0[00ff00](+112)[-]/100", GameFixture.Label(panel, "Pages/Melt/SpProgress/Label"));
             Assert.Equal("20", GameFixture.Label(panel, "Pages/Melt/LblCost"));
             Assert.Equal("1[00ff00]▶2[-]", GameFixture.Label(panel, "Pages/Melt/SpAtt/AttItem0/LblValue"));
-            Assert.Equal("+50[00ff00]▶+75[-]", GameFixture.Label(panel, "Pages/Melt/SpAtt/AttItem1/LblValue"));
+            Assert.Equal("50[00ff00]▶75[-]", GameFixture.Label(panel, "Pages/Melt/SpAtt/AttItem1/LblValue"));
 
             int melts = m_game.Count("recv U2GS_RuneMelt");
             GameFixture.Click(panel, "Pages/Melt/BtnDo");

@@ -35,7 +35,7 @@ namespace Game.Tests.Rune
             Assert.Equal("10", GameFixture.Label(tips, "EquipForce/Force"));
             var rows = tips.transform.Find("Attribute").GetComponentsInChildren<UILabel>();
             Assert.Contains(rows, l => l.text == "2件");
-            Assert.Contains(rows, l => l.text == "+200");
+            Assert.Contains(rows, l => l.text == "200");
 
             int offs = m_game.Count("recv U2GS_RuneEmbedOff");
             GameFixture.Click(tips, "BtnMelt");

@@ -1,3 +1,5 @@
+// Several files name UIHelps without a using that reaches Common.CommonHelper.
+global using UIHelps = Common.CommonHelper.UIHelps;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -17,6 +19,25 @@ namespace Common.CommonHelper
 
         /// <summary>The UI's scale against the screen; the UI here is not scaled.</summary>
         public static float activeScale = 1;
+
+        /// <summary>The object at the path under root, or null.</summary>
+        public static GameObject GetGameObject(Transform root, string path)
+        {
+            Transform node = root.Find(path);
+            return node == null ? null : node.gameObject;
+        }
+
+        /// <summary>
+        /// Where an object seen through the UI camera shows to the other camera, at that depth:
+        /// here both see one space, so it is the object's position. False when there is no object.
+        /// </summary>
+        public static bool GetGameObjectPositionFromUICameraToTagCamera(GameObject go, Camera uiCamera, Camera tagCamera, ref Vector3 pos, float depth)
+        {
+            if (go == null)
+                return false;
+            pos = go.transform.position;
+            return true;
+        }
 
         public static T GetComponentInChild<T>(Transform root, string path) where T : Component
         {

@@ -154,6 +154,14 @@ namespace Network.Messages
             s.Write(value.z);
             s.Write(value.w);
         }
+        public static List<byte> ReadList_Byte(BinaryReader s)
+        {
+            return ReadList(s, Read_Byte);
+        }
+        public static void WriteList_Byte(BinaryWriter s, List<byte> value)
+        {
+            WriteList(s, value, Write_Byte);
+        }
         public static List<ushort> ReadList_UInt16(BinaryReader s)
         {
             return ReadList(s, Read_UInt16);
@@ -555,6 +563,54 @@ namespace Network.Messages
             return ReadList(s, ReadRecord<PetSkillBaseInfo>);
         }
         public static void WriteList_PetSkillBaseInfo(BinaryWriter s, List<PetSkillBaseInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static FashionInfo Read_FashionInfo(BinaryReader s)
+        {
+            return ReadRecord<FashionInfo>(s);
+        }
+        public static void Write_FashionInfo(BinaryWriter s, FashionInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<FashionInfo> ReadList_FashionInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<FashionInfo>);
+        }
+        public static void WriteList_FashionInfo(BinaryWriter s, List<FashionInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static EquipRefineInfo Read_EquipRefineInfo(BinaryReader s)
+        {
+            return ReadRecord<EquipRefineInfo>(s);
+        }
+        public static void Write_EquipRefineInfo(BinaryWriter s, EquipRefineInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<EquipRefineInfo> ReadList_EquipRefineInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<EquipRefineInfo>);
+        }
+        public static void WriteList_EquipRefineInfo(BinaryWriter s, List<EquipRefineInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static ServerDataItem Read_ServerDataItem(BinaryReader s)
+        {
+            return ReadRecord<ServerDataItem>(s);
+        }
+        public static void Write_ServerDataItem(BinaryWriter s, ServerDataItem value)
+        {
+            value.Serialize(s);
+        }
+        public static List<ServerDataItem> ReadList_ServerDataItem(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<ServerDataItem>);
+        }
+        public static void WriteList_ServerDataItem(BinaryWriter s, List<ServerDataItem> value)
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }

@@ -184,5 +184,16 @@ namespace Network.Messages
         MSG_U2GS_EqupmentCombin,
         MSG_GS2U_EqupmentCombinAck,
         MSG_GS2U_PetList,
+        MSG_U2GS_OperateFashion,
+        MSG_U2GS_IsDisplayFashion,
+        MSG_U2GS_SortItem,
+        MSG_U2GS_EquipRefine,
+        MSG_U2GS_EquipRefineOneKey,
+        MSG_GS2U_EquipRefineResultOneKey,
+        MSG_U2GS_RechargeGettingEvent,
+        MSG_U2GS_GetVipReward,
+        MSG_GS2U_FashionList,
+        MSG_GS2U_EquipRefineInfo,
+        MSG_GS2U_ServerData,
     }
 }

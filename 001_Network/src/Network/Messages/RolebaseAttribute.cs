@@ -23,5 +23,11 @@ namespace Network.Messages
         EquipWingModelID = 13,
         MinEnhanceLevel = 14,
         VipLevel = 15,
+        /// <summary>The worn fashions: main hand, off hand and clothes (0: none).</summary>
+        _FashionBegin = 16,
+        FashionMinorHand = 17,
+        FashionClothes = 18,
+        /// <summary>Fashion flags: bit 0 set hides the worn fashions.</summary>
+        FashionFlag = 19,
     }
 }

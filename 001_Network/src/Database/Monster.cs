@@ -1,0 +1,22 @@
+namespace Database
+{
+    /// <summary>
+    /// A monster: its name.
+    /// </summary>
+    public class Monster
+    {
+        static readonly DatasetRows<Monster> s_rows = new DatasetRows<Monster>("monster", (q, id) => new Monster
+        {
+            id = id,
+            Name = Dataset.DecodeFromUtf8(q.RawGetString("Name")),
+        });
+
+        public int id;
+        public string Name;
+
+        public static Monster Get(int id)
+        {
+            return s_rows.Get(id);
+        }
+    }
+}

@@ -5,6 +5,7 @@ using Common;
 using Database;
 using Fashion;
 using Goods;
+using HUD;
 using Guild;
 using MountAndPet;
 using Rune;
@@ -13,6 +14,7 @@ using Network.Messages;
 using PelnoTra;
 using PetExplore;
 using UnityEngine;
+using Welfare;
 
 /// <summary>
 /// The game's own start, a script on the root object: reads the settings, creates the singletons,
@@ -20,7 +22,7 @@ using UnityEngine;
 /// </summary>
 public class GameMain : MonoBehaviour
 {
-    /// <summary>The settings: the server's host and port, and the language.</summary>
+    /// <summary>The settings: the server's host and port, the language, and the folder reports go to.</summary>
     public static string settingsFile = Path.Combine(AppContext.BaseDirectory, "Resources", "settings.json");
 
     readonly GuildPVPLogic m_guildPVPLogic = new GuildPVPLogic();
@@ -31,6 +33,7 @@ public class GameMain : MonoBehaviour
         public string host;
         public int port;
         public string language;
+        public string reportPath;
     }
 
     void Awake()
@@ -38,6 +41,8 @@ public class GameMain : MonoBehaviour
         gameObject.AddComponent<Root>();
         var settings = JsonSerializer.Deserialize<Settings>(File.ReadAllText(settingsFile), new JsonSerializerOptions { IncludeFields = true });
         Localize.language = (LanguageType)Enum.Parse(typeof(LanguageType), settings.language);
+        if (!string.IsNullOrEmpty(settings.reportPath))
+            CrashReporter.reportPath = settings.reportPath;
         UIManager.Instance.Initialize();
         GameObjectPool.Instance.Initialize();
         GameTime.Initialize();
@@ -49,6 +54,10 @@ public class GameMain : MonoBehaviour
         ResourceMakeManager.Instance.Initialize();
         PetExploreTreasureManager.Instance.Initialize();
         GameSettingData.Instance.Initialize();
+        SimpleNetDelay.Instance.Initialize();
+        WelfareManager.Instance.Initialize();
+        HUDManager.Instance.Initialize();
+        HUDTextMonoBehaviour.Instance.Initialize();
         FashionManager.Instance.Initialize();
         EquipRefiningManager.Instance.Initialize();
         CrossSerPVEManager.Instance.Initialize();
@@ -78,6 +87,10 @@ public class GameMain : MonoBehaviour
         CrossSerPVEManager.Instance.Uninitialize();
         EquipRefiningManager.Instance.Uninitialize();
         FashionManager.Instance.Uninitialize();
+        HUDTextMonoBehaviour.Instance.Uninitialize();
+        HUDManager.Instance.Uninitialize();
+        WelfareManager.Instance.Uninitialize();
+        SimpleNetDelay.Instance.Uninitialize();
         GameSettingData.Instance.Uninitialize();
         PetExploreTreasureManager.Instance.Uninitialize();
         ResourceMakeManager.Instance.Uninitialize();

@@ -11,6 +11,31 @@ public class GameSettingData : Singleton<GameSettingData>
     readonly Dictionary<ushort, uint> m_serverData = new Dictionary<ushort, uint>();
     NetMessageReg m_msgReg;
 
+    /// <summary>Who killed the local player at its last death (null: no one).</summary>
+    public PelnoTra.Character.DeadInfo deadInfo;
+
+    /// <summary>The revive settings: the wait before a free revive, and the paid revive's money and cost.</summary>
+    public class PlayerDeadAndReviveData
+    {
+        public uint m_normalReviveCDTime;
+        public int m_moneyType;
+        public uint m_value;
+    }
+
+    /// <summary>The revive settings the server sent; null while it has sent none.</summary>
+    public PlayerDeadAndReviveData playerReviveData
+    {
+        get
+        {
+            uint cd, moneyType, value;
+            if (!TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_REVIVE_CD, out cd))
+                return null;
+            TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_REVIVE_MONEYTYPE, out moneyType);
+            TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_REVIVE_COST, out value);
+            return new PlayerDeadAndReviveData { m_normalReviveCDTime = cd, m_moneyType = (int)moneyType, m_value = value };
+        }
+    }
+
     public override void Initialize()
     {
         m_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_ServerData>(OnNetMessage));
@@ -22,6 +47,7 @@ public class GameSettingData : Singleton<GameSettingData>
             m_msgReg.Dispose();
         m_msgReg = null;
         m_serverData.Clear();
+        deadInfo = null;
     }
 
     void OnNetMessage(GS2U_ServerData msg)

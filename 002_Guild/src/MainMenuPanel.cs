@@ -13,4 +13,10 @@ public class MainMenuPanel : UIScene
         int level = LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Level);
         return menu != null && level >= menu.openlevel;
     }
+
+    /// <summary>Whether the function is open (0: none needed) and the role has reached the level.</summary>
+    public static bool IsMenuActive(TMenuType type, int level)
+    {
+        return ((int)type == 0 || IsMenuActive(type)) && LPersistentData.props != null && LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Level) >= level;
+    }
 }

@@ -88,9 +88,6 @@ public class RevivalPanel : UIScene
 	// Use this for initialization
 	void Start () 
 	{
-		// SetTime runs again here, so the countdown restarts from the frame Start runs, not from
-		// when Open called SetMode.
-		SetTime(isBattleMode);
 		InitPanelObjFuncs ();
 		InitFont ();
 		SetInstantReviveBtn (isBattleMode);

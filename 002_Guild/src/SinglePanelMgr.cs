@@ -80,4 +80,21 @@ public class SinglePanelMgr : Singleton<SinglePanelMgr>
     {
         get { return FindOrOpen<WorldMap>("UI/Panel/WorldMap/WorldMap"); }
     }
+
+    /// <summary>The welfare hub, opened when it is not.</summary>
+    public Welfare.WelfarePanel WelfarePanel
+    {
+        get { return FindOrOpen<Welfare.WelfarePanel>("UI/Panel/Welfare/WelfarePanel"); }
+    }
+
+    /// <summary>The equipment improving panel (it has one page, ImproveManagement.PanelType.Equip).</summary>
+    public UIScene ImprovePanel(int panelType)
+    {
+        return global::ImprovePanel.Open();
+    }
+
+    public TransformPanel getTransformPanel()
+    {
+        return FindOrOpen<TransformPanel>("UI/Panel/Transform/TransformPanel");
+    }
 }

@@ -7,4 +7,8 @@ public enum TMenuType
     ResourceMake_Item = 2,
     ResourceMake_Equip = 3,
     MadeaArtifact = 4,
+    Equip = 5,
+    Mount = 6,
+    TransformP = 7,
+    Diamond = 8,
 }

@@ -6,7 +6,8 @@ using PelnoTra;
 
 /// <summary>
 /// The world the player is in: the active scene, made anew for each map the server sends the
-/// player to (GS2U_EnterMap); null until the first one.
+/// player to (GS2U_EnterMap); null until the first one. The server tells who dies and revives;
+/// the local player's death opens RevivalPanel (in battle mode on a battle map).
 /// </summary>
 public static class WorldState
 {
@@ -15,7 +16,9 @@ public static class WorldState
 
     public static void Initialize()
     {
-        s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_EnterMap>(OnNetMessage));
+        s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_EnterMap>(OnNetMessage),
+            NetMessageReg.Bind<GS2U_PlayerDead>(OnNetMessage),
+            NetMessageReg.Bind<GS2U_PlayerRevive>(OnNetMessage));
     }
 
     public static void Uninitialize()
@@ -30,5 +33,37 @@ public static class WorldState
     {
         activeScene = new Scene(msg.m_mapId);
         Sig.scene.emit_ChangeMap(Mapsetting.Get(msg.m_mapId));
+    }
+
+    /// <summary>The character of that code: the local player, or one in the scene.</summary>
+    static Character Find(ulong code)
+    {
+        if (activeScene == null)
+            return null;
+        return code == LPersistentData.playerCode ? activeScene.GetLocalPlayer() : activeScene.Find<Character>(code);
+    }
+
+    static void OnNetMessage(GS2U_PlayerDead msg)
+    {
+        Character character = Find(msg.m_code);
+        if (character == null)
+            return;
+        character.dead = true;
+        if (character.IsLocal())
+        {
+            GameSettingData.Instance.deadInfo = string.IsNullOrEmpty(msg.m_killerName) ? null : new Character.DeadInfo { m_killerName = msg.m_killerName };
+            Mapsetting map = Mapsetting.Get(activeScene.mapId);
+            RevivalPanel.Open(map != null && map.subtype != MapSubType.Normal);
+        }
+    }
+
+    static void OnNetMessage(GS2U_PlayerRevive msg)
+    {
+        Character character = Find(msg.m_code);
+        if (character == null)
+            return;
+        character.dead = false;
+        if (character is Player)
+            Sig.player.emit_PlayerRevived((Player)character);
     }
 }

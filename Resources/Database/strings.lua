@@ -127,4 +127,13 @@ return {
   [508952] = "Boots",
   [399915] = "Necklace",
   [29933] = "Ring",
+  [530047] = "Revive",
+  [530048] = "Revive now",
+  [530049] = "Reviving in",
+  [530050] = "Back in the battle in {0} s",
+  [530051] = " is not ready yet.",
+  [530052] = "This function is not open yet.",
+  [530053] = "You were killed by {0}.",
+  [530054] = "You died.",
+  [530055] = "The logs were sent. Thank you.",
 }

@@ -3,6 +3,9 @@ using UnityEngine;
 
 public class UIScrollView : MonoBehaviour
 {
+    /// <summary>Whether dragging stops when the content fits (nothing is dragged here).</summary>
+    public bool disableDragIfFits;
+
     public void ResetPosition()
     {
     }

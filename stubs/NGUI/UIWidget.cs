@@ -10,6 +10,13 @@ public class UIWidget : MonoBehaviour
     public int depth;
     public Pivot pivot = Pivot.Center;
 
+    /// <summary>The widget's opacity, from 0 to 1 (its colour's alpha).</summary>
+    public float alpha
+    {
+        get { return color.a; }
+        set { color = new Color(color.r, color.g, color.b, value); }
+    }
+
     public enum Pivot
     {
         TopLeft,

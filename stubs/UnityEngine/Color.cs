@@ -21,6 +21,7 @@ namespace UnityEngine
         public static Color red { get { return new Color(1, 0, 0); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
         public static Color grey { get { return gray; } }
+        public static Color yellow { get { return new Color(1f, 0.92f, 0.016f); } }
 
         public override string ToString()
         {

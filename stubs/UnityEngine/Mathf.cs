@@ -3,6 +3,11 @@ namespace UnityEngine
 {
     public static class Mathf
     {
+        public static float Clamp(float value, float min, float max)
+        {
+            return value < min ? min : value > max ? max : value;
+        }
+
         public static int Max(int a, int b)
         {
             return a > b ? a : b;

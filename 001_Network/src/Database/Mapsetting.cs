@@ -1,3 +1,5 @@
+// RevivalPanel names the map row MapInfoRecord.
+global using MapInfoRecord = Database.Mapsetting;
 namespace Database
 {
     /// <summary>

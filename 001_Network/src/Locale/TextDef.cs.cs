@@ -2055,5 +2055,14 @@ namespace Locale
 		Fashion_Forever = 530044,
 		Fashion_Expired = 530045,
 		Fashion_TimeLeft = 530046,
+		LT_RevivalPanel_Revive = 530047,
+		LT_RevivalPanel_InstantRevive = 530048,
+		LT_RevivalPanel_AutoRevive = 530049,
+		LT_RevivalPanel_DeadMatchAutoRevive = 530050,
+		LT_RevivalPanel_InAutoRevive = 530051,
+		LT_RevivalPanel_FunctionCloseTips = 530052,
+		LT_RevivalPanel_YouHaveBeenKill = 530053,
+		LT_RevivalPanel_YouHaveDead = 530054,
+		tip_send_log = 530055,
 	}
 }

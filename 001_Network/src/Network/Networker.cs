@@ -15,7 +15,13 @@ namespace Network
         /// <summary>Each inbound message type's static Create(BinaryReader), by its id.</summary>
         static readonly Dictionary<MessageType, Func<BinaryReader, BaseMessage>> s_creators = FindCreators();
 
+        /// <summary>Seconds of game time between heartbeats while connected.</summary>
+        public const float HeartBeatInterval = 5f;
+
         readonly SocketClient m_socket = new SocketClient();
+        SocketClient.Status m_lastStatus = SocketClient.Status.Disconnected;
+        float m_nextHeartBeat;
+        NetMessageReg m_heartBeatReg;
 
         public static Networker sharedInstance
         {
@@ -42,12 +48,16 @@ namespace Network
 
         public void Connect(string host, int port)
         {
+            m_heartBeatReg = new NetMessageReg(NetMessageReg.Bind<GS2U_HeartBeat>(msg => Game.Sig.Net.emit_HeartBeatReceived()));
             m_socket.Connect(host, port);
         }
 
         public void Disconnect()
         {
             m_socket.Close();
+            if (m_heartBeatReg != null)
+                m_heartBeatReg.Dispose();
+            m_heartBeatReg = null;
         }
 
         /// <summary>Queues a message; the next Reflush or frame sends it.</summary>
@@ -63,11 +73,25 @@ namespace Network
         }
 
         /// <summary>
-        /// Once a frame: sends what is queued and hands each received message to its handlers.
-        /// A message of an unknown type, or one without handlers, is dropped.
+        /// Once a frame: tells of a change of the connection's status, sends a heartbeat when it
+        /// is due, sends what is queued and hands each received message to its handlers. A message
+        /// of an unknown type, or one without handlers, is dropped.
         /// </summary>
         public void Update()
         {
+            if (m_socket.status != m_lastStatus)
+            {
+                m_lastStatus = m_socket.status;
+                m_nextHeartBeat = UnityEngine.Time.time;
+                Game.Sig.NetCondition.emit_NetConditionChanged(m_lastStatus);
+            }
+            if (m_lastStatus == SocketClient.Status.Connected && UnityEngine.Time.time >= m_nextHeartBeat)
+            {
+                m_nextHeartBeat = UnityEngine.Time.time + HeartBeatInterval;
+                SendMessage(new U2GS_HeartBeat());
+                Reflush();
+                Game.Sig.Net.emit_HeartBeatSent();
+            }
             Reflush();
             SocketClient.Frame frame;
             while (m_socket.TryReceive(out frame))

@@ -109,5 +109,49 @@ namespace Game
                     slot_GoodsUpdateAll(bagType);
             }
         }
+
+        public static class Net
+        {
+            /// <summary>A heartbeat went to the server.</summary>
+            public static event Action slot_HeartBeatSent;
+            /// <summary>The server answered a heartbeat.</summary>
+            public static event Action slot_HeartBeatReceived;
+
+            public static void emit_HeartBeatSent()
+            {
+                if (slot_HeartBeatSent != null)
+                    slot_HeartBeatSent();
+            }
+
+            public static void emit_HeartBeatReceived()
+            {
+                if (slot_HeartBeatReceived != null)
+                    slot_HeartBeatReceived();
+            }
+        }
+
+        public static class NetCondition
+        {
+            /// <summary>The connection to the server changed its status.</summary>
+            public static event Action<Network.SocketClient.Status> slot_NetConditionChanged;
+
+            public static void emit_NetConditionChanged(Network.SocketClient.Status status)
+            {
+                if (slot_NetConditionChanged != null)
+                    slot_NetConditionChanged(status);
+            }
+        }
+
+        public static class player
+        {
+            /// <summary>A player lives again.</summary>
+            public static event Action<Player> slot_PlayerRevived;
+
+            public static void emit_PlayerRevived(Player player)
+            {
+                if (slot_PlayerRevived != null)
+                    slot_PlayerRevived(player);
+            }
+        }
     }
 }

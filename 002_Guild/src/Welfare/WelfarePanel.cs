@@ -250,7 +250,7 @@ namespace Welfare
                 e.parameter = m_dailyInfo[num];
 
                 // 初始化obj
-                m_dailyObj.Add(m_dailyInfo[num].id, new DailyObj(m_dailyInfo[num], obj.transform));
+                m_dailyObj[m_dailyInfo[num].id] = new DailyObj(m_dailyInfo[num], obj.transform);
             }
             // Leftover children from an earlier, longer list are hidden rather than destroyed.
             for (; num < content.childCount; num++)

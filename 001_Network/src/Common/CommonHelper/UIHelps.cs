@@ -1,5 +1,6 @@
-// Several files name UIHelps without a using that reaches Common.CommonHelper.
+// Several files name UIHelps, and CommonHelper.X, without a using that reaches Common.CommonHelper.
 global using UIHelps = Common.CommonHelper.UIHelps;
+global using CommonHelper = Common.CommonHelper;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -19,6 +20,18 @@ namespace Common.CommonHelper
 
         /// <summary>The UI's scale against the screen; the UI here is not scaled.</summary>
         public static float activeScale = 1;
+
+        /// <summary>The text in NGUI's colour markup: [rrggbb]text[-].</summary>
+        public static string GetUILabelColorStr(string text, Color color)
+        {
+            return "[" + NGUIText.EncodeColor(color) + "]" + text + "[-]";
+        }
+
+        /// <summary>Makes a click on the object run the handler.</summary>
+        public static void SetUIEventVoidDelegate(GameObject go, UIEventListener.VoidDelegate handler)
+        {
+            UIEventListener.Get(go).onClick = handler;
+        }
 
         /// <summary>The object at the path under root, or null.</summary>
         public static GameObject GetGameObject(Transform root, string path)

@@ -195,5 +195,12 @@ namespace Network.Messages
         MSG_GS2U_FashionList,
         MSG_GS2U_EquipRefineInfo,
         MSG_GS2U_ServerData,
+        MSG_GS2U_OperateAct_Exchange,
+        MSG_U2GS_HeartBeat,
+        MSG_GS2U_HeartBeat,
+        MSG_U2GS_RequestRevive,
+        MSG_U2GS_RequestReviveCost,
+        MSG_GS2U_PlayerDead,
+        MSG_GS2U_PlayerRevive,
     }
 }

@@ -1,0 +1,12 @@
+namespace HUD
+{
+    /// <summary>
+    /// Where a floating combat text moves once it has stayed.
+    /// </summary>
+    public enum CombatMsgDir
+    {
+        Top,
+        TopLeft,
+        TopRight,
+    }
+}

@@ -3,30 +3,25 @@ using System.IO;
 using System.Text.Json;
 using Common;
 using Database;
-using Fashion;
-using Goods;
-using HUD;
-using Guild;
-using MountAndPet;
-using Rune;
 using Network;
 using Network.Messages;
 using PelnoTra;
-using PetExplore;
 using UnityEngine;
-using Welfare;
 
 /// <summary>
 /// The game's own start, a script on the root object: reads the settings, creates the singletons,
-/// connects to the server, and runs the network once a frame.
+/// connects to the server and runs the game's lifecycle (PanelLogicManager): the login data and
+/// the UI's handlers at the start, the managers once the game is entered (the server has sent the
+/// role) with the main screen, the tick and the network once a frame, and the teardown on quit.
+/// The world (WorldState) starts and stops the panel logics with each scene.
 /// </summary>
 public class GameMain : MonoBehaviour
 {
     /// <summary>The settings: the server's host and port, the language, and the folder reports go to.</summary>
     public static string settingsFile = Path.Combine(AppContext.BaseDirectory, "Resources", "settings.json");
 
-    readonly GuildPVPLogic m_guildPVPLogic = new GuildPVPLogic();
-    NetMessageReg m_uiMsgReg;
+    NetMessageReg m_msgReg;
+    bool m_entered;
 
     class Settings
     {
@@ -48,55 +43,40 @@ public class GameMain : MonoBehaviour
         GameTime.Initialize();
         LPersistentData.Initialize();
         WorldState.Initialize();
-        BackpackInfoManager.Instance.Initialize();
-        MAndPManager.Instance.Initialize();
-        RuneManager.Instance.Initialize();
-        ResourceMakeManager.Instance.Initialize();
-        PetExploreTreasureManager.Instance.Initialize();
-        GameSettingData.Instance.Initialize();
-        SimpleNetDelay.Instance.Initialize();
-        WelfareManager.Instance.Initialize();
-        HUDManager.Instance.Initialize();
-        HUDTextMonoBehaviour.Instance.Initialize();
-        FashionManager.Instance.Initialize();
-        EquipRefiningManager.Instance.Initialize();
-        CrossSerPVEManager.Instance.Initialize();
-        GuildManager.Instance.Initialize();
-        GuildBattleManager.Instance.Initialize();
-        m_guildPVPLogic.Initialize();
-        m_uiMsgReg = new NetMessageReg(
-            NetMessageReg.Bind<GS2U_WaitReviveTime>(m_guildPVPLogic.OnRecei_WaitReviveTime),
-            NetMessageReg.Bind<GS2U_GuildBattlePoint>(m_guildPVPLogic.OnRecei_GuildBattlePoint),
-            NetMessageReg.Bind<GS2U_GuildBattleRank>(m_guildPVPLogic.OnRecei_GuildBattleRank),
-            NetMessageReg.Bind<GS2U_GuildBattleList>(m_guildPVPLogic.OnRecei_GuildBattleList));
+        PanelLogicManager.Instance.EnterToLoginInitData();
+        PanelLogicManager.Instance.RegisterUINetMsg();
+        m_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_RoleProperties>(OnNetMessage));
         Networker.Instance.Connect(settings.host, settings.port);
+    }
+
+    /// <summary>The first role the server sends enters the game.</summary>
+    void OnNetMessage(GS2U_RoleProperties msg)
+    {
+        if (m_entered)
+            return;
+        m_entered = true;
+        PanelLogicManager.Instance.EnterGameCreateMsg();
+        MainPanel main = SinglePanelMgr.Instance.mainPanel;
+        // The daily list, once the role (its level) and the main screen are there.
+        Daily.DailyManager.Instance.InitDailyInfo();
     }
 
     void Update()
     {
         Networker.Instance.Update();
+        GameTime.Update();
+        PanelLogicManager.Instance.Tick(Time.deltaTime);
+        Daily.DailyManager.Instance.Update();
     }
 
     void OnDestroy()
     {
         Networker.Instance.Disconnect();
-        m_uiMsgReg.Dispose();
-        m_guildPVPLogic.Uninitialize();
-        GuildBattleManager.Instance.Uninitialize();
-        GuildManager.Instance.Uninitialize();
-        CrossSerPVEManager.Instance.Uninitialize();
-        EquipRefiningManager.Instance.Uninitialize();
-        FashionManager.Instance.Uninitialize();
-        HUDTextMonoBehaviour.Instance.Uninitialize();
-        HUDManager.Instance.Uninitialize();
-        WelfareManager.Instance.Uninitialize();
-        SimpleNetDelay.Instance.Uninitialize();
-        GameSettingData.Instance.Uninitialize();
-        PetExploreTreasureManager.Instance.Uninitialize();
-        ResourceMakeManager.Instance.Uninitialize();
-        RuneManager.Instance.Uninitialize();
-        MAndPManager.Instance.Uninitialize();
-        BackpackInfoManager.Instance.Uninitialize();
+        m_msgReg.Dispose();
+        if (m_entered)
+            PanelLogicManager.Instance.QuitGameDestoryMsg();
+        PanelLogicManager.Instance.BackToLoginClearData();
+        PanelLogicManager.Instance.DisposeUINetMsg();
         WorldState.Uninitialize();
         LPersistentData.Uninitialize();
         GameTime.Uninitialize();

@@ -23,4 +23,9 @@ public class Singleton<T> where T : new()
     public virtual void Uninitialize()
     {
     }
+
+    /// <summary>Sets the manager's data back to its start (a manager that has any overrides it).</summary>
+    protected virtual void OnReset()
+    {
+    }
 }

@@ -39,10 +39,10 @@ public class CountDownPanel : UIScene {
         HiddenResult();
         if (num > 0 && num <= 5)
         {
-            // Maps the shown number to a sound, assuming the countdown events follow
-            // CombatStartCountdown_5 in order. For example, num 5 plays CombatStartCountdown_5 and
-            // num 1 plays the event four after it.
-            EventSound.play((EventSound.TEvent)(((int)EventSound.TEvent.CombatStartCountdown_5) - num + 1), false);
+            // Maps the shown number to a sound: the countdown events follow
+            // CombatStartCountdown_5 in order, so num 5 plays CombatStartCountdown_5 and num 1
+            // plays the event four after it.
+            EventSound.play((EventSound.TEvent)(((int)EventSound.TEvent.CombatStartCountdown_5) + 5 - num), false);
         }
     }
 

@@ -2,7 +2,9 @@ using Network;
 using Network.Messages;
 
 /// <summary>
-/// The cross-server boss battle's auctions of its drops: the server's bids
+/// The cross-server demon hunt (team PVE): entering it (U2GS_RequestAttachBattle), the tries
+/// used today (daily counter 92), its ranking (U2GS_RequestCrosAttachRanks, shown by
+/// ArenaRankPanel), and the auctions of its drops: the server's bids
 /// (GS2U_responseAttachAuctAck) open AuctionPanel, its results (GS2U_responseAttachAuctEnd) go
 /// to AuctionResultPanel, and the player's bids go back (U2GS_RequestAttachAuct).
 /// </summary>
@@ -10,13 +12,16 @@ public class CrossSerPVEManager : Singleton<CrossSerPVEManager>
 {
     /// <summary>The item whose auction the player gave up: its bids are not shown until it ends.</summary>
     public ushort giveUpAucID;
+    /// <summary>The demon hunts fought today.</summary>
+    public int BattleCount;
     NetMessageReg m_msgReg;
 
     public override void Initialize()
     {
         m_msgReg = new NetMessageReg(
             NetMessageReg.Bind<GS2U_responseAttachAuctAck>(OnNetMessage),
-            NetMessageReg.Bind<GS2U_responseAttachAuctEnd>(OnNetMessage));
+            NetMessageReg.Bind<GS2U_responseAttachAuctEnd>(OnNetMessage),
+            NetMessageReg.Bind<GS2U_CrosAttachBattleRecords>(msg => ArenaRankPanel.Open(msg)));
     }
 
     public override void Uninitialize()
@@ -24,7 +29,23 @@ public class CrossSerPVEManager : Singleton<CrossSerPVEManager>
         if (m_msgReg != null)
             m_msgReg.Dispose();
         m_msgReg = null;
+        ClearData();
+    }
+
+    public void ClearData()
+    {
         giveUpAucID = 0;
+        BattleCount = 0;
+    }
+
+    public void RequestEnterFumo()
+    {
+        Networker.Instance.SendMessage(new U2GS_RequestAttachBattle());
+    }
+
+    public void RequestFumoRankInfo()
+    {
+        Networker.Instance.SendMessage(new U2GS_RequestCrosAttachRanks());
     }
 
     void OnNetMessage(GS2U_responseAttachAuctAck msg)

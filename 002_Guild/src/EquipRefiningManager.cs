@@ -20,6 +20,12 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
 
     public List<EquipRefineInfo> equipRefines = new List<EquipRefineInfo>();
     public bool isShowOnekeyEquipRefiningResultPanel = true;
+
+    /// <summary>Shows the one-key refining results again (the player can switch them off).</summary>
+    public void ResetShowOnekeyEquipRefiningResultPanel()
+    {
+        isShowOnekeyEquipRefiningResultPanel = true;
+    }
     NetMessageReg m_msgReg;
 
     /// <summary>The highest refine level (EquipIntensify's last).</summary>

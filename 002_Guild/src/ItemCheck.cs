@@ -12,6 +12,17 @@ public static class ItemCheck
         get { return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Career); }
     }
 
+    /// <summary>The role's level (0 before the server has sent it).</summary>
+    public static int GetLevel
+    {
+        get { return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Level); }
+    }
+
+    /// <summary>Called when the game is left; the checks keep no state of their own.</summary>
+    public static void UnInitialize()
+    {
+    }
+
     /// <summary>Whether goods for that career (0 for any) suit the role.</summary>
     public static bool CheckEquipCareer(int career)
     {

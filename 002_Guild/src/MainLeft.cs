@@ -255,7 +255,7 @@ public class MainLeft : MonoBehaviour
         UILabel label = m_team != null ? m_team.transform.FindChild("Name").GetComponent<UILabel>() : null;
         if (label)
         {
-            label.text = Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.TeamList.tips_team_coming_forming));
+            label.text = Locale.TextManager.GetText_S(Locale.TextDef.tips_team_coming_forming);
         }
     }
 
@@ -264,7 +264,7 @@ public class MainLeft : MonoBehaviour
         UILabel label = m_team != null ? m_team.transform.FindChild("Name").GetComponent<UILabel>() : null;
         if (label)
         {
-            label.text = Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.TeamList.copy_prepare));
+            label.text = Locale.TextManager.GetText_S(Locale.TextDef.copy_prepare);
         }
     }
 
@@ -280,7 +280,7 @@ public class MainLeft : MonoBehaviour
             var isAutoEnterLeadersCopy = Singleton<TeamManager>.Instance.IsAutoEnterLeadersCopy();
 
             UILabel lblTeamFollow = goTeamFollow.transform.FindChild("Text").GetComponent<UILabel>();
-            lblTeamFollow.text = Locale.TextManager.GetText_S(isAutoEnterLeadersCopy ? (Locale.TextDef)(TextDef.TeamList.follow_leader_copy) : (Locale.TextDef)(TextDef.TeamList.unfollow_leader_copy));
+            lblTeamFollow.text = Locale.TextManager.GetText_S(isAutoEnterLeadersCopy ? Locale.TextDef.follow_leader_copy : Locale.TextDef.unfollow_leader_copy);
         }
     }
 
@@ -329,7 +329,7 @@ public class MainLeft : MonoBehaviour
                 UILabel teamName = m_team.transform.FindChild("Name").GetComponent<UILabel>();
                 if (teamName)
                 {
-                    teamName.text = (Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.TeamList.copy_prepare)));
+                    teamName.text = (Locale.TextManager.GetText_S(Locale.TextDef.copy_prepare));
                 }
             }
         }
@@ -484,7 +484,7 @@ public class MainLeft : MonoBehaviour
         {
             Singleton<SinglePanelMgr>.Instance.MessagePanel(
                 MsgType.SystemPrompt,
-                Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.ActivityGuild.guild_grab_wait)),
+                Locale.TextManager.GetText_S(Locale.TextDef.guild_grab_wait),
                 null,
                 null,
                 0,
@@ -534,15 +534,15 @@ public class MainLeft : MonoBehaviour
         {
             if (player.props.IsInCombatState())
             {
-                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.SystemPrompt.tip_fight_can_not_mount_up)), null, null, 0, MsgPriority.Low, true);
+                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S(Locale.TextDef.tip_fight_can_not_mount_up), null, null, 0, MsgPriority.Low, true);
             }
             else if (player.IsDead())
             {
-                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.Party.party_killed)), null, null, 0, MsgPriority.Low, true);
+                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S(Locale.TextDef.party_killed), null, null, 0, MsgPriority.Low, true);
             }
             else if (player.pfsm.IsExistState(9u) || player.awakenId > 0)
             {
-                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.SystemPrompt.tip_copy_mounts)), null, null, 0, MsgPriority.Low, true);
+                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S(Locale.TextDef.tip_copy_mounts), null, null, 0, MsgPriority.Low, true);
             }
             else
             {
@@ -555,11 +555,11 @@ public class MainLeft : MonoBehaviour
                 }
                 else if (player.FindSystemPet() == null)
                 {
-                    Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.SystemPrompt.tip_have_not_mount)), null, null, 0, MsgPriority.Low, true);
+                    Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S(Locale.TextDef.tip_have_not_mount), null, null, 0, MsgPriority.Low, true);
                 }
                 else if (player.FindSystemPet().isSleep)
                 {
-                    Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.SystemPrompt.tip_mount_is_exhausted)), null, null, 0, MsgPriority.Low, true);
+                    Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, Locale.TextManager.GetText_S(Locale.TextDef.tip_mount_is_exhausted), null, null, 0, MsgPriority.Low, true);
                 }
                 else
                 {
@@ -579,7 +579,7 @@ public class MainLeft : MonoBehaviour
         UILabel label = Common.CommonHelper.UIHelps.GetComponentInChild<UILabel>(transform, "SystemSet/Label");
         if (label != null)
         {
-            label.text = Locale.TextManager.GetText_S((Locale.TextDef)(TextDef.SystemTools.setting_title));
+            label.text = Locale.TextManager.GetText_S(Locale.TextDef.setting_title);
         }
     }
 

@@ -14,6 +14,26 @@ public class MainMenuPanel : UIScene
         return menu != null && level >= menu.openlevel;
     }
 
+    /// <summary>
+    /// Opens the function's panel (the daily list on the page of index); the functions whose
+    /// panels are not part of this client open nothing.
+    /// </summary>
+    public static void MainMenuFunc(TMenuType type, int index = 0)
+    {
+        switch (type)
+        {
+            case TMenuType.Daily:
+                DailyPanel daily = SinglePanelMgr.Instance.DailyPanel;
+                break;
+            case TMenuType.Welfare:
+                Welfare.WelfarePanel welfare = SinglePanelMgr.Instance.WelfarePanel;
+                break;
+            case TMenuType.Bag:
+                SinglePanelMgr.Instance.Character.SetPanelTrue(CharacterPanel.PanelType.RolePackage);
+                break;
+        }
+    }
+
     /// <summary>Whether the function is open (0: none needed) and the role has reached the level.</summary>
     public static bool IsMenuActive(TMenuType type, int level)
     {

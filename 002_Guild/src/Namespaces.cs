@@ -74,3 +74,87 @@ namespace Common.BaseParam
 namespace Foundation
 {
 }
+
+namespace cmenu
+{
+}
+
+namespace UIPlatform
+{
+}
+
+namespace RelationSystem
+{
+}
+
+namespace Redpoint
+{
+}
+
+namespace PlayerInfo
+{
+}
+
+namespace Picture
+{
+}
+
+namespace Pet
+{
+}
+
+namespace Mining
+{
+}
+
+namespace MapElement
+{
+}
+
+namespace Map
+{
+}
+
+namespace Login
+{
+}
+
+namespace Lib.json
+{
+}
+
+namespace EquipOperate
+{
+}
+
+namespace EquipIdenfity
+{
+}
+
+namespace EquipEnchase
+{
+}
+
+namespace Designer.Table
+{
+}
+
+namespace DataProcess
+{
+}
+
+namespace CommonTools
+{
+}
+
+namespace HUD.Bubble
+{
+}
+
+namespace Marriage.Topic
+{
+}
+
+namespace UnityEngine.UI
+{
+}

@@ -127,6 +127,12 @@ internal class PanelLogicManager : Singleton<PanelLogicManager>
         Singleton<RedEnvelopeManager>.Instance.Initialize();
         Singleton<PetExploreTreasureManager>.Instance.Initialize();
         Singleton<CrossSerPVEManager>.Instance.Initialize();
+        Singleton<Marriage.MarriageManager>.Instance.Initialize();
+        Singleton<Guild.GuildBattleManager>.Instance.Initialize();
+        Singleton<Guild.GuildManager>.Instance.Initialize();
+        Singleton<MountAndPet.MAndPManager>.Instance.Initialize();
+        Singleton<Fashion.FashionManager>.Instance.Initialize();
+        Singleton<TeamManager>.Instance.Initialize();
         
         wingPanelLogic.EnterGameCreateMsg();
     }
@@ -166,6 +172,12 @@ internal class PanelLogicManager : Singleton<PanelLogicManager>
         Singleton<RedEnvelopeManager>.Instance.Uninitialize();
         Singleton<PetExploreTreasureManager>.Instance.Uninitialize();
         Singleton<CrossSerPVEManager>.Instance.Uninitialize();
+        Singleton<Marriage.MarriageManager>.Instance.Uninitialize();
+        Singleton<Guild.GuildBattleManager>.Instance.Uninitialize();
+        Singleton<Guild.GuildManager>.Instance.Uninitialize();
+        Singleton<MountAndPet.MAndPManager>.Instance.Uninitialize();
+        Singleton<Fashion.FashionManager>.Instance.Uninitialize();
+        Singleton<TeamManager>.Instance.Uninitialize();
         wingPanelLogic.QuitGameDestoryMsg();
     }
 

@@ -26,6 +26,14 @@ public class RechargeActivityPanel : UIScene
         }
     }
 
+    /// <summary>Whether the recharge activities are running: the server has told when they end, and that is to come.</summary>
+    public static bool HasActivty()
+    {
+        uint end;
+        return GameSettingData.Instance.TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_RECHARGEACTIVITYEND, out end)
+            && new DateTime(1970, 1, 1).AddSeconds(end) > GameTime.GetCurDateTime;
+    }
+
     public static RechargeActivityPanel Open()
     {
         RechargeActivityPanel scene = UIManager.Instance.FindUISceneByType<RechargeActivityPanel>();

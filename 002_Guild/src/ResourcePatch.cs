@@ -8,4 +8,10 @@ public static class ResourcePatch
     {
         Common.ULogFile.sharedInstance.LogEx("ResourcePatch", msg);
     }
+
+    /// <summary>Whether the map's scene has been downloaded: this client ships with every scene.</summary>
+    public static bool CheckSceneAssetFile(string levelName)
+    {
+        return true;
+    }
 }

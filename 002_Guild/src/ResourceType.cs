@@ -8,4 +8,5 @@ public enum ResourceType
     Skill,
     Rune,
     Equip,
+    MainMenu,
 }

@@ -97,4 +97,86 @@ public class SinglePanelMgr : Singleton<SinglePanelMgr>
     {
         return FindOrOpen<TransformPanel>("UI/Panel/Transform/TransformPanel");
     }
+
+    /// <summary>The marquee: the text goes by at the top of the screen, times times (here once, as a prompt).</summary>
+    public void MarqueeShow(string text, int times)
+    {
+        MessagePanel(MsgType.SystemPrompt, text);
+    }
+
+    /// <summary>The main screen, opened when it is not.</summary>
+    public MainPanel mainPanel
+    {
+        get { return FindOrOpen<MainPanel>("UI/Panel/MainPanel/MainPanel"); }
+    }
+
+    public CharacterPanel Character
+    {
+        get { return FindOrOpen<CharacterPanel>("UI/Panel/Character/CharacterPanel"); }
+    }
+
+    public CountDownPanel countDownPanel
+    {
+        get { return FindOrOpen<CountDownPanel>("UI/Panel/CountDownPanel/CountDownPanel"); }
+    }
+
+    public CountDownPanel TryGetCountDownPanel()
+    {
+        return Find<CountDownPanel>();
+    }
+
+    public DailyPanel DailyPanel
+    {
+        get { return FindOrOpen<DailyPanel>("UI/Panel/DailyPanel/DailyPanel"); }
+    }
+
+    public DailyPanel TryDailyPanel()
+    {
+        return Find<DailyPanel>();
+    }
+
+    public BattlePanel battlePanel
+    {
+        get { return FindOrOpen<BattlePanel>("UI/Panel/BattlePanel/BattlePanel"); }
+    }
+
+    public BattleRankPanel battleRankPanel
+    {
+        get { return FindOrOpen<BattleRankPanel>("UI/Panel/BattleRankPanel/BattleRankPanel"); }
+    }
+
+    public KingAttributePanel KingAttributePanel
+    {
+        get { return FindOrOpen<KingAttributePanel>("UI/Panel/KingAttributePanel/KingAttributePanel"); }
+    }
+
+    public KingAttributePanel TryGetKingAttributePanel
+    {
+        get { return Find<KingAttributePanel>(); }
+    }
+
+    public ForServantsPanel GetForServantsPanel
+    {
+        get { return FindOrOpen<ForServantsPanel>("UI/Panel/ForServantsPanel/ForServantsPanel"); }
+    }
+
+    public PlunderPanel GetPlunderPanel
+    {
+        get { return FindOrOpen<PlunderPanel>("UI/Panel/PlunderPanel/PlunderPanel"); }
+    }
+
+    public PersonalityPanel TryGetPersonalityPanel()
+    {
+        return Find<PersonalityPanel>();
+    }
+
+    public DarkLandSideTipPanel GetDarkLandSideTipPanel()
+    {
+        return FindOrOpen<DarkLandSideTipPanel>("UI/Panel/DarkLandSideTipPanel/DarkLandSideTipPanel");
+    }
+
+    public CameraSetting CameraSettingPanel
+    {
+        get { return FindOrOpen<CameraSetting>("UI/Panel/CameraSetting/CameraSetting"); }
+    }
 }

@@ -13,6 +13,12 @@ public static class UIResourPath
         SetAllIcon(type, sprite, name);
     }
 
+    /// <summary>The head of a role of that career.</summary>
+    public static void GetHeadByCareer(UISprite sprite, int career)
+    {
+        sprite.spriteName = "Head/" + career;
+    }
+
     public static void SetMoneyIcon(WealthType type, UISprite sprite)
     {
         sprite.spriteName = "Money/" + type;

@@ -6,8 +6,12 @@ using PelnoTra;
 
 /// <summary>
 /// The world the player is in: the active scene, made anew for each map the server sends the
-/// player to (GS2U_EnterMap); null until the first one. The server tells who dies and revives;
-/// the local player's death opens RevivalPanel (in battle mode on a battle map).
+/// player to (GS2U_EnterMap); null until the first one. As the game's scene loading does, the
+/// panel logics (PanelLogicManager) are torn down with the scene left and started with the scene
+/// entered, and the daily overlays of the map left are closed and those of the map entered
+/// opened (DailyManager.OpenOrCloseTemporaryPanel), before the change is told. The server tells
+/// who dies and revives; the local player's death opens RevivalPanel (in battle mode on a guild
+/// map).
 /// </summary>
 public static class WorldState
 {
@@ -26,13 +30,24 @@ public static class WorldState
         if (s_msgReg != null)
             s_msgReg.Dispose();
         s_msgReg = null;
+        if (activeScene != null)
+            PanelLogicManager.Instance.Uninitialize();
         activeScene = null;
     }
 
     static void OnNetMessage(GS2U_EnterMap msg)
     {
+        LPersistentData.preMapId = activeScene == null ? 0 : activeScene.mapId;
+        if (activeScene != null)
+            PanelLogicManager.Instance.Uninitialize();
+        Mapsetting left = activeScene == null ? null : Mapsetting.Get(activeScene.mapId);
         activeScene = new Scene(msg.m_mapId);
+        PanelLogicManager.Instance.Initialize();
+        Mapsetting entered = Mapsetting.Get(msg.m_mapId);
+        if (left != null && entered != null)
+            Daily.DailyManager.Instance.OpenOrCloseTemporaryPanel(left, entered);
         Sig.scene.emit_ChangeMap(Mapsetting.Get(msg.m_mapId));
+        Sig.scene.emit_EnterScene(msg.m_mapId);
     }
 
     /// <summary>The character of that code: the local player, or one in the scene.</summary>
@@ -53,7 +68,7 @@ public static class WorldState
         {
             GameSettingData.Instance.deadInfo = string.IsNullOrEmpty(msg.m_killerName) ? null : new Character.DeadInfo { m_killerName = msg.m_killerName };
             Mapsetting map = Mapsetting.Get(activeScene.mapId);
-            RevivalPanel.Open(map != null && map.subtype != MapSubType.Normal);
+            RevivalPanel.Open(map != null && map.GetMapType() == TMapType.UnionMap);
         }
     }
 

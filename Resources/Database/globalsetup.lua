@@ -1,6 +1,7 @@
 -- Game settings by name; setpara holds each setting's parameters.
 return {
   bidding = { setpara = { 500 } },
+  banned = { setpara = { 24 } },
   integral = { setpara = { 10, 20, 30, 40, 50 } },
   sixwar_bannerABC = { setpara = { { { 6030, 6031 }, { { 10, 20 }, { 30, 40 }, { 50, 60 } } } } },
   sixwar_uiaotocd = { setpara = { 8 } },
@@ -19,4 +20,16 @@ return {
   qichong_dailynumber = { setpara = { 5 } },
   qichong_doublereward = { setpara = { 30 } },
   fashion_foreverday = { setpara = { 3650 } },
+  bribery_money_tha = { setpara = { 20 } },
+  bribery_num_min = { setpara = { 5 } },
+  bribery_num_max = { setpara = { 50 } },
+  bribery_cost_min = { setpara = { 10 } },
+  bribery_cost_max = { setpara = { 100 } },
+  fightall_map_id = { setpara = { 6000 } },
+  defendcity_chest = { setpara = { 801 } },
+  keyforartifact = { setpara = { 401, 1 } },
+  wedding_order_time_min = { setpara = { 30 } },
+  ring_item = { setpara = { 3001 } },
+  qingyi_maxlevel = { setpara = { 60 } },
+  qingyi_time = { setpara = { 20 } },
 }

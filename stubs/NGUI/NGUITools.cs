@@ -1,4 +1,4 @@
-// Stand-in for NGUI's NGUITools: adding children and setting layers.
+// Stand-in for NGUI's NGUITools: adding, finding and showing children, and setting layers.
 using UnityEngine;
 
 public static class NGUITools
@@ -20,6 +20,27 @@ public static class NGUITools
     {
         T comp = go.GetComponent<T>();
         return comp != null ? comp : go.AddComponent<T>();
+    }
+
+    /// <summary>Shows or hides the object (nothing when it is null).</summary>
+    public static void SetActive(GameObject go, bool state)
+    {
+        if (go != null)
+            go.SetActive(state);
+    }
+
+    /// <summary>The T of the first object of that name at or below root, or null.</summary>
+    public static T FindChildComponent<T>(Transform root, string name) where T : Component
+    {
+        if (root.name == name)
+            return root.GetComponent<T>();
+        foreach (Transform child in root)
+        {
+            T found = FindChildComponent<T>(child, name);
+            if (found != null)
+                return found;
+        }
+        return null;
     }
 
     /// <summary>Puts the object and all below it on the layer.</summary>

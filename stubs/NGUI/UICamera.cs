@@ -15,6 +15,17 @@ public class UICamera : MonoBehaviour
 
     static Camera s_camera;
 
+    /// <summary>The camera the UI is seen through.</summary>
+    public static Camera currentCamera
+    {
+        get
+        {
+            if (s_camera == null)
+                s_camera = new GameObject("UICamera").AddComponent<Camera>();
+            return s_camera;
+        }
+    }
+
     /// <summary>
     /// The stand-in's mouse (not NGUI API): clicks the object, as NGUI does, by sending
     /// OnPress(true), OnPress(false) and OnClick to its scripts (listeners, buttons, toggles),
@@ -38,10 +49,8 @@ public class UICamera : MonoBehaviour
         Collider collider = go.GetComponent<Collider>();
         if (collider != null && !collider.enabled)
             return false;
-        if (s_camera == null)
-            s_camera = new GameObject("UICamera").AddComponent<Camera>();
         Vector3 at = go.transform.position;
-        currentTouch = new MouseOrTouch { pos = new Vector2(at.x, at.y), pressedCam = s_camera };
+        currentTouch = new MouseOrTouch { pos = new Vector2(at.x, at.y), pressedCam = currentCamera };
         go.SendMessage("OnPress", pressed);
         return true;
     }

@@ -2,4 +2,7 @@
 public class UILabel : UIWidget
 {
     public string text = string.Empty;
+
+    /// <summary>Whether [color] codes in the text are read as codes (nothing is drawn here).</summary>
+    public bool supportEncoding = true;
 }

@@ -1,6 +1,22 @@
-// Replaces the PoolManager plug-in's SpawnPool: a named pool, an object of its own.
+// Replaces the PoolManager plug-in's SpawnPool: a named pool, an object of its own that holds the
+// copies it spawned.
 using UnityEngine;
 
 public class SpawnPool : MonoBehaviour
 {
+    /// <summary>A copy of the prefab, taken into the pool as one of its children.</summary>
+    public Transform Spawn(Transform prefab)
+    {
+        Transform instance = Object.Instantiate(prefab.gameObject).transform;
+        instance.name = prefab.name;
+        instance.parent = transform;
+        return instance;
+    }
+
+    /// <summary>Gives a spawned object back: it goes out of sight.</summary>
+    public void Despawn(Transform instance)
+    {
+        if (instance != null)
+            instance.gameObject.SetActive(false);
+    }
 }

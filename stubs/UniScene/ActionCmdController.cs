@@ -10,5 +10,15 @@ namespace UniScene
         {
             actionRunning = false;
         }
+
+        public bool IsActionExecuting()
+        {
+            return actionRunning;
+        }
+
+        /// <summary>Drops the commands waiting to run.</summary>
+        public void Clear()
+        {
+        }
     }
 }

@@ -10,5 +10,11 @@ namespace UnityEngine
         {
             return max <= min ? min : s_random.Next(min, max);
         }
+
+        /// <summary>A number from min to max.</summary>
+        public static float Range(float min, float max)
+        {
+            return min + (float)s_random.NextDouble() * (max - min);
+        }
     }
 }

@@ -107,6 +107,12 @@ namespace Common
             return false;
         }
 
+        /// <summary>The first value.</summary>
+        public T Get<T>()
+        {
+            return Get<T>(0);
+        }
+
         public T Get<T>(int index)
         {
             T value;

@@ -103,6 +103,27 @@ namespace Common
             }
         }
 
+        /// <summary>Hides every open panel but those of the named types, until ShowAll.</summary>
+        public void HideAllExclude(string[] typeNames)
+        {
+            foreach (UIScene scene in m_scenes)
+            {
+                if (scene != null && System.Array.IndexOf(typeNames, scene.GetType().Name) < 0 && scene.gameObject.activeSelf)
+                {
+                    scene.gameObject.SetActive(false);
+                    m_layerHidden.Add(scene);
+                }
+            }
+        }
+
+        /// <summary>Destroys every open panel but those of the named types.</summary>
+        public void CloseAllSceneButTypeOf(List<string> typeNames)
+        {
+            foreach (UIScene scene in m_scenes.ToArray())
+                if (scene != null && !typeNames.Contains(scene.GetType().Name))
+                    CloseScene(scene, true);
+        }
+
         /// <summary>Shows again the panels that ShowAllExclude hid.</summary>
         public void ShowAll()
         {

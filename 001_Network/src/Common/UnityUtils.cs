@@ -20,6 +20,11 @@ namespace Common
                 child.gameObject.SetLayer(layer);
         }
 
+        /// <summary>Sets the order the object (and, with children, all below it) is drawn in; nothing is drawn here.</summary>
+        public static void SetRenderOrder(Transform t, int order, bool children)
+        {
+        }
+
         /// <summary>The object's component of type T, added if it has none.</summary>
         public static T RequireComponent<T>(GameObject go) where T : Component
         {

@@ -7,12 +7,50 @@ namespace Database
     {
         public static bool MapIsGuildGrab(Mapsetting map)
         {
-            return map != null && map.subtype == MapSubType.GuildGrab;
+            return map != null && map.GetMapType() == TMapType.UnionMap && map.subtype == (int)TMapSubType.GuildGrab;
         }
 
         public static bool MapIsGuildPVP(Mapsetting map)
         {
-            return map != null && map.subtype == MapSubType.GuildPVP;
+            return map != null && map.GetMapType() == TMapType.UnionMap && map.subtype == (int)TMapSubType.GuildPVP;
+        }
+
+        /// <summary>Another name for MapIsGuildPVP.</summary>
+        public static bool MapIsGuildPVPBattle(Mapsetting map)
+        {
+            return MapIsGuildPVP(map);
+        }
+
+        static bool IsCopy(Mapsetting map, SceneSubType_Copy subtype)
+        {
+            return map != null && map.GetMapType() == TMapType.InstanceMap && map.subtype == (int)subtype;
+        }
+
+        /// <summary>The dark land's maps (dungeon subtypes 12 and 13).</summary>
+        public static bool MapIsDarkLand(Mapsetting map)
+        {
+            return map != null && map.GetMapType() == TMapType.InstanceMap && (map.subtype == 12 || map.subtype == 13);
+        }
+
+        public static bool MapIsFumo(Mapsetting map)
+        {
+            return IsCopy(map, SceneSubType_Copy.Fumo);
+        }
+
+        /// <summary>The maps played across servers: the battle, the arena and the demon hunt.</summary>
+        public static bool MapIsInCross(Mapsetting map)
+        {
+            return IsCopy(map, SceneSubType_Copy.CrossServerBattle) || IsCopy(map, SceneSubType_Copy.CrossServerArena) || MapIsFumo(map);
+        }
+
+        public static bool MapIsWedding(Mapsetting map)
+        {
+            return IsCopy(map, SceneSubType_Copy.Wedding);
+        }
+
+        public static bool MapIsMap20(Mapsetting map)
+        {
+            return IsCopy(map, SceneSubType_Copy.Map20);
         }
     }
 }

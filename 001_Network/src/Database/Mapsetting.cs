@@ -3,7 +3,9 @@ global using MapInfoRecord = Database.Mapsetting;
 namespace Database
 {
     /// <summary>
-    /// A map: its shown name, its minimap, the level needed to enter and what kind of map it is.
+    /// A map: its shown name, its minimap, the level needed to enter, its kind (type, a TMapType,
+    /// and subtype within it), whether it is for one player, the map it belongs to, and the
+    /// entries a day.
     /// </summary>
     public class Mapsetting
     {
@@ -13,18 +15,58 @@ namespace Database
             show_name = Dataset.DecodeFromUtf8(q.RawGetString("show_name")),
             useminimap = q.RawGetString("useminimap"),
             playerEnter_MinLevel = q.RawGetInt("playerEnter_MinLevel"),
-            subtype = (MapSubType)q.RawGetInt("subtype"),
+            type = q.RawGetInt("type"),
+            subtype = q.RawGetInt("subtype"),
+            if_single = q.RawGetInt("if_single"),
+            Belongto = q.RawGetInt("Belongto"),
+            daily_entercount = q.RawGetInt("daily_entercount"),
+            finish_time = q.RawGetInt("finish_time"),
         });
 
         public int id;
         public string show_name;
         public string useminimap;
         public int playerEnter_MinLevel;
-        public MapSubType subtype;
+        public int type;
+        public int subtype;
+        public int if_single;
+        public int Belongto;
+        public int daily_entercount;
+        /// <summary>How long a battle on the map lasts, in seconds.</summary>
+        public int finish_time;
+
+        /// <summary>The name of the map's scene.</summary>
+        public string name
+        {
+            get { return GetLevelName(); }
+        }
+
+        public TMapType GetMapType()
+        {
+            return (TMapType)type;
+        }
+
+        /// <summary>The name of the map's scene.</summary>
+        public string GetLevelName()
+        {
+            return "map_" + id;
+        }
 
         public static Mapsetting Get(int id)
         {
             return s_rows.Get(id);
+        }
+
+        /// <summary>The map of that kind whose scene has that name; null when none has.</summary>
+        public static Mapsetting Get(string levelName, TMapType type)
+        {
+            foreach (int id in s_rows.GetKeys())
+            {
+                Mapsetting map = Get(id);
+                if (map.GetLevelName() == levelName && map.GetMapType() == type)
+                    return map;
+            }
+            return null;
         }
     }
 }

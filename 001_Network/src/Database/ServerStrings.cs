@@ -14,6 +14,12 @@ namespace Database
             return s_rows.Get(key);
         }
 
+        /// <summary>Another name for Localize.</summary>
+        public static string ParseNotice(string s)
+        {
+            return Localize(s);
+        }
+
         /// <summary>The text of a key the server sent, or the string itself when it is no key.</summary>
         public static string Localize(string s)
         {

@@ -19,6 +19,8 @@ namespace Daily
         UISlider m_slider;
 
         UILabel m_schedule;
+        /// <summary>The stage label's text as the prefab has it, with the stage's {0}.</summary>
+        string m_scheduleFormat;
         Transform m_sucessTips;
 
         bool m_result = false;
@@ -63,6 +65,7 @@ namespace Daily
             m_time = transform.Find("Anchor/Time").GetComponent<UILabel>();
             m_slider = transform.Find("Anchor/Slider").GetComponent<UISlider>();
             m_schedule = transform.Find("Anchor/Schedule").GetComponent<UILabel>();
+            m_scheduleFormat = m_schedule.text;
 
             m_sucessTips = transform.Find("Success");
  
@@ -135,9 +138,8 @@ namespace Daily
         /// <param name="msg"></param>
         public void OnNetMessage(GS2U_InitWarriorTrialMissionInfo msg)
         {
-            // Works only the first time; after formatting the placeholder is gone from the label
-            // text.
-            m_schedule.text = string.Format(m_schedule.text, msg.m_missionID);
+            // The panel is kept (hidden) between stages: each stage formats the prefab's text.
+            m_schedule.text = string.Format(m_scheduleFormat, msg.m_missionID);
             m_curPoint = msg.m_missionID;
             var point = Database.Warriortrial.Get((int)msg.m_missionID);
             if (point != null)

@@ -22,6 +22,23 @@ namespace Game
                 if (slot_ChangeMap != null)
                     slot_ChangeMap(map);
             }
+
+            /// <summary>The player entered the scene of a map (by id).</summary>
+            public static event Action<int> slot_EnterScene;
+            /// <summary>The game went back to the login.</summary>
+            public static event Action slot_QuitToLogin;
+
+            public static void emit_EnterScene(int mapId)
+            {
+                if (slot_EnterScene != null)
+                    slot_EnterScene(mapId);
+            }
+
+            public static void emit_QuitToLogin()
+            {
+                if (slot_QuitToLogin != null)
+                    slot_QuitToLogin();
+            }
         }
 
         public static class property
@@ -151,6 +168,104 @@ namespace Game
             {
                 if (slot_PlayerRevived != null)
                     slot_PlayerRevived(player);
+            }
+
+            /// <summary>A menu function has (or no longer has) something new to show (MainPrompt).</summary>
+            public static event Action<TMenuType, bool> slot_PlayerPrompt;
+
+            public static void emit_PlayerPrompt(TMenuType type, bool isPrompt)
+            {
+                if (slot_PlayerPrompt != null)
+                    slot_PlayerPrompt(type, isPrompt);
+            }
+        }
+
+        public static class mission
+        {
+            /// <summary>A mission was completed, or accepted (by id); the missions came in line with the server.</summary>
+            public static event Action<int> slot_AddNewCompleteTask;
+            public static event Action<int> slot_AddNewAcceptTask;
+            public static event Action slot_SyncTaskWithServer;
+            /// <summary>The mark on a guided function's corner goes (by its guide id).</summary>
+            public static event Action<int> slot_ClearCornerMark;
+
+            public static void emit_ClearCornerMark(int guideId)
+            {
+                if (slot_ClearCornerMark != null)
+                    slot_ClearCornerMark(guideId);
+            }
+        }
+
+        public static class Team
+        {
+            /// <summary>The team changed (null: no team), with the member who changed.</summary>
+            public static event Action<TeamManager.TeamInfo, ulong> slot_TeamMemberChanged;
+            /// <summary>The team gets ready to enter a copy in that many seconds.</summary>
+            public static event Action<int> slot_PrepareEnterCopy;
+            /// <summary>A quick team the player applied for is forming.</summary>
+            public static event Action slot_SampleTeamApplySuccess;
+
+            public static void emit_TeamMemberChanged(TeamManager.TeamInfo team, ulong whoChanged)
+            {
+                if (slot_TeamMemberChanged != null)
+                    slot_TeamMemberChanged(team, whoChanged);
+            }
+        }
+
+        public static class QA
+        {
+            /// <summary>The quiz's questions arrived, an answer's result, the answers so far, and the last result.</summary>
+            public static event Action slot_OnRecvQuestion;
+            public static event Action<GS2U_PlayerAnswerResult> slot_OnRecvAnswerResult;
+            public static event Action<GS2U_PlayerAnswerInfo> slot_OnRecvAnswerInfo;
+            public static event Action slot_OnRecvLastResult;
+
+            public static void emit_OnRecvQuestion()
+            {
+                if (slot_OnRecvQuestion != null)
+                    slot_OnRecvQuestion();
+            }
+
+            public static void emit_OnRecvAnswerResult(GS2U_PlayerAnswerResult msg)
+            {
+                if (slot_OnRecvAnswerResult != null)
+                    slot_OnRecvAnswerResult(msg);
+            }
+
+            public static void emit_OnRecvAnswerInfo(GS2U_PlayerAnswerInfo msg)
+            {
+                if (slot_OnRecvAnswerInfo != null)
+                    slot_OnRecvAnswerInfo(msg);
+            }
+
+            public static void emit_OnRecvLastResult()
+            {
+                if (slot_OnRecvLastResult != null)
+                    slot_OnRecvLastResult();
+            }
+        }
+
+        public static class npc
+        {
+            /// <summary>The player talks to an NPC of the world (its code and its npc table id); the world tells it.</summary>
+            public static event Action<ulong, int> slot_NPCTalk;
+
+            public static void emit_NPCTalk(ulong code, int npcId)
+            {
+                if (slot_NPCTalk != null)
+                    slot_NPCTalk(code, npcId);
+            }
+        }
+
+        public static class OperatorActivity
+        {
+            /// <summary>An operator's activity (by exchange type) opened or ended.</summary>
+            public static event Action<int, bool> slot_OnActStateChanged;
+
+            public static void emit_OnActStateChanged(int id, bool isOpen)
+            {
+                if (slot_OnActStateChanged != null)
+                    slot_OnActStateChanged(id, isOpen);
             }
         }
     }

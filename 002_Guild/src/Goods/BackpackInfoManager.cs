@@ -6,8 +6,9 @@ using PelnoTra;
 namespace Goods
 {
     /// <summary>
-    /// The role's goods by container, as the server sends them (GS2U_ContainerGoods). An id of
-    /// 30000 or more is equipment.
+    /// The role's goods by container and the containers' slots, as the server sends them
+    /// (GS2U_ContainerGoods), and their use (U2GS_PlayerUseItem). An id of 30000 or more is
+    /// equipment.
     /// </summary>
     public class BackpackInfoManager : Singleton<BackpackInfoManager>
     {
@@ -23,6 +24,9 @@ namespace Goods
         };
 
         readonly Dictionary<ContainerType, Backpack> m_containers = new Dictionary<ContainerType, Backpack>();
+        readonly Dictionary<ContainerType, int> m_capacities = new Dictionary<ContainerType, int>();
+        /// <summary>When each item id was last used (Time.time).</summary>
+        static readonly Dictionary<int, float> s_useTimes = new Dictionary<int, float>();
         /// <summary>When each container was last sorted (Time.time).</summary>
         readonly Dictionary<ContainerType, float> m_sortTimes = new Dictionary<ContainerType, float>();
         NetMessageReg m_msgReg;
@@ -37,8 +41,15 @@ namespace Goods
             if (m_msgReg != null)
                 m_msgReg.Dispose();
             m_msgReg = null;
+            UninitializeData();
+        }
+
+        public void UninitializeData()
+        {
             m_containers.Clear();
+            m_capacities.Clear();
             m_sortTimes.Clear();
+            s_useTimes.Clear();
         }
 
         void OnNetMessage(GS2U_ContainerGoods msg)
@@ -54,6 +65,7 @@ namespace Goods
                 pack.m_goodsOfIndex[g.m_index] = info;
             }
             m_containers[(ContainerType)msg.m_container] = pack;
+            m_capacities[(ContainerType)msg.m_container] = msg.m_capacity;
             Game.Sig.goods.emit_GoodsUpdateAll(msg.m_container);
         }
 
@@ -80,6 +92,43 @@ namespace Goods
         {
             GoodsInfoBase info;
             return GetBackpackInfoByType(type).m_goodsOfIndex.TryGetValue(index, out info) ? info : null;
+        }
+
+        /// <summary>Whether every slot of the bag holds goods (not while the server has not told its slots).</summary>
+        public bool BackPackIsfull()
+        {
+            int capacity;
+            return m_capacities.TryGetValue(ContainerType.Item_Location_Bag, out capacity) && capacity > 0
+                && GetBackpackInfoByType(ContainerType.Item_Location_Bag).m_goodsOfIndex.Count >= capacity;
+        }
+
+        /// <summary>The items in the bag that are used in that way (the item table's useType).</summary>
+        public List<ItemInfo> GetItemList(int useType)
+        {
+            var list = new List<ItemInfo>();
+            foreach (GoodsInfoBase info in GetBackpackInfoByType(ContainerType.Item_Location_Bag).m_goodsOfIndex.Values)
+            {
+                Database.Item row = info is ItemInfo ? Database.Item.Get((int)info.m_id) : null;
+                if (row != null && row.useType == useType)
+                    list.Add((ItemInfo)info);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Uses count of the goods of that uid; with checkInterval, a use of the same item sooner
+        /// than interval seconds after the last is dropped.
+        /// </summary>
+        public static void SendPlayerUseItem(ulong uid, int id, ushort count, bool checkInterval, float interval = 0)
+        {
+            float last;
+            if (checkInterval && s_useTimes.TryGetValue(id, out last) && UnityEngine.Time.time - last < interval)
+                return;
+            s_useTimes[id] = UnityEngine.Time.time;
+            U2GS_PlayerUseItem msg = new U2GS_PlayerUseItem();
+            msg.m_uid = uid;
+            msg.m_count = count;
+            Networker.Instance.SendMessage(msg);
         }
 
         /// <summary>The pieces of equipment of that id in the bag.</summary>

@@ -14,6 +14,13 @@ namespace Goods
             return s_colors[quality >= 0 && quality < s_colors.Length ? quality : 0];
         }
 
+        /// <summary>The career's name (its player_desc job name), empty for an unknown one.</summary>
+        public static string GetEquipCareer(int career)
+        {
+            Database.PlayerDesc desc = Database.PlayerDesc.Get(career);
+            return desc == null ? string.Empty : desc.jobname;
+        }
+
         /// <summary>The quality's colour as the rrggbb of label markup.</summary>
         public static string GetRGBColor(int quality)
         {

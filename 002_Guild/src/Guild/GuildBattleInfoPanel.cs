@@ -22,6 +22,11 @@ namespace Guild
             return panel;
         }
 
+        public static void Close()
+        {
+            SinglePanelMgr.ClosePanel<GuildBattleInfoPanel>();
+        }
+
         /// <summary>Rows cloned from the list's first child, one for each entry.</summary>
         static void Fill<T>(Transform list, List<T> entries, System.Action<Transform, T> show)
         {

@@ -272,7 +272,7 @@ namespace Marriage
             {
                 // Checks for a clash again before sending, because the list may have been
                 // refreshed since the slot was clicked.
-                if (Singleton<MarriageManager>.Instance.GetEngagementCellByWeddingTimeId(this.currSelectTimeId) == null)
+                if (Singleton<MarriageManager>.Instance.GetEngagementCellByWeddingTimeId(this.currSelectTimeId % 100) == null)
                 {
                     U2GS_MarriageEngagementBuild_Request msg = new U2GS_MarriageEngagementBuild_Request();
                     // Sends the full packed ID (day start plus slot key), not just the slot key.

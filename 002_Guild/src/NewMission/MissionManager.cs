@@ -10,6 +10,21 @@ namespace NewMission
     {
         public readonly Dictionary<int, Mission> missionObjects = new Dictionary<int, Mission>();
         public readonly MissionUtils MissUtils = new MissionUtils();
+        public readonly MissionUI MissUI = new MissionUI();
+        public readonly AutoMission m_newAutoMiss = new AutoMission();
+        /// <summary>The cycle missions done today (a daily counter).</summary>
+        public int CycleMissisonCount;
+
+        /// <summary>Whether the mission (by id) is accepted, or completed; no mission is, here.</summary>
+        public bool IsMissionAccepted(int id)
+        {
+            return false;
+        }
+
+        public bool IsMissionCompleted(int id)
+        {
+            return false;
+        }
 
         public bool IsMissionObject(int objectId, int targetType, out Mission mission)
         {

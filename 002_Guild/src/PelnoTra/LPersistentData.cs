@@ -19,6 +19,20 @@ namespace PelnoTra
             get { return props == null ? 0 : props.GetBaseProp<ulong>(RolebaseAttribute.RoleID); }
         }
 
+        /// <summary>The map the player was on before this one (0: none).</summary>
+        public static int preMapId;
+
+        public static void ClearPreMap()
+        {
+            preMapId = 0;
+        }
+
+        /// <summary>The local player's blackboard (its behaviour tree's commands); null outside a map.</summary>
+        public static PlayerBT.Blackboard backboard
+        {
+            get { return WorldState.activeScene == null ? null : ((PlayerController)WorldState.activeScene.GetLocalPlayerController()).blackboard; }
+        }
+
         /// <summary>The local player's code in the world: its role id.</summary>
         public static ulong playerCode
         {

@@ -10,6 +10,18 @@ namespace PelnoTra
     {
         public ActionCmdController actionCmdController = new PlayerController();
         public ulong curSelectedTargetId;
+        /// <summary>Whether the player rides its mount, and the awakening it is in (0: none).</summary>
+        public bool mounted;
+        public int awakenId;
+        /// <summary>The player's state machines (its own and its fighting one).</summary>
+        public readonly EntityFSM fsm = new EntityFSM();
+        public readonly EntityFSM pfsm = new EntityFSM();
+
+        /// <summary>The player's mount, a pet; it can be too tired (asleep) to ride.</summary>
+        public class SystemPet
+        {
+            public bool isSleep;
+        }
 
         public LocalPlayer()
         {
@@ -24,6 +36,22 @@ namespace PelnoTra
         public Career GetProp_Career()
         {
             return props == null ? 0 : (Career)props.GetBaseProp<int>(RolebaseAttribute.Career);
+        }
+
+        /// <summary>The pet in use as the mount, or null when the role has none (MAndPManager).</summary>
+        public SystemPet FindSystemPet()
+        {
+            return MountAndPet.MAndPManager.Instance.CurBattleInfo == null ? null : new SystemPet();
+        }
+
+        public void RequestMountDown()
+        {
+            mounted = false;
+        }
+
+        public void RequsetMountUpEquiped()
+        {
+            mounted = true;
         }
 
         public void SetCurSelectedTargetId(ulong code)

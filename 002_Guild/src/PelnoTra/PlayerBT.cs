@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace PelnoTra
@@ -63,6 +64,33 @@ namespace PelnoTra
             public void Erase_ObjectSelected()
             {
                 objectSelected = null;
+            }
+
+            /// <summary>The moves written for the player to make, in order.</summary>
+            public readonly List<NewMission.SubGole> QueSubGole = new List<NewMission.SubGole>();
+            public bool IsAutoMiss;
+            public bool attackPlayerFirst;
+
+            /// <summary>Forgets every command.</summary>
+            public void EraseAll()
+            {
+                autoAttack = false;
+                inCombat = false;
+                hasLockedPos = false;
+                moveTo = null;
+                displaySelected = null;
+                objectSelected = null;
+            }
+
+            public void Clean_AllAutoMissFlag()
+            {
+                IsAutoMiss = false;
+            }
+
+            /// <summary>Whether the player attacks players before monsters.</summary>
+            public void Write_AttackPlayerPriority(bool value)
+            {
+                attackPlayerFirst = value;
             }
         }
     }

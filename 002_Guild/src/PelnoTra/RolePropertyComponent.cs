@@ -25,6 +25,14 @@ namespace PelnoTra
             m_values[attr] = value;
         }
 
+        /// <summary>Whether the character fights now (the world sets it).</summary>
+        public bool inCombat;
+
+        public bool IsInCombatState()
+        {
+            return inCombat;
+        }
+
         /// <summary>The lowest enhance level of the worn equipment, which the role's model shows.</summary>
         public int minEnhanceLevel
         {

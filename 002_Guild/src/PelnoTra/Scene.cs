@@ -18,6 +18,18 @@ namespace PelnoTra
             this.mapId = mapId;
         }
 
+        /// <summary>The name of the map's scene.</summary>
+        public string name
+        {
+            get { return "map_" + mapId; }
+        }
+
+        /// <summary>Asks the server to move the player to a copy map.</summary>
+        public static void EnterCopyMap(int mapId)
+        {
+            Network.Networker.Instance.SendMessage(new Network.Messages.C2S_ChangeMap { m_mapId = (uint)mapId, m_waypointName = "StartPoint1" });
+        }
+
         public LocalPlayer GetLocalPlayer()
         {
             return m_localPlayer;
@@ -28,8 +40,11 @@ namespace PelnoTra
             return m_localPlayer.actionCmdController;
         }
 
+        /// <summary>The entity of that code; the local player is found by the player's code.</summary>
         public T Find<T>(ulong code) where T : Entity
         {
+            if (code != 0 && code == LPersistentData.playerCode)
+                return m_localPlayer as T;
             Entity entity;
             return entities.TryGetValue(code, out entity) ? entity as T : null;
         }

@@ -12,6 +12,8 @@ namespace Welfare
     {
         public List<WelfareInfo> m_dailyInfo = new List<WelfareInfo>();
         public List<GS2U_OperateAct_Exchange> m_operatorActivity = new List<GS2U_OperateAct_Exchange>();
+        /// <summary>What the role has recharged today (the daily counter of type 80).</summary>
+        public uint m_rechargeDaily;
         NetMessageReg m_msgReg;
 
         public override void Initialize()
@@ -36,6 +38,29 @@ namespace Welfare
         void OnNetMessage(GS2U_OperateAct_Exchange msg)
         {
             m_operatorActivity.Add(msg);
+            Game.Sig.OperatorActivity.emit_OnActStateChanged((int)msg.m_exchangeType, true);
+        }
+
+        public void ChangeRechargeDaily(uint value)
+        {
+            m_rechargeDaily = value;
+        }
+
+        /// <summary>Whether an operator activity is running now.</summary>
+        public bool isActivityStart
+        {
+            get
+            {
+                System.DateTime now = GameTime.GetCurDateTime;
+                return m_operatorActivity.Exists(a => new System.DateTime(1970, 1, 1).AddSeconds(a.m_endTime) > now);
+            }
+        }
+
+        /// <summary>Whether a page the role can open glows (its show type and the table ask for an effect).</summary>
+        public bool GetAllVfxState()
+        {
+            return m_dailyInfo.Exists(info => info != null && info.showType == WelfareShowType.ShowAndVfx && info.needVfx
+                && MainMenuPanel.IsMenuActive(info.openconditions, info.parameter));
         }
 
         /// <summary>Drops the operator activities that have ended.</summary>

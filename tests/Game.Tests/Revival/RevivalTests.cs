@@ -74,7 +74,8 @@ namespace Game.Tests.Revival
             m_game.Send("GS2U_EnterMap", "{\"m_mapId\": 6101}");
             m_game.Send("GS2U_WaitReviveTime", "{\"m_waitTime\": 6}");
             m_game.Send("GS2U_PlayerDead", "{\"m_code\": 10001, \"m_killerName\": \"\"}");
-            Assert.Equal("Back in the battle in 6 s", GameFixture.Label(GameFixture.Panel<RevivalPanel>(), "Anchor/Offset/BattleMode/CountDown"));
+            // (The panel counts whole seconds of the game's clock, so part of one may have gone.)
+            Assert.Contains(GameFixture.Label(GameFixture.Panel<RevivalPanel>(), "Anchor/Offset/BattleMode/CountDown"), new[] { "Back in the battle in 6 s", "Back in the battle in 5 s" });
             before = m_game.Count("recv U2GS_RequestRevive ");
             m_game.Wait(4);
             m_game.Pump();

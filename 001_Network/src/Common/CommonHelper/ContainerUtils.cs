@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Common.CommonHelper
 {
@@ -30,6 +31,16 @@ namespace Common.CommonHelper
             public void Release()
             {
                 m_data = null;
+            }
+        }
+
+        /// <summary>A dictionary that runs an action on each of its pairs.</summary>
+        public class DictionaryOptimised_NormalType<TKey, TValue> : Dictionary<TKey, TValue>
+        {
+            public void ForEach(Action<TKey, TValue> action)
+            {
+                foreach (KeyValuePair<TKey, TValue> pair in this)
+                    action(pair.Key, pair.Value);
             }
         }
     }

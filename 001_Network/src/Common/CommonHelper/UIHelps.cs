@@ -33,6 +33,36 @@ namespace Common.CommonHelper
             UIEventListener.Get(go).onClick = handler;
         }
 
+        /// <summary>Makes a click on the object run the handler; the flag asks the game for its click sound, which does not sound here.</summary>
+        public static void SetUIEventVoidDelegate(GameObject go, UIEventListener.VoidDelegate handler, bool withSound)
+        {
+            SetUIEventVoidDelegate(go, handler);
+        }
+
+        /// <summary>
+        /// Loads the texture at that path onto the object's UITexture, then hands it to onLoaded.
+        /// </summary>
+        public static void DrawTexture_Async(GameObject go, string path, object material, Action<UnityEngine.Object> onLoaded, bool makePixelPerfect)
+        {
+            TextureLoader.AsyncLoadTexture(path, texture =>
+            {
+                UITexture uiTexture = go == null ? null : go.GetComponent<UITexture>();
+                if (uiTexture != null)
+                    uiTexture.mainTexture = texture as Texture2D;
+                if (onLoaded != null)
+                    onLoaded(texture);
+            });
+        }
+
+        /// <summary>Lets go of the texture the UITexture shows, and of the UITexture.</summary>
+        public static void UnloadTexture(ref UITexture uiTexture)
+        {
+            Texture2D texture = uiTexture.mainTexture;
+            TextureLoader.UnloadTexture(ref texture);
+            uiTexture.mainTexture = null;
+            uiTexture = null;
+        }
+
         /// <summary>The object at the path under root, or null.</summary>
         public static GameObject GetGameObject(Transform root, string path)
         {

@@ -154,6 +154,14 @@ namespace Network.Messages
             s.Write(value.z);
             s.Write(value.w);
         }
+        public static List<string> ReadList_String(BinaryReader s)
+        {
+            return ReadList(s, Read_String);
+        }
+        public static void WriteList_String(BinaryWriter s, List<string> value)
+        {
+            WriteList(s, value, Write_String);
+        }
         public static List<byte> ReadList_Byte(BinaryReader s)
         {
             return ReadList(s, Read_Byte);
@@ -611,6 +619,214 @@ namespace Network.Messages
             return ReadList(s, ReadRecord<ServerDataItem>);
         }
         public static void WriteList_ServerDataItem(BinaryWriter s, List<ServerDataItem> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static PlayerDailyCount Read_PlayerDailyCount(BinaryReader s)
+        {
+            return ReadRecord<PlayerDailyCount>(s);
+        }
+        public static void Write_PlayerDailyCount(BinaryWriter s, PlayerDailyCount value)
+        {
+            value.Serialize(s);
+        }
+        public static List<PlayerDailyCount> ReadList_PlayerDailyCount(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<PlayerDailyCount>);
+        }
+        public static void WriteList_PlayerDailyCount(BinaryWriter s, List<PlayerDailyCount> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static WildBossInfo Read_WildBossInfo(BinaryReader s)
+        {
+            return ReadRecord<WildBossInfo>(s);
+        }
+        public static void Write_WildBossInfo(BinaryWriter s, WildBossInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<WildBossInfo> ReadList_WildBossInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<WildBossInfo>);
+        }
+        public static void WriteList_WildBossInfo(BinaryWriter s, List<WildBossInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static ImpressionInfo Read_ImpressionInfo(BinaryReader s)
+        {
+            return ReadRecord<ImpressionInfo>(s);
+        }
+        public static void Write_ImpressionInfo(BinaryWriter s, ImpressionInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<ImpressionInfo> ReadList_ImpressionInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<ImpressionInfo>);
+        }
+        public static void WriteList_ImpressionInfo(BinaryWriter s, List<ImpressionInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static ArenaTeamMemberInfo Read_ArenaTeamMemberInfo(BinaryReader s)
+        {
+            return ReadRecord<ArenaTeamMemberInfo>(s);
+        }
+        public static void Write_ArenaTeamMemberInfo(BinaryWriter s, ArenaTeamMemberInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<ArenaTeamMemberInfo> ReadList_ArenaTeamMemberInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<ArenaTeamMemberInfo>);
+        }
+        public static void WriteList_ArenaTeamMemberInfo(BinaryWriter s, List<ArenaTeamMemberInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static Question Read_Question(BinaryReader s)
+        {
+            return ReadRecord<Question>(s);
+        }
+        public static void Write_Question(BinaryWriter s, Question value)
+        {
+            value.Serialize(s);
+        }
+        public static List<Question> ReadList_Question(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<Question>);
+        }
+        public static void WriteList_Question(BinaryWriter s, List<Question> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static KillRankInfo Read_KillRankInfo(BinaryReader s)
+        {
+            return ReadRecord<KillRankInfo>(s);
+        }
+        public static void Write_KillRankInfo(BinaryWriter s, KillRankInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<KillRankInfo> ReadList_KillRankInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<KillRankInfo>);
+        }
+        public static void WriteList_KillRankInfo(BinaryWriter s, List<KillRankInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static RobitAutoAnswerInfo Read_RobitAutoAnswerInfo(BinaryReader s)
+        {
+            return ReadRecord<RobitAutoAnswerInfo>(s);
+        }
+        public static void Write_RobitAutoAnswerInfo(BinaryWriter s, RobitAutoAnswerInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<RobitAutoAnswerInfo> ReadList_RobitAutoAnswerInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<RobitAutoAnswerInfo>);
+        }
+        public static void WriteList_RobitAutoAnswerInfo(BinaryWriter s, List<RobitAutoAnswerInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static HDBattleExploitInfo Read_HDBattleExploitInfo(BinaryReader s)
+        {
+            return ReadRecord<HDBattleExploitInfo>(s);
+        }
+        public static void Write_HDBattleExploitInfo(BinaryWriter s, HDBattleExploitInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<HDBattleExploitInfo> ReadList_HDBattleExploitInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<HDBattleExploitInfo>);
+        }
+        public static void WriteList_HDBattleExploitInfo(BinaryWriter s, List<HDBattleExploitInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static CrosBattleExploitInfo Read_CrosBattleExploitInfo(BinaryReader s)
+        {
+            return ReadRecord<CrosBattleExploitInfo>(s);
+        }
+        public static void Write_CrosBattleExploitInfo(BinaryWriter s, CrosBattleExploitInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<CrosBattleExploitInfo> ReadList_CrosBattleExploitInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<CrosBattleExploitInfo>);
+        }
+        public static void WriteList_CrosBattleExploitInfo(BinaryWriter s, List<CrosBattleExploitInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static TeamMemberInfo Read_TeamMemberInfo(BinaryReader s)
+        {
+            return ReadRecord<TeamMemberInfo>(s);
+        }
+        public static void Write_TeamMemberInfo(BinaryWriter s, TeamMemberInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<TeamMemberInfo> ReadList_TeamMemberInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<TeamMemberInfo>);
+        }
+        public static void WriteList_TeamMemberInfo(BinaryWriter s, List<TeamMemberInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static PlayerCommonBaseInfo Read_PlayerCommonBaseInfo(BinaryReader s)
+        {
+            return ReadRecord<PlayerCommonBaseInfo>(s);
+        }
+        public static void Write_PlayerCommonBaseInfo(BinaryWriter s, PlayerCommonBaseInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<PlayerCommonBaseInfo> ReadList_PlayerCommonBaseInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<PlayerCommonBaseInfo>);
+        }
+        public static void WriteList_PlayerCommonBaseInfo(BinaryWriter s, List<PlayerCommonBaseInfo> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static PlayerArenaStatus Read_PlayerArenaStatus(BinaryReader s)
+        {
+            return ReadRecord<PlayerArenaStatus>(s);
+        }
+        public static void Write_PlayerArenaStatus(BinaryWriter s, PlayerArenaStatus value)
+        {
+            value.Serialize(s);
+        }
+        public static List<PlayerArenaStatus> ReadList_PlayerArenaStatus(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<PlayerArenaStatus>);
+        }
+        public static void WriteList_PlayerArenaStatus(BinaryWriter s, List<PlayerArenaStatus> value)
+        {
+            WriteList(s, value, (w, v) => v.Serialize(w));
+        }
+        public static ArenaKingInfo Read_ArenaKingInfo(BinaryReader s)
+        {
+            return ReadRecord<ArenaKingInfo>(s);
+        }
+        public static void Write_ArenaKingInfo(BinaryWriter s, ArenaKingInfo value)
+        {
+            value.Serialize(s);
+        }
+        public static List<ArenaKingInfo> ReadList_ArenaKingInfo(BinaryReader s)
+        {
+            return ReadList(s, ReadRecord<ArenaKingInfo>);
+        }
+        public static void WriteList_ArenaKingInfo(BinaryWriter s, List<ArenaKingInfo> value)
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }

@@ -29,5 +29,11 @@ namespace Network.Messages
         FashionClothes = 18,
         /// <summary>Fashion flags: bit 0 set hides the worn fashions.</summary>
         FashionFlag = 19,
+        /// <summary>The role's fighting power.</summary>
+        PriProp_PlayerForce = 20,
+        /// <summary>Set for game masters.</summary>
+        PriProp_GMSwitch = 21,
+        /// <summary>The diamonds recharged ahead, which the recharge-return activity pays back (0: none).</summary>
+        PriProp_PreRecharge = 22,
     }
 }

@@ -10,5 +10,12 @@ namespace Common.CommonHelper
         {
             return WorldState.activeScene == null ? null : WorldState.activeScene.GetLocalPlayer();
         }
+
+        /// <summary>The local role's id; false while the role is not known.</summary>
+        public static bool GetLP_RoleID(out ulong roleId)
+        {
+            roleId = PelnoTra.LPersistentData.props == null ? 0 : PelnoTra.LPersistentData.props.GetBaseProp<ulong>(RolebaseAttribute.RoleID);
+            return roleId != 0;
+        }
     }
 }

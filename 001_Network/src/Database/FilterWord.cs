@@ -1,0 +1,22 @@
+namespace Database
+{
+    /// <summary>
+    /// A word that may not be shown in players' texts.
+    /// </summary>
+    public class FilterWord
+    {
+        static readonly DatasetRows<FilterWord> s_rows = new DatasetRows<FilterWord>("word_filter", (q, id) => new FilterWord
+        {
+            id = id,
+            word = Dataset.DecodeFromUtf8(q.RawGetString("word")),
+        });
+
+        public int id;
+        public string word;
+
+        public static FilterWord Get(int id)
+        {
+            return s_rows.Get(id);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.IO;
+
+namespace Network.Messages
+{
+    /// <summary>
+    /// Answers the partner's divorce request (0: accept, 1: refuse).
+    /// </summary>
+    public class U2GS_MarriageCancel_AnotherReply : BaseMessage
+    {
+        public const MessageType ID = MessageType.MSG_U2GS_MarriageCancel_AnotherReply;
+        public byte m_operationCode;
+
+        public override MessageType GetId()
+        {
+            return MessageType.MSG_U2GS_MarriageCancel_AnotherReply;
+        }
+
+        public override int Serialize(BinaryWriter writer)
+        {
+            var beginPos = writer.BaseStream.Position;
+            MessageSerializer.Write_Byte(writer, m_operationCode);
+            return (int)(writer.BaseStream.Position - beginPos);
+        }
+    }
+}

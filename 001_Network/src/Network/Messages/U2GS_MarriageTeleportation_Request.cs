@@ -1,0 +1,23 @@
+using System.IO;
+
+namespace Network.Messages
+{
+    /// <summary>
+    /// Asks to teleport to the partner.
+    /// </summary>
+    public class U2GS_MarriageTeleportation_Request : BaseMessage
+    {
+        public const MessageType ID = MessageType.MSG_U2GS_MarriageTeleportation_Request;
+
+        public override MessageType GetId()
+        {
+            return MessageType.MSG_U2GS_MarriageTeleportation_Request;
+        }
+
+        public override int Serialize(BinaryWriter writer)
+        {
+            var beginPos = writer.BaseStream.Position;
+            return (int)(writer.BaseStream.Position - beginPos);
+        }
+    }
+}

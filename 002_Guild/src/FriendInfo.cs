@@ -1,0 +1,10 @@
+/// <summary>
+/// One of the player's friends: role id, name, level and career.
+/// </summary>
+public class FriendInfo
+{
+    public ulong m_friendID;
+    public string m_friendName = string.Empty;
+    public int m_friendLevel;
+    public int m_friendCareer;
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The lucky coin's logic (not part of this client): PanelLogicManager runs its lifecycle hooks, which have nothing to do here.
+/// </summary>
+public class LuckyCoinLogic
+{
+}

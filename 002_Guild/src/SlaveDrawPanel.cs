@@ -1,0 +1,51 @@
+using Common;
+using Network.Messages;
+
+/// <summary>
+/// The servants draw: the draws left (daily count 33.1) and the draw missions done (33.2), which
+/// DailyManager sets from the server.
+/// </summary>
+public class SlaveDrawPanel : UIScene
+{
+    static int s_allNumber;
+    static int s_mainProcess;
+
+    /// <summary>The draws left.</summary>
+    public static int m_Lottery_AllNumber
+    {
+        get { return s_allNumber; }
+        set { s_allNumber = value; ShowCounts(); }
+    }
+
+    /// <summary>The draw missions done.</summary>
+    public static int m_Lottery_MainProcess
+    {
+        get { return s_mainProcess; }
+        set { s_mainProcess = value; ShowCounts(); }
+    }
+
+    void Awake()
+    {
+        UIEventListener.Get(transform.Find("ButtonClose").gameObject).onClick = go => UIManager.Instance.CloseScene(this, true);
+        Show();
+    }
+
+    /// <summary>A draw's result (GS2U_LotteryResult carries no values in this client).</summary>
+    public void SetLotteryResult(GS2U_LotteryResult msg)
+    {
+    }
+
+    /// <summary>Shows the counts on the open panel, if there is one.</summary>
+    static void ShowCounts()
+    {
+        SlaveDrawPanel panel = UIManager.Instance.FindUISceneByType<SlaveDrawPanel>();
+        if (panel != null)
+            panel.Show();
+    }
+
+    void Show()
+    {
+        transform.Find("AllNumber").GetComponent<UILabel>().text = s_allNumber.ToString();
+        transform.Find("MainProcess").GetComponent<UILabel>().text = s_mainProcess.ToString();
+    }
+}

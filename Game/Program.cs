@@ -220,7 +220,11 @@ public static class Program
         for (int i = 0; i < parameters.Length; i++)
         {
             Type p = parameters[i].ParameterType;
-            if (i + 1 < words.Length)
+            // A table row (a class with a static Get(int), e.g. Database.Mapsetting) is given by its id.
+            MethodInfo row = p.IsClass ? p.GetMethod("Get", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(int) }, null) : null;
+            if (i + 1 < words.Length && row != null && row.ReturnType == p)
+                values[i] = row.Invoke(null, new object[] { int.Parse(words[i + 1]) });
+            else if (i + 1 < words.Length)
                 values[i] = p.IsEnum ? Enum.Parse(p, words[i + 1]) : Convert.ChangeType(words[i + 1], p, System.Globalization.CultureInfo.InvariantCulture);
             else
                 values[i] = parameters[i].HasDefaultValue ? parameters[i].DefaultValue : (p.IsValueType ? Activator.CreateInstance(p) : null);

@@ -12,6 +12,19 @@ public class UIScene : MonoBehaviour
 
     protected virtual void Start()
     {
+        OnStart();
+    }
+
+    /// <summary>Called from Start, for a panel that sets itself up there.</summary>
+    protected virtual void OnStart()
+    {
+    }
+
+    /// <summary>Keeps a texture the panel loaded for itself, to go with the panel.</summary>
+    public void AddDynaUsedTextures(Object texture)
+    {
+        if (texture != null && !m_dynaUsedTextures.Contains(texture))
+            m_dynaUsedTextures.Add(texture);
     }
 
     /// <summary>Called by UIManager just before the panel is destroyed.</summary>

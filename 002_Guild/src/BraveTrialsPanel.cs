@@ -299,8 +299,7 @@ public class BraveTrialsPanel : UIScene
             Game.GlobalUI.sharedInstance.Get<CopyClearPanel>().OpenCopyClearPanel(map, delegate()
                 {
                     U2GS_SweepWarriorTrial msg = new U2GS_SweepWarriorTrial();
-                    // Map ids are sent as one byte, so values above 255 are truncated.
-                    msg.m_mapID = (byte)point.mapid;
+                    msg.m_mapID = (ushort)point.mapid;
                     Networker.Instance.SendMessage(msg);
                 });
             // Set after opening; the clear panel reads it as the stage being swept.
@@ -368,7 +367,7 @@ public class BraveTrialsPanel : UIScene
             m_monsterSkinUI.Destroy();
         }
 
-        Common.UIManager.Instance.CloseScene(this);
+        Common.UIManager.Instance.CloseScene(this, true);
     }
     protected override void OnPreDestroy()
     {

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// A button of a message box: its text and what a click on it runs. buttonFunc is the same
 /// click without the clicked object.
@@ -9,9 +7,9 @@ public class ButtonInformation
     public string buttonName;
     public UIEventListener.VoidDelegate buttonDelegate;
 
-    Action m_func;
+    EventDelegate.Callback m_func;
 
-    public Action buttonFunc
+    public EventDelegate.Callback buttonFunc
     {
         get { return m_func; }
         set

@@ -19,6 +19,7 @@ public class CopyClearPanel : UIScene
     private const float spaceIng = 90f;
 
     private int costMoney;
+    private string desc = string.Empty;
     private int sweepTimes;
     private int mapId;
     private int allTimes;
@@ -101,7 +102,8 @@ public class CopyClearPanel : UIScene
         bgHeight = m_dropBg.height;
         m_msgReg = new Network.NetMessageReg(new KeyValuePair<Network.Messages.MessageType, Network.NetMessageHandler>[]
         {
-            Network.NetMessageReg.Bind<Network.Messages.GS2U_SweepWarriorTrialSuccess>(OnNetMessage)
+            Network.NetMessageReg.Bind<Network.Messages.GS2U_SweepWarriorTrialSuccess>(OnNetMessage),
+            Network.NetMessageReg.Bind<Network.Messages.GS2U_RequestAutoDealAck>(SetSweepResult)
         });      
     }
 
@@ -324,7 +326,6 @@ public class CopyClearPanel : UIScene
 
     private void RefreshRestTimes()
     {
-        string desc = string.Empty;
         // Cost and its currency text are read once per panel; a free map (cost 0) looks up the
         // table again on every refresh.
         if (costMoney <= 0)

@@ -483,8 +483,8 @@ public class CrossSerPVETeamPanel : UIScene {
 			item.transform.localPosition = Vector3.zero;
 			item.transform.localScale = Vector3.one;
 			item.layer = parent.gameObject.layer;
-			// The row is named by its slot index, not by player id.
-			item.name = idx.ToString();
+			// The row is named by player id, which the single-member update looks it up by.
+			item.name = info.m_playerID.ToString();
 			
 			SetupMember(item, info, leaderID);
 		}

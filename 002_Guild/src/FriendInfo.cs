@@ -1,3 +1,6 @@
+// A player near by or on the blacklist has a friend's fields: one record under two names.
+global using BlackOrNearbyinfo = FriendInfo;
+
 /// <summary>
 /// One of the player's friends: role id, name, level and career.
 /// </summary>

@@ -50,6 +50,18 @@ public static class GameTime
         return time.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
     }
 
+    /// <summary>A time in seconds since beginAt, as a date.</summary>
+    public static DateTime GetYouWantTime(ulong seconds)
+    {
+        return beginAt.AddSeconds(seconds);
+    }
+
+    /// <summary>A time written as month-day hour:minute.</summary>
+    public static string GetTimeMDHM(DateTime time)
+    {
+        return time.ToString("MM-dd HH:mm", CultureInfo.InvariantCulture);
+    }
+
     /// <summary>Whether the time of day now is from startMinute up to, not including, endMinute (minutes since midnight).</summary>
     public static bool IsInTimeSection(int startMinute, int endMinute)
     {

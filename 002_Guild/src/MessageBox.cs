@@ -1,3 +1,5 @@
+// CopyClearPanel names the message box MessageBoxPanel.
+global using MessageBoxPanel = MessageBox;
 using Common;
 using UnityEngine;
 

@@ -158,3 +158,31 @@ namespace Marriage.Topic
 namespace UnityEngine.UI
 {
 }
+
+namespace Table
+{
+}
+
+namespace GoodsDatas
+{
+}
+
+namespace Packages
+{
+}
+
+namespace Pathea
+{
+}
+
+namespace Battle
+{
+}
+
+namespace AppCore
+{
+}
+
+namespace Engine.Utility
+{
+}

@@ -133,6 +133,8 @@ internal class PanelLogicManager : Singleton<PanelLogicManager>
         Singleton<MountAndPet.MAndPManager>.Instance.Initialize();
         Singleton<Fashion.FashionManager>.Instance.Initialize();
         Singleton<TeamManager>.Instance.Initialize();
+        Singleton<MountAndPet.PetActivityManager>.Instance.Initialize();
+        Singleton<RankManager>.Instance.Initialize();
         
         wingPanelLogic.EnterGameCreateMsg();
     }
@@ -178,6 +180,8 @@ internal class PanelLogicManager : Singleton<PanelLogicManager>
         Singleton<MountAndPet.MAndPManager>.Instance.Uninitialize();
         Singleton<Fashion.FashionManager>.Instance.Uninitialize();
         Singleton<TeamManager>.Instance.Uninitialize();
+        Singleton<MountAndPet.PetActivityManager>.Instance.Uninitialize();
+        Singleton<RankManager>.Instance.Uninitialize();
         wingPanelLogic.QuitGameDestoryMsg();
     }
 

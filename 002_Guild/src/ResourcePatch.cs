@@ -9,8 +9,11 @@ public static class ResourcePatch
         Common.ULogFile.sharedInstance.LogEx("ResourcePatch", msg);
     }
 
-    /// <summary>Whether the map's scene has been downloaded: this client ships with every scene.</summary>
-    public static bool CheckSceneAssetFile(string levelName)
+    /// <summary>
+    /// Whether the map's scene has been downloaded: this client ships with every scene, so it never
+    /// downloads one and onDownloaded (called once a download has finished) is never called.
+    /// </summary>
+    public static bool CheckSceneAssetFile(string levelName, System.Action onDownloaded = null)
     {
         return true;
     }

@@ -179,4 +179,9 @@ public class SinglePanelMgr : Singleton<SinglePanelMgr>
     {
         get { return FindOrOpen<CameraSetting>("UI/Panel/CameraSetting/CameraSetting"); }
     }
+
+    public WingPanel TryGetWingPanel()
+    {
+        return Find<WingPanel>();
+    }
 }

@@ -24,4 +24,5 @@ public enum TMenuType
     FaceBook = 19,
     Bag = 20,
     DarkLand = 21,
+    PetPVE = 22,
 }

@@ -43,7 +43,7 @@ public class TeamPanel : UIScene
             GameObject row = NGUITools.AddChild(list.gameObject, template.gameObject);
             row.name = "Member";
             row.SetActive(true);
-            row.transform.Find("Name").GetComponent<UILabel>().text = data.m_members[i].m_name;
+            row.transform.Find("Name").GetComponent<UILabel>().text = data.m_members[i].m_playerName;
         }
     }
 }

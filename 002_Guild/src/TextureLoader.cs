@@ -16,4 +16,12 @@ public static class TextureLoader
     {
         texture = null;
     }
+
+    /// <summary>
+    /// Fits the widget to the loaded texture's size. The textures here are blank and have no
+    /// size, so the widget keeps the size it has.
+    /// </summary>
+    public static void ResizeUIByObj(UIWidget widget, UnityEngine.Object texture)
+    {
+    }
 }

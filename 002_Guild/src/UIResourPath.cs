@@ -3,7 +3,7 @@
 /// </summary>
 public static class UIResourPath
 {
-    public static void SetAllIcon(ResourceType type, UISprite sprite, string name)
+    public static void SetAllIcon<T>(ResourceType type, T sprite, string name) where T : UISprite
     {
         sprite.spriteName = string.IsNullOrEmpty(name) ? string.Empty : type + "/" + name;
     }
@@ -16,7 +16,7 @@ public static class UIResourPath
     /// <summary>The head of a role of that career.</summary>
     public static void GetHeadByCareer(UISprite sprite, int career)
     {
-        sprite.spriteName = "Head/" + career;
+        sprite.spriteName = PlayerCareer.GetCareerHead(career);
     }
 
     public static void SetMoneyIcon(WealthType type, UISprite sprite)

@@ -32,4 +32,13 @@ return {
   ring_item = { setpara = { 3001 } },
   qingyi_maxlevel = { setpara = { 60 } },
   qingyi_time = { setpara = { 20 } },
+  petpvp_pro = { setpara = { 3600 } },
+  petpvp_refresh = { setpara = { 5 } },
+  petpvp_rank = { setpara = { 10 } },
+  petpvp_money = { setpara = { { 1, 5000 }, { 2, 20 }, { 2, 50 } } },
+  petpvp_income = { setpara = { 7200, 0, 2700, 9000 } },
+  petpvp_time = { setpara = { 36000, 79200 } },
+  countdown = { setpara = { 60 } },
+  sweeplv = { setpara = { 20 } },
+  sweep_level = { setpara = { 8 } },
 }

@@ -1,4 +1,4 @@
--- Items: name, quality, icon, use type (14 a pet egg, 32 a wedding ring blessing) and its parameters (a skill book: the skill and its level); 1 to 4 stand for the kinds of money.
+-- Items: name, quality, icon, use type (14 a pet egg, 32 a wedding ring blessing) and its parameters (a skill book: the skill and its level), the level it is used from and the most a stack holds; 1 to 4 stand for the kinds of money; 501 and 502 feed the wings.
 return {
   [1] = { name = "Gold", quality = 1, iconPath = 1001 },
   [2] = { name = "Bound Gold", quality = 1, iconPath = 1002 },
@@ -15,4 +15,6 @@ return {
   [2001] = { name = "Fox Egg", quality = 3, iconPath = 2001, useType = 14 },
   [2101] = { name = "Book of Iron Hide", quality = 2, iconPath = 2101, useParam1 = 3002, useParam2 = 3 },
   [3001] = { name = "Ring Blessing", quality = 2, iconPath = 3001, useType = 32 },
+  [501] = { name = "Feather", quality = 1, iconPath = 1501, level = 1, maxAmount = 8 },
+  [502] = { name = "Phoenix Feather", quality = 3, iconPath = 1502, level = 40, maxAmount = 99 },
 }

@@ -1,4 +1,4 @@
--- Maps: shown name, minimap, level to enter, type (1 wild, 2 guild, 3 copy, 4 journey, 5 mining) and subtype (of a normal map: 1007 a warrior trial stage; of a guild map: 1 guild, 2 grab, 3 battle, 4 boss attack; of a copy: 7 battlefield, 15 cross-server battle, 17 cross-server arena, 18 demon hunt, 19 wedding), for one player, the map it belongs to, entries a day, battle length in seconds.
+-- Maps: shown name, minimap, level to enter, type (1 wild, 2 guild, 3 copy, 4 journey, 5 mining) and subtype (of a normal map: 1007 a warrior trial stage; of a guild map: 1 guild, 2 grab, 3 battle, 4 boss attack; of a copy: 7 battlefield, 15 cross-server battle, 17 cross-server arena, 18 demon hunt, 19 wedding), for one player, the map it belongs to, entries a day, entries a day that give rewards (a sweep uses one), battle length in seconds.
 return {
   [1] = { show_name = "Capital", useminimap = "minimap_1", playerEnter_MinLevel = 1, type = 1, subtype = 0 },
   [6030] = { show_name = "North Fort", useminimap = "minimap_6030", playerEnter_MinLevel = 30, type = 2, subtype = 2 },
@@ -10,12 +10,12 @@ return {
   [6101] = { show_name = "Guild Arena", useminimap = "minimap_6101", playerEnter_MinLevel = 20, type = 2, subtype = 3 },
   [6042] = { show_name = "Demon Hunt", useminimap = "minimap_6042", playerEnter_MinLevel = 40, type = 3, subtype = 18 },
   [7001] = { show_name = "Wedding Hall", useminimap = "minimap_7001", playerEnter_MinLevel = 1, type = 3, subtype = 19 },
-  [6050] = { show_name = "Spider Cave", useminimap = "minimap_6050", playerEnter_MinLevel = 20, type = 3, subtype = 0 },
+  [6050] = { show_name = "Spider Cave", useminimap = "minimap_6050", playerEnter_MinLevel = 20, type = 3, subtype = 0, daily_effectivecount = 2 },
   [6060] = { show_name = "Boss Hall", useminimap = "minimap_6060", playerEnter_MinLevel = 20, type = 2, subtype = 4 },
   [7100] = { show_name = "Cross-server Arena", useminimap = "minimap_7100", playerEnter_MinLevel = 30, type = 3, subtype = 17, finish_time = 300 },
   [5001] = { show_name = "Goblin Den", useminimap = "minimap_5001", playerEnter_MinLevel = 20, type = 3, subtype = 0, daily_entercount = 2 },
-  [5101] = { show_name = "Trial Stage 1", useminimap = "minimap_5101", playerEnter_MinLevel = 20, type = 1, subtype = 1007 },
-  [5102] = { show_name = "Trial Stage 2", useminimap = "minimap_5102", playerEnter_MinLevel = 20, type = 1, subtype = 1007 },
+  [5101] = { show_name = "Trial Stage 1", useminimap = "minimap_5101", playerEnter_MinLevel = 20, type = 1, subtype = 1007, daily_effectivecount = 1 },
+  [5102] = { show_name = "Trial Stage 2", useminimap = "minimap_5102", playerEnter_MinLevel = 20, type = 1, subtype = 1007, daily_effectivecount = 1 },
   [5600] = { show_name = "Artifact Contest", useminimap = "minimap_5600", playerEnter_MinLevel = 30, type = 3, subtype = 0, daily_entercount = 3 },
   [4001] = { show_name = "Royal Tombs", useminimap = "minimap_4001", playerEnter_MinLevel = 30, type = 3, subtype = 7 },
   [6000] = { show_name = "World War", useminimap = "minimap_6000", playerEnter_MinLevel = 30, type = 1, subtype = 0 },

@@ -19,6 +19,12 @@ public class UIEventListener : MonoBehaviour
             onClick(gameObject);
     }
 
+    void OnDrag(Vector2 delta)
+    {
+        if (onDrag != null)
+            onDrag(gameObject, delta);
+    }
+
     void OnPress(bool isPressed)
     {
         if (onPress != null)

@@ -6,6 +6,12 @@ public class UIScrollView : MonoBehaviour
     /// <summary>Whether dragging stops when the content fits (nothing is dragged here).</summary>
     public bool disableDragIfFits;
 
+    /// <summary>Whether the content is taller than the view (nothing is measured here: never).</summary>
+    public bool shouldMoveVertically
+    {
+        get { return false; }
+    }
+
     public void ResetPosition()
     {
     }

@@ -6,8 +6,25 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
+    public enum Style
+    {
+        Once,
+        Loop,
+        PingPong,
+    }
+
     public List<EventDelegate> onFinished = new List<EventDelegate>();
+    /// <summary>Whether the tween plays once or repeats (here every tween plays once).</summary>
+    public Style style = Style.Once;
     bool m_forward = true;
+    /// <summary>How long the tween runs (kept; a tween ends at the next frame here).</summary>
+    public float duration = 1f;
+
+    /// <summary>Puts the object back at the tween's start.</summary>
+    public void ResetToBeginning()
+    {
+        SetEnd(false);
+    }
 
     public void PlayForward()
     {

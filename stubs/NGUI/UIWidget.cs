@@ -30,6 +30,21 @@ public class UIWidget : MonoBehaviour
         BottomRight,
     }
 
+    /// <summary>NGUI's UIRect.parent: the nearest widget above this one (null when none is).</summary>
+    public UIWidget parent
+    {
+        get
+        {
+            for (Transform t = transform.parent; t != null; t = t.parent)
+            {
+                UIWidget w = t.GetComponent<UIWidget>();
+                if (w != null)
+                    return w;
+            }
+            return null;
+        }
+    }
+
     /// <summary>Sizes the widget to its art (there is none here).</summary>
     public void MakePixelPerfect()
     {

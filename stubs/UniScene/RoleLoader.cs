@@ -22,6 +22,16 @@ namespace UniScene
             }
         }
 
+        /// <summary>A role's init info: its id; its parts' models by id.</summary>
+        public class EntityInfo : EntityInitInfo
+        {
+            /// <summary>The model of a wing model id.</summary>
+            public static string GetWingResourcePath(int id)
+            {
+                return string.Format("Prefab/wing/{0}", id);
+            }
+        }
+
         /// <summary>A pet's init info: its pet id.</summary>
         public class PetInitInfo : EntityInitInfo
         {

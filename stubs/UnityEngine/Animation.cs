@@ -15,6 +15,11 @@ namespace UnityEngine
         BasedOnRenderers = 1,
     }
 
+    /// <summary>An animation clip (none are loaded here).</summary>
+    public class AnimationClip : Object
+    {
+    }
+
     /// <summary>One clip's settings on an Animation.</summary>
     public class AnimationState
     {
@@ -39,10 +44,21 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The clip of that name; models carry no clips here, so null.</summary>
+        public AnimationClip GetClip(string name)
+        {
+            return null;
+        }
+
         public bool Play(string animation)
         {
             playing = animation;
             return true;
+        }
+
+        public void Stop()
+        {
+            playing = null;
         }
     }
 }

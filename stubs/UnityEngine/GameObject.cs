@@ -170,14 +170,29 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Puts a new subtree into the scene: its scripts get Awake and OnEnable where active.</summary>
+        /// <summary>
+        /// Puts a new subtree into the scene: the whole subtree is in it first, as in Unity, then
+        /// its scripts get Awake and OnEnable where active.
+        /// </summary>
         internal void EnterScene()
         {
+            MarkInScene();
+            CallEnterScene();
+        }
+
+        void MarkInScene()
+        {
             m_inScene = true;
+            foreach (Transform child in m_transform.Children())
+                child.gameObject.MarkInScene();
+        }
+
+        void CallEnterScene()
+        {
             foreach (Component c in m_components.ToArray())
                 c.EnterScene(activeInHierarchy);
             foreach (Transform child in m_transform.Children())
-                child.gameObject.EnterScene();
+                child.gameObject.CallEnterScene();
         }
 
         internal override void DestroyNow()

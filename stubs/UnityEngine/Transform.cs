@@ -20,6 +20,9 @@ namespace UnityEngine
             get { return m_parent; }
             set
             {
+                // As in Unity, the same parent again keeps the child in its place.
+                if (ReferenceEquals(value, m_parent))
+                    return;
                 bool was = gameObject.activeInHierarchy;
                 AddChild(value);
                 if (gameObject.activeInHierarchy != was)

@@ -11,5 +11,7 @@ namespace UnityEngine
             this.x = x;
             this.y = y;
         }
+
+        public static Vector2 zero { get { return new Vector2(0, 0); } }
     }
 }

@@ -25,8 +25,14 @@ namespace Common
         {
         }
 
+        /// <summary>The T of the object at a path below the transform, or null.</summary>
+        public static T FindChildComponent<T>(this Transform t, string path) where T : Component
+        {
+            return CommonHelper.UIHelps.GetComponentInChild<T>(t, path);
+        }
+
         /// <summary>The object's component of type T, added if it has none.</summary>
-        public static T RequireComponent<T>(GameObject go) where T : Component
+        public static T RequireComponent<T>(this GameObject go) where T : Component
         {
             T c = go.GetComponent<T>();
             return c != null ? c : go.AddComponent<T>();

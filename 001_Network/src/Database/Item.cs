@@ -1,7 +1,7 @@
 namespace Database
 {
     /// <summary>
-    /// An item: its name, quality, icon what using it does and its two parameters (a skill book: the skill and its level).
+    /// An item: its name, quality, icon what using it does and its two parameters (a skill book: the skill and its level), the level it is used from and the most a stack holds.
     /// </summary>
     public class Item
     {
@@ -14,6 +14,8 @@ namespace Database
             useType = q.RawGetInt("useType"),
             useParam1 = q.RawGetInt("useParam1"),
             useParam2 = q.RawGetInt("useParam2"),
+            level = q.RawGetInt("level"),
+            maxAmount = q.RawGetInt("maxAmount"),
         });
 
         public int id;
@@ -23,6 +25,8 @@ namespace Database
         public int useType;
         public int useParam1;
         public int useParam2;
+        public int level;
+        public int maxAmount;
 
         public static Item Get(int id)
         {

@@ -5,7 +5,7 @@ namespace Database
     /// <summary>
     /// A map: its shown name, its minimap, the level needed to enter, its kind (type, a TMapType,
     /// and subtype within it), whether it is for one player, the map it belongs to, and the
-    /// entries a day.
+    /// entries a day (all, and those that give rewards).
     /// </summary>
     public class Mapsetting
     {
@@ -20,6 +20,7 @@ namespace Database
             if_single = q.RawGetInt("if_single"),
             Belongto = q.RawGetInt("Belongto"),
             daily_entercount = q.RawGetInt("daily_entercount"),
+            daily_effectivecount = q.RawGetInt("daily_effectivecount"),
             finish_time = q.RawGetInt("finish_time"),
         });
 
@@ -32,6 +33,8 @@ namespace Database
         public int if_single;
         public int Belongto;
         public int daily_entercount;
+        /// <summary>The entries a day that give rewards; a sweep uses one.</summary>
+        public int daily_effectivecount;
         /// <summary>How long a battle on the map lasts, in seconds.</summary>
         public int finish_time;
 
@@ -55,6 +58,11 @@ namespace Database
         public static Mapsetting Get(int id)
         {
             return s_rows.Get(id);
+        }
+
+        public static Mapsetting Get(uint id)
+        {
+            return Get((int)id);
         }
 
         /// <summary>The map of that kind whose scene has that name; null when none has.</summary>

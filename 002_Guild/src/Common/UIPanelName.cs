@@ -8,5 +8,6 @@ namespace Common
     {
         ResourceMakePanel,
         ImprovePanel,
+        WingPanel,
     }
 }

@@ -89,6 +89,56 @@ namespace Game
                 if (slot_PetSpirite != null)
                     slot_PetSpirite();
             }
+
+            /// <summary>The pet territory battle's cities arrived, or one city changed.</summary>
+            public static event Action<List<global::MountAndPet.CityInfo>> slot_NoticeCityList;
+            public static event Action<global::MountAndPet.CityInfo> slot_NoticeCityOne;
+            /// <summary>The role's stamina for the territory battle (its tries) arrived.</summary>
+            public static event Action<int> slot_NoticeSackNum;
+            /// <summary>The territory battle's reports arrived.</summary>
+            public static event Action<List<PvpBattleReportInfo>> slot_NoticeBattleReport;
+
+            public static void emit_NoticeCityList(List<global::MountAndPet.CityInfo> cities)
+            {
+                if (slot_NoticeCityList != null)
+                    slot_NoticeCityList(cities);
+            }
+
+            public static void emit_NoticeCityOne(global::MountAndPet.CityInfo city)
+            {
+                if (slot_NoticeCityOne != null)
+                    slot_NoticeCityOne(city);
+            }
+
+            public static void emit_NoticeSackNum(int num)
+            {
+                if (slot_NoticeSackNum != null)
+                    slot_NoticeSackNum(num);
+            }
+
+            public static void emit_NoticeBattleReport(List<PvpBattleReportInfo> reports)
+            {
+                if (slot_NoticeBattleReport != null)
+                    slot_NoticeBattleReport(reports);
+            }
+        }
+
+        public static class PetRoundBattle
+        {
+            /// <summary>The player left a pet round battle's scene (the battle is not part of this client, so nothing tells of it).</summary>
+            public static event Action slot_PetBattleSceneQuit;
+        }
+
+        public static class Rank
+        {
+            /// <summary>A ranking (by its type) arrived.</summary>
+            public static event Action<byte> slot_OnRecvRankInfo;
+
+            public static void emit_OnRecvRankInfo(byte type)
+            {
+                if (slot_OnRecvRankInfo != null)
+                    slot_OnRecvRankInfo(type);
+            }
         }
 
         public static class fashion
@@ -209,6 +259,12 @@ namespace Game
             {
                 if (slot_TeamMemberChanged != null)
                     slot_TeamMemberChanged(team, whoChanged);
+            }
+
+            public static void emit_PrepareEnterCopy(int seconds)
+            {
+                if (slot_PrepareEnterCopy != null)
+                    slot_PrepareEnterCopy(seconds);
             }
         }
 

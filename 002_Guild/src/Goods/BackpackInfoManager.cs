@@ -102,6 +102,15 @@ namespace Goods
                 && GetBackpackInfoByType(ContainerType.Item_Location_Bag).m_goodsOfIndex.Count >= capacity;
         }
 
+        /// <summary>The container's free slots (none while the server has not told its slots).</summary>
+        public int GetBackpackLaveNumByType(ContainerType type)
+        {
+            int capacity;
+            if (!m_capacities.TryGetValue(type, out capacity))
+                return 0;
+            return System.Math.Max(0, capacity - GetBackpackInfoByType(type).m_goodsOfIndex.Count);
+        }
+
         /// <summary>The items in the bag that are used in that way (the item table's useType).</summary>
         public List<ItemInfo> GetItemList(int useType)
         {
@@ -152,10 +161,19 @@ namespace Goods
         {
             if (wealth)
                 return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<long>(s_wealth[(WealthType)id]);
-            long count = 0;
-            foreach (GoodsInfoBase info in Instance.GetBackpackInfoByType(ContainerType.Item_Location_Bag).m_goodsOfIndex.Values)
-                if (info.m_id == id)
-                    count += info.m_count;
+            return Instance.GetItemCountInBag(id);
+        }
+
+        /// <summary>
+        /// How many of the item a container holds; bind -1 counts all, 0 only the unbound and 1
+        /// only the bound ones.
+        /// </summary>
+        public int GetItemCountInBag(int id, ContainerType type = ContainerType.Item_Location_Bag, int bind = -1)
+        {
+            int count = 0;
+            foreach (GoodsInfoBase info in GetBackpackInfoByType(type).m_goodsOfIndex.Values)
+                if (info.m_id == id && (bind < 0 || info.isBind == (bind == 1)))
+                    count += (int)info.m_count;
             return count;
         }
     }

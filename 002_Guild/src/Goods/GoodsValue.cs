@@ -4,6 +4,7 @@ namespace Goods
 {
     /// <summary>
     /// The colours of the goods' qualities: 1 white, 2 green, 3 blue, 4 purple, 5 orange.
+    /// Also the game settings by name (GetValue).
     /// </summary>
     public static class GoodsValue
     {
@@ -14,11 +15,21 @@ namespace Goods
             return s_colors[quality >= 0 && quality < s_colors.Length ? quality : 0];
         }
 
-        /// <summary>The career's name (its player_desc job name), empty for an unknown one.</summary>
+        /// <summary>
+        /// The game setting of that name (GlobalSetup's first parameter), or the default while the
+        /// table has none.
+        /// </summary>
+        public static T GetValue<T>(string key, T defaultValue)
+        {
+            Database.GlobalSetup setup = Database.GlobalSetup.Get(key);
+            T value;
+            return setup != null && setup.setpara != null && setup.setpara.TryGet(0, out value) ? value : defaultValue;
+        }
+
+        /// <summary>Another name for PlayerCareer.GetCareerName.</summary>
         public static string GetEquipCareer(int career)
         {
-            Database.PlayerDesc desc = Database.PlayerDesc.Get(career);
-            return desc == null ? string.Empty : desc.jobname;
+            return PlayerCareer.GetCareerName(career);
         }
 
         /// <summary>The quality's colour as the rrggbb of label markup.</summary>

@@ -38,6 +38,12 @@ namespace PelnoTra
             return props == null ? 0 : (Career)props.GetBaseProp<int>(RolebaseAttribute.Career);
         }
 
+        /// <summary>The player's force (the role's PriProp_PlayerForce).</summary>
+        public ulong GetForce()
+        {
+            return props == null ? 0 : props.GetBaseProp<ulong>(RolebaseAttribute.PriProp_PlayerForce);
+        }
+
         /// <summary>The pet in use as the mount, or null when the role has none (MAndPManager).</summary>
         public SystemPet FindSystemPet()
         {

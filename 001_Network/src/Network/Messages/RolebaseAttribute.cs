@@ -27,7 +27,7 @@ namespace Network.Messages
         _FashionBegin = 16,
         FashionMinorHand = 17,
         FashionClothes = 18,
-        /// <summary>Fashion flags: bit 0 set hides the worn fashions.</summary>
+        /// <summary>Fashion flags: bit 0 set hides the worn fashions; bit 1 set hides the wings.</summary>
         FashionFlag = 19,
         /// <summary>The role's fighting power.</summary>
         PriProp_PlayerForce = 20,
@@ -35,5 +35,9 @@ namespace Network.Messages
         PriProp_GMSwitch = 21,
         /// <summary>The diamonds recharged ahead, which the recharge-return activity pays back (0: none).</summary>
         PriProp_PreRecharge = 22,
+        /// <summary>The wings' level (the wing table's id).</summary>
+        WingLevel = 23,
+        /// <summary>The wings' exp toward the next level.</summary>
+        PriProp_WingExp = 24,
     }
 }

@@ -3,7 +3,7 @@ using System.IO;
 namespace Network.Messages
 {
     /// <summary>
-    /// Sets the role's fashion flags; bit 0 set hides the worn fashions.
+    /// Sets the role's fashion flags; bit 0 set hides the worn fashions, bit 1 set hides the wings.
     /// </summary>
     public class U2GS_IsDisplayFashion : BaseMessage
     {

@@ -48,17 +48,12 @@ public class ArenaPreparePanel : UIScene
         else
         {
             List<CrossServerArenaManager.ArenaPlayerData> players = CrossServerArenaManager.Instance.GetArenaPlayerData(false);
-            GameObject template = grid.GetChild(0).gameObject;
-            for (int i = grid.childCount - 1; i > 0; --i)
-                Destroy(grid.GetChild(i).gameObject);
-            foreach (CrossServerArenaManager.ArenaPlayerData player in players)
+            List<Transform> rows = UIHelps.MakeRows(grid, players.Count);
+            for (int i = 0; i < rows.Count; i++)
             {
-                GameObject clone = NGUITools.AddChild(grid.gameObject, template);
-                clone.SetActive(true);
-                clone.name = player.id.ToString();
-                ShowPlayer(clone.transform, player);
+                rows[i].name = players[i].id.ToString();
+                ShowPlayer(rows[i], players[i]);
             }
-            grid.GetComponent<UIGrid>().repositionNow = true;
         }
         UpdateIsMatch(isMatch);
     }

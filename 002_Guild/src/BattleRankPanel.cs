@@ -24,29 +24,12 @@ public class BattleRankPanel : UIScene
     /// <summary>A row for each player of the ranking.</summary>
     public void SetRankInfo(List<BattleInfo> infos)
     {
-        List<Transform> rows = MakeRows(transform.Find("Grid"), infos == null ? 0 : infos.Count);
+        List<Transform> rows = UIHelps.MakeRows(transform.Find("Grid"), infos == null ? 0 : infos.Count);
         for (int i = 0; i < rows.Count; i++)
         {
             rows[i].Find("Rank").GetComponent<UILabel>().text = infos[i].m_rankPos.ToString();
             rows[i].Find("Name").GetComponent<UILabel>().text = infos[i].m_name;
             rows[i].Find("KillCount").GetComponent<UILabel>().text = infos[i].m_killCount.ToString();
         }
-    }
-
-    /// <summary>Removes the grid's rows but its template (the first child, hidden) and adds count copies of it.</summary>
-    static List<Transform> MakeRows(Transform grid, int count)
-    {
-        GameObject template = grid.GetChild(0).gameObject;
-        for (int i = grid.childCount - 1; i > 0; --i)
-            Destroy(grid.GetChild(i).gameObject);
-        var rows = new List<Transform>();
-        for (int i = 0; i < count; i++)
-        {
-            GameObject row = NGUITools.AddChild(grid.gameObject, template);
-            row.SetActive(true);
-            rows.Add(row.transform);
-        }
-        grid.GetComponent<UIGrid>().repositionNow = true;
-        return rows;
     }
 }

@@ -28,16 +28,8 @@ public class CrossServerRankPanel : UIScene
 
     void Show()
     {
-        Transform grid = transform.Find("Grid");
-        GameObject template = grid.GetChild(0).gameObject;
-        for (int i = grid.childCount - 1; i > 0; --i)
-            Destroy(grid.GetChild(i).gameObject);
-        for (int i = 0; s_ranks != null && i < s_ranks.Count; i++)
-        {
-            GameObject row = NGUITools.AddChild(grid.gameObject, template);
-            row.SetActive(true);
-            row.transform.Find("Rank").GetComponent<UILabel>().text = (i + 1).ToString();
-        }
-        grid.GetComponent<UIGrid>().repositionNow = true;
+        List<Transform> rows = UIHelps.MakeRows(transform.Find("Grid"), s_ranks == null ? 0 : s_ranks.Count);
+        for (int i = 0; i < rows.Count; i++)
+            rows[i].Find("Rank").GetComponent<UILabel>().text = (i + 1).ToString();
     }
 }

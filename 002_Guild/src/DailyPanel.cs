@@ -28,7 +28,7 @@ public class DailyPanel : UIScene
         /// <summary>A row for each boss.</summary>
         public void Show(List<WildBossInfo> infos)
         {
-            List<Transform> rows = MakeRows(m_grid, infos == null ? 0 : infos.Count);
+            List<Transform> rows = UIHelps.MakeRows(m_grid, infos == null ? 0 : infos.Count);
             for (int i = 0; i < rows.Count; i++)
             {
                 rows[i].name = infos[i].m_mapID.ToString();
@@ -68,7 +68,7 @@ public class DailyPanel : UIScene
         foreach (DailyType type in DailyManager.Instance.m_dailyInfo.ConvertAll(d => d.type))
             DailyManager.Instance.ChangeDailyInfo(type);
         List<DailyInfo> dailies = DailyManager.Instance.m_dailyInfo;
-        List<Transform> rows = MakeRows(transform.Find("Dailies/Grid"), dailies.Count);
+        List<Transform> rows = UIHelps.MakeRows(transform.Find("Dailies/Grid"), dailies.Count);
         for (int i = 0; i < rows.Count; i++)
         {
             rows[i].name = ((int)dailies[i].type).ToString();
@@ -92,22 +92,5 @@ public class DailyPanel : UIScene
         GameObject start = row.Find("Start").gameObject;
         start.SetActive(info.isValid && DailyManager.IsDailyActive(info));
         UIEventListener.Get(start).onClick = go => DailyManager.Instance.StartDaily((int)info.type);
-    }
-
-    /// <summary>Removes the grid's rows but its template (the first child, hidden) and adds count copies of it.</summary>
-    static List<Transform> MakeRows(Transform grid, int count)
-    {
-        GameObject template = grid.GetChild(0).gameObject;
-        for (int i = grid.childCount - 1; i > 0; --i)
-            Destroy(grid.GetChild(i).gameObject);
-        var rows = new List<Transform>();
-        for (int i = 0; i < count; i++)
-        {
-            GameObject row = NGUITools.AddChild(grid.gameObject, template);
-            row.SetActive(true);
-            rows.Add(row.transform);
-        }
-        grid.GetComponent<UIGrid>().repositionNow = true;
-        return rows;
     }
 }

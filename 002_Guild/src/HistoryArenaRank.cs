@@ -10,21 +10,9 @@ public class HistoryArenaRank : MonoBehaviour
 {
     public void ComponentStart(List<CrosArenaBattleHighRank> ranks)
     {
-        Transform grid = transform.Find("List/Grid");
-        foreach (Transform row in grid)
-            Destroy(row.gameObject);
-        GameObject template = transform.Find("RankItemClone").gameObject;
+        var texts = new List<string[]>();
         for (int i = 0; ranks != null && i < ranks.Count; i++)
-        {
-            CrosArenaBattleHighRank r = ranks[i];
-            Transform row = NGUITools.AddChild(grid.gameObject, template).transform;
-            row.gameObject.SetActive(true);
-            row.Find("0").GetComponent<UILabel>().text = (i + 1).ToString();
-            row.Find("1").GetComponent<UILabel>().text = r.m_name;
-            row.Find("2").GetComponent<UILabel>().text = Database.ServerStrings.ParseNotice(r.m_servername);
-            row.Find("3").GetComponent<UILabel>().text = Goods.GoodsValue.GetEquipCareer(r.m_career);
-            row.Find("4").GetComponent<UILabel>().text = r.m_arenaVal + " (" + r.m_win + "/" + r.m_fail + ")";
-        }
-        grid.GetComponent<UIGrid>().repositionNow = true;
+            texts.Add(CurArenaRank.RowTexts(i + 1, ranks[i].m_name, ranks[i].m_servername, ranks[i].m_career, ranks[i].m_arenaVal, ranks[i].m_win, ranks[i].m_fail));
+        CurArenaRank.ShowRows(transform, texts);
     }
 }

@@ -16,7 +16,7 @@ public class KingWarWorldRankPanel : UIScene
             panel = UIManager.Instance.OpenScene<KingWarWorldRankPanel>("UI/Panel/KingWarWorld/KingWarWorldRankPanel");
         panel.gameObject.SetActive(true);
         panel.transform.Find("Type").GetComponent<UILabel>().text = msg.m_type.ToString();
-        List<Transform> rows = MakeRows(panel.transform.Find("Grid"), msg.m_data == null ? 0 : msg.m_data.Count);
+        List<Transform> rows = UIHelps.MakeRows(panel.transform.Find("Grid"), msg.m_data == null ? 0 : msg.m_data.Count);
         for (int i = 0; i < rows.Count; i++)
             rows[i].Find("Rank").GetComponent<UILabel>().text = (i + 1).ToString();
         return panel;
@@ -38,22 +38,5 @@ public class KingWarWorldRankPanel : UIScene
     public void SetMyKillNumber(GS2U_MyKillNumber msg)
     {
         transform.Find("MyKillNumber").GetComponent<UILabel>().text = msg.m_killNumber.ToString();
-    }
-
-    /// <summary>Removes the grid's rows but its template (the first child, hidden) and adds count copies of it.</summary>
-    static List<Transform> MakeRows(Transform grid, int count)
-    {
-        GameObject template = grid.GetChild(0).gameObject;
-        for (int i = grid.childCount - 1; i > 0; --i)
-            Destroy(grid.GetChild(i).gameObject);
-        var rows = new List<Transform>();
-        for (int i = 0; i < count; i++)
-        {
-            GameObject row = NGUITools.AddChild(grid.gameObject, template);
-            row.SetActive(true);
-            rows.Add(row.transform);
-        }
-        grid.GetComponent<UIGrid>().repositionNow = true;
-        return rows;
     }
 }

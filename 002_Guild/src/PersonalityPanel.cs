@@ -69,18 +69,11 @@ public class PersonalityPanel : UIScene
         string templateName = isTag ? "Tag" : "Impression";
         List<ImpressionInfo> entries = isTag ? m_tags : m_impressions;
         Transform list = transform.Find(isTag ? "Tags" : "Impressions");
-        Transform template = list.Find(templateName);
-        foreach (Transform child in list)
+        List<Transform> rows = UIHelps.MakeRows(list, list.Find(templateName).gameObject, entries.Count);
+        for (int i = 0; i < rows.Count; i++)
         {
-            if (child != template)
-                Destroy(child.gameObject);
-        }
-        foreach (ImpressionInfo entry in entries)
-        {
-            GameObject row = NGUITools.AddChild(list.gameObject, template.gameObject);
-            row.name = templateName;
-            row.SetActive(true);
-            row.GetComponent<UILabel>().text = entry.m_impression;
+            rows[i].name = templateName;
+            rows[i].GetComponent<UILabel>().text = entries[i].m_impression;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Common;
 using UnityEngine;
 
@@ -32,18 +33,11 @@ public class TeamPanel : UIScene
     void OnTeamMemberChanged(TeamManager.TeamInfo data, ulong whoChanged)
     {
         Transform list = transform.Find("Members");
-        Transform template = list.Find("Member");
-        foreach (Transform child in list)
+        List<Transform> rows = UIHelps.MakeRows(list, list.Find("Member").gameObject, data == null ? 0 : data.m_members.Count);
+        for (int i = 0; i < rows.Count; i++)
         {
-            if (child != template)
-                Destroy(child.gameObject);
-        }
-        for (int i = 0; data != null && i < data.m_members.Count; i++)
-        {
-            GameObject row = NGUITools.AddChild(list.gameObject, template.gameObject);
-            row.name = "Member";
-            row.SetActive(true);
-            row.transform.Find("Name").GetComponent<UILabel>().text = data.m_members[i].m_playerName;
+            rows[i].name = "Member";
+            rows[i].Find("Name").GetComponent<UILabel>().text = data.m_members[i].m_playerName;
         }
     }
 }

@@ -3,6 +3,7 @@ global using UIHelps = Common.CommonHelper.UIHelps;
 global using CommonHelper = Common.CommonHelper;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Common.CommonHelper
@@ -61,6 +62,34 @@ namespace Common.CommonHelper
             TextureLoader.UnloadTexture(ref texture);
             uiTexture.mainTexture = null;
             uiTexture = null;
+        }
+
+        /// <summary>MakeRows with the grid's first child (hidden) as the template.</summary>
+        public static List<Transform> MakeRows(Transform grid, int count)
+        {
+            return MakeRows(grid, grid.GetChild(0).gameObject, count);
+        }
+
+        /// <summary>
+        /// Removes the list's rows (its children but the template), adds count shown copies of the
+        /// template under it, lays them out again when the list is a UIGrid, and returns them.
+        /// </summary>
+        public static List<Transform> MakeRows(Transform list, GameObject template, int count)
+        {
+            foreach (Transform child in list)
+                if (child.gameObject != template)
+                    UnityEngine.Object.Destroy(child.gameObject);
+            var rows = new List<Transform>();
+            for (int i = 0; i < count; i++)
+            {
+                GameObject row = NGUITools.AddChild(list.gameObject, template);
+                row.SetActive(true);
+                rows.Add(row.transform);
+            }
+            UIGrid grid = list.GetComponent<UIGrid>();
+            if (grid != null)
+                grid.repositionNow = true;
+            return rows;
         }
 
         /// <summary>The object at the path under root, or null.</summary>

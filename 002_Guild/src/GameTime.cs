@@ -113,7 +113,7 @@ public static class GameTime
 
     static void OnNetMessage(GS2U_ServerTime msg)
     {
-        s_serverTime = new DateTime(1970, 1, 1).AddSeconds(msg.m_serverTime);
+        s_serverTime = GetYouWantTime(msg.m_serverTime);
         s_sinceServerTime.Restart();
     }
 }

@@ -19,7 +19,7 @@ public class RechargeActivityPanel : UIScene
             uint end;
             if (!GameSettingData.Instance.TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_RECHARGEACTIVITYEND, out end))
                 return string.Empty;
-            TimeSpan left = new DateTime(1970, 1, 1).AddSeconds(end) - GameTime.GetCurDateTime;
+            TimeSpan left = GameTime.GetYouWantTime(end) - GameTime.GetCurDateTime;
             if (left < TimeSpan.Zero)
                 left = TimeSpan.Zero;
             return string.Format("{0}d {1:00}:{2:00}:{3:00}", left.Days, left.Hours, left.Minutes, left.Seconds);
@@ -31,7 +31,7 @@ public class RechargeActivityPanel : UIScene
     {
         uint end;
         return GameSettingData.Instance.TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_RECHARGEACTIVITYEND, out end)
-            && new DateTime(1970, 1, 1).AddSeconds(end) > GameTime.GetCurDateTime;
+            && GameTime.GetYouWantTime(end) > GameTime.GetCurDateTime;
     }
 
     public static RechargeActivityPanel Open()

@@ -26,10 +26,10 @@ namespace Database
             return map != null && map.GetMapType() == TMapType.InstanceMap && map.subtype == (int)subtype;
         }
 
-        /// <summary>The dark land's maps (dungeon subtypes 12 and 13).</summary>
+        /// <summary>The dark land's maps, as the daily activities know them.</summary>
         public static bool MapIsDarkLand(Mapsetting map)
         {
-            return map != null && map.GetMapType() == TMapType.InstanceMap && (map.subtype == 12 || map.subtype == 13);
+            return map != null && Daily.DailyManager.Instance.IsDarkLand(map);
         }
 
         public static bool MapIsFumo(Mapsetting map)

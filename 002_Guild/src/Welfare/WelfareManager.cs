@@ -52,7 +52,7 @@ namespace Welfare
             get
             {
                 System.DateTime now = GameTime.GetCurDateTime;
-                return m_operatorActivity.Exists(a => new System.DateTime(1970, 1, 1).AddSeconds(a.m_endTime) > now);
+                return m_operatorActivity.Exists(a => GameTime.GetYouWantTime(a.m_endTime) > now);
             }
         }
 
@@ -67,7 +67,7 @@ namespace Welfare
         public void RefreshOperatorAct()
         {
             System.DateTime now = GameTime.GetCurDateTime;
-            m_operatorActivity.RemoveAll(a => new System.DateTime(1970, 1, 1).AddSeconds(a.m_endTime) <= now);
+            m_operatorActivity.RemoveAll(a => GameTime.GetYouWantTime(a.m_endTime) <= now);
         }
 
         /// <summary>Whether days of the seven-day sign-in are left to take (the server's record of the days taken).</summary>

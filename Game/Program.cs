@@ -88,7 +88,7 @@ public static class Program
                 GameObject field = Find(pathAndText[0]);
                 UIInput input = field == null ? null : field.GetComponent<UIInput>();
                 if (input != null)
-                    input.value = pathAndText.Length > 1 ? pathAndText[1] : string.Empty;
+                    input.value = input.Validate(pathAndText.Length > 1 ? pathAndText[1] : string.Empty);
                 else if (field != null)
                     Console.WriteLine("no input at " + pathAndText[0]);
                 break;

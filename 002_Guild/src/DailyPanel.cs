@@ -6,8 +6,8 @@ using UnityEngine;
 
 /// <summary>
 /// The daily activities: a row for each of DailyManager's dailies (its type and, while it can be
-/// done now (checked again when the panel opens), a Start button that starts it through
-/// DailyManager.StartDaily), and the world boss page (m_wildBossPanel: a row for each world
+/// done now (checked again when the panel opens), a Start button that enters it through
+/// DailyManager.OnPanelButtonClick), and the world boss page (m_wildBossPanel: a row for each world
 /// boss, its map and the time it comes back).
 /// </summary>
 public class DailyPanel : UIScene
@@ -91,6 +91,6 @@ public class DailyPanel : UIScene
         row.Find("Name").GetComponent<UILabel>().text = info.type.ToString();
         GameObject start = row.Find("Start").gameObject;
         start.SetActive(info.isValid && DailyManager.IsDailyActive(info));
-        UIEventListener.Get(start).onClick = go => DailyManager.Instance.StartDaily((int)info.type);
+        UIEventListener.Get(start).onClick = go => DailyManager.Instance.OnPanelButtonClick(info.type);
     }
 }

@@ -15,7 +15,8 @@ public class ItemJumpPanel : UIScene
         panel.gameObject.SetActive(true);
         panel.from = from;
         Database.Item item = Database.Item.Get(itemId);
-        panel.transform.Find("Name").GetComponent<UILabel>().text = item == null ? string.Empty : item.name;
+        Database.Equipment equip = Database.Equipment.Get(itemId);
+        panel.transform.Find("Name").GetComponent<UILabel>().text = item != null ? item.name : equip != null ? equip.name : string.Empty;
         return panel;
     }
 

@@ -14,7 +14,8 @@ public class ItemTips : UIScene
             tips = UIManager.Instance.OpenScene<ItemTips>("UI/Panel/Tips/ItemTips");
         tips.gameObject.SetActive(true);
         Database.Item item = Database.Item.Get(itemId);
-        tips.transform.Find("Name").GetComponent<UILabel>().text = item == null ? string.Empty : item.name;
+        Database.Equipment equip = Database.Equipment.Get(itemId);
+        tips.transform.Find("Name").GetComponent<UILabel>().text = item != null ? item.name : equip != null ? equip.name : string.Empty;
         tips.SetButton("ButtonLeft", left);
         tips.SetButton("ButtonRight", right);
         return tips;

@@ -22,11 +22,24 @@ public class MainMenuPanel : UIScene
     {
         switch (type)
         {
+            case TMenuType.Rune:
+                Rune.RunePanel.Open();
+                break;
+            case TMenuType.ResourceMake_Item:
+            case TMenuType.ResourceMake_Equip:
+                ResourceMakePanel.Open();
+                break;
+            case TMenuType.Equip:
+                ImprovePanel.Open();
+                break;
             case TMenuType.Daily:
                 DailyPanel daily = SinglePanelMgr.Instance.DailyPanel;
                 break;
             case TMenuType.Welfare:
-                Welfare.WelfarePanel welfare = SinglePanelMgr.Instance.WelfarePanel;
+                Welfare.WelfarePanel.Open();
+                break;
+            case TMenuType.RechargeActivity:
+                RechargeActivityPanel.Open();
                 break;
             case TMenuType.Bag:
                 SinglePanelMgr.Instance.Character.SetPanelTrue(CharacterPanel.PanelType.RolePackage);

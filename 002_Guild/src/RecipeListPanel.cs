@@ -24,7 +24,8 @@ public abstract class RecipeListPanel : MakeResTemp
                 continue;
             List<int> noEnoughId;
             Item target = Item.Get(tinker.itemid);
-            item.transform.Find("Name").GetComponent<UILabel>().text = target != null ? target.name : string.Empty;
+            Equipment equip = Equipment.Get(tinker.itemid);
+            item.transform.Find("Name").GetComponent<UILabel>().text = target != null ? target.name : equip != null ? equip.name : string.Empty;
             item.transform.Find("CanMake").localScale = ResourceMakeManager.GetNoEnoughMaterialId(tinker.NeedItem, out noEnoughId) ? Vector3.one : Vector3.zero;
             GameObject row = NGUITools.AddChild(m_itemListParent.gameObject, item);
             if (count == 0)

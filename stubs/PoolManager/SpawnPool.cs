@@ -4,9 +4,20 @@ using UnityEngine;
 
 public class SpawnPool : MonoBehaviour
 {
-    /// <summary>A copy of the prefab, taken into the pool as one of its children.</summary>
+    /// <summary>
+    /// A despawned copy of the prefab (a hidden child of that name) shown again, or else a new
+    /// copy, taken into the pool as one of its children.
+    /// </summary>
     public Transform Spawn(Transform prefab)
     {
+        foreach (Transform child in transform)
+        {
+            if (!child.gameObject.activeSelf && child.name == prefab.name)
+            {
+                child.gameObject.SetActive(true);
+                return child;
+            }
+        }
         Transform instance = Object.Instantiate(prefab.gameObject).transform;
         instance.name = prefab.name;
         instance.parent = transform;

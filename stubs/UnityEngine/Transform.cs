@@ -13,7 +13,26 @@ namespace UnityEngine
 
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1, 1, 1);
-        public Quaternion localRotation = new Quaternion(0, 0, 0, 1);
+        Quaternion m_localRotation = new Quaternion(0, 0, 0, 1);
+
+        /// <summary>Setting it sets localEulerAngles to match (degrees from 0 to 360; none for a zero quaternion).</summary>
+        public Quaternion localRotation
+        {
+            get { return m_localRotation; }
+            set
+            {
+                m_localRotation = value;
+                double n = System.Math.Max(1e-9, System.Math.Sqrt(value.x * value.x + value.y * value.y + value.z * value.z + value.w * value.w));
+                double x = value.x / n, y = value.y / n, z = value.z / n, w = value.w / n;
+                localEulerAngles = new Vector3(Degrees(System.Math.Asin(System.Math.Max(-1, System.Math.Min(1, 2 * (w * x - y * z))))),
+                    Degrees(System.Math.Atan2(2 * (w * y + x * z), 1 - 2 * (x * x + y * y))), Degrees(System.Math.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z))));
+            }
+        }
+
+        static float Degrees(double radians)
+        {
+            return (float)((radians * 180 / System.Math.PI + 360) % 360);
+        }
 
         public Transform parent
         {

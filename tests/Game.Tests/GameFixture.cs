@@ -39,7 +39,12 @@ namespace Game.Tests
             m_root = new GameObject("GameMain");
             m_root.AddComponent<GameMain>();
             Assert.True(RunUntil(() => WorldState.activeScene != null && PelnoTra.LPersistentData.props != null));
+            Pump();
+            heartBeatsAtEntry = Count("recv U2GS_HeartBeat");
         }
+
+        /// <summary>The heartbeats the server had received when the game was entered.</summary>
+        public readonly int heartBeatsAtEntry;
 
         /// <summary>Sends a message to the client, as the server does unasked, and runs frames until it has arrived.</summary>
         public void Send(string type, string json)

@@ -74,7 +74,7 @@ namespace Network
 
         /// <summary>
         /// Once a frame: tells of a change of the connection's status, sends a heartbeat when it
-        /// is due, sends what is queued and hands each received message to its handlers. A message
+        /// is due (the first one an interval after the change), sends what is queued and hands each received message to its handlers. A message
         /// of an unknown type, or one without handlers, is dropped.
         /// </summary>
         public void Update()
@@ -82,7 +82,7 @@ namespace Network
             if (m_socket.status != m_lastStatus)
             {
                 m_lastStatus = m_socket.status;
-                m_nextHeartBeat = UnityEngine.Time.time;
+                m_nextHeartBeat = UnityEngine.Time.time + HeartBeatInterval;
                 Game.Sig.NetCondition.emit_NetConditionChanged(m_lastStatus);
             }
             if (m_lastStatus == SocketClient.Status.Connected && UnityEngine.Time.time >= m_nextHeartBeat)

@@ -25,11 +25,16 @@ namespace Game.Tests.Crafting
             GameFixture.Click(grid, "BG");
             Assert.Equal("Large Potion", GameFixture.Label(GameFixture.Panel<ItemTips>(), "Name"));
 
+            GoodGrid sword = GoodGrid.Create(global::Database.Equipment.Get(30001));
+            GameFixture.Click(sword, "BG");
+            Assert.Equal("Iron Sword", GameFixture.Label(GameFixture.Panel<ItemTips>(), "Name"));
+
             GoodGrid egg = GoodGrid.Create(global::Database.Item.Get(2001), 1);
             GameFixture.Click(egg, "BG");
             Assert.Equal("Fox Egg", GameFixture.Label(GameFixture.Panel<RechargeShowPetPanel>(), "Name"));
             UnityEngine.Object.Destroy(grid.gameObject);
             UnityEngine.Object.Destroy(egg.gameObject);
+            UnityEngine.Object.Destroy(sword.gameObject);
         }
 
         [Fact]

@@ -74,23 +74,20 @@ namespace Game.Tests.Daily
             Switches();
             Counts(new[] { 1, 5001, 0 }, new[] { 1, 5600, 1 }, new[] { 6, 1, 3 });
             m_game.Send("GS2U_EnterMap", "{\"m_mapId\": 6030}");
-            int before = m_game.Count("recv U2GS_EnterActiveMap ");
-            GameFixture.Click(OpenDailies(), "Dailies/Grid/1/Start");
-            Assert.Equal("{\"m_activeID\":1,\"m_npcCode\":0}", m_game.Received("U2GS_EnterActiveMap", before));
+            // The list's Start enters each daily its own way: the artifact contest asks first,
+            // telling its key and the entries left.
+            GameFixture.Click(OpenDailies(), "Dailies/Grid/34/Start");
+            MessageBox box = GameFixture.Panel<MessageBox>();
+            Assert.Equal("Entering uses Artifact Key. Entries left: 2/3. Enter now?", GameFixture.Label(box, "Text"));
+            int before = m_game.Count("recv U2GS_EnterBigGodWeaponCopyMap ");
+            GameFixture.Click(box, "ButtonOk");
+            Assert.Equal("{\"m_mapID\":5600}", m_game.Received("U2GS_EnterBigGodWeaponCopyMap", before));
             m_game.Wait(0.1f);
             Assert.Null(UIManager.Instance.FindUISceneByType<DailyPanel>());
 
             before = m_game.Count("recv U2GS_RequestInActivity ");
             DailyManager.Instance.OnPanelButtonClick(DailyType.Daily_14);
             Assert.Equal("{\"m_activityID\":1,\"m_mapID\":6000}", m_game.Received("U2GS_RequestInActivity", before));
-
-            // The artifact contest asks first, telling its key and the entries left.
-            DailyManager.Instance.OnPanelButtonClick(DailyType.ArtifactMade);
-            MessageBox box = GameFixture.Panel<MessageBox>();
-            Assert.Equal("Entering uses Artifact Key. Entries left: 2/3. Enter now?", GameFixture.Label(box, "Text"));
-            before = m_game.Count("recv U2GS_EnterBigGodWeaponCopyMap ");
-            GameFixture.Click(box, "ButtonOk");
-            Assert.Equal("{\"m_mapID\":5600}", m_game.Received("U2GS_EnterBigGodWeaponCopyMap", before));
 
             // The rift is found at its keeper, on another map.
             DailyManager.Instance.OnPanelButtonClick(DailyType.Daily_3);

@@ -19,6 +19,8 @@ namespace Game.Tests.Network
         [Fact]
         public void AnsweredHeartbeatsMeasureTheDelayAndTheSystemInfoShowsIt()
         {
+            // The first heartbeat goes an interval after connecting, once the game listens for it.
+            Assert.Equal(0, m_game.heartBeatsAtEntry);
             int before = m_game.Count("send GS2U_HeartBeat");
             m_game.Wait(global::Network.Networker.HeartBeatInterval + 0.5f);
             Assert.True(m_game.RunUntil(() => m_game.Count("send GS2U_HeartBeat") > before));

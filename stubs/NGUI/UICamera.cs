@@ -41,15 +41,6 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>
-    /// The stand-in's mouse dragged over the object by delta (not NGUI API): sends OnDrag, as NGUI
-    /// does while a press moves.
-    /// </summary>
-    public static void Drag(GameObject go, Vector2 delta)
-    {
-        go.SendMessage("OnDrag", delta);
-    }
-
-    /// <summary>
     /// The stand-in's mouse button held down (true) or let go (false) on the object (not NGUI
     /// API): sends OnPress; false when the object's collider is switched off.
     /// </summary>

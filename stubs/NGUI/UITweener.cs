@@ -9,8 +9,6 @@ public abstract class UITweener : MonoBehaviour
     public enum Style
     {
         Once,
-        Loop,
-        PingPong,
     }
 
     public List<EventDelegate> onFinished = new List<EventDelegate>();

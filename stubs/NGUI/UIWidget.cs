@@ -19,15 +19,8 @@ public class UIWidget : MonoBehaviour
 
     public enum Pivot
     {
-        TopLeft,
-        Top,
-        TopRight,
         Left,
         Center,
-        Right,
-        BottomLeft,
-        Bottom,
-        BottomRight,
     }
 
     /// <summary>NGUI's UIRect.parent: the nearest widget above this one (null when none is).</summary>

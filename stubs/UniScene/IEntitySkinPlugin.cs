@@ -3,9 +3,6 @@ namespace UniScene
 {
     public interface IEntitySkinPlugin
     {
-        void OnEquipVisualChanged(EntitySkin.EquipInfoData e);
-        void OnEquipChanged(EntitySkin.EquipInfoData e);
         void OnEquipVisualChangeJustDone();
-        string GetEquipResourcePath(EntitySkin.EquipInfoData e);
     }
 }

@@ -31,15 +31,6 @@ namespace UniScene
             direction = dir;
         }
 
-        /// <summary>Selects or deselects the object, as a click in the scene does.</summary>
-        public void Select(bool selected)
-        {
-            if (selected)
-                OnSelect();
-            else
-                OnDeselect();
-        }
-
         protected virtual bool InitializeCustom(EntityInitInfo baseInfo)
         {
             return true;

@@ -22,10 +22,5 @@ namespace UnityEngine
         {
             return a < b ? a : b;
         }
-
-        public static float Min(float a, float b)
-        {
-            return a < b ? a : b;
-        }
     }
 }

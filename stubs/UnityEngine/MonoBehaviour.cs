@@ -124,11 +124,6 @@ namespace UnityEngine
             m_invokes.Add(new EngineLoop.Invocation { method = methodName, at = Time.time + time, repeat = repeatRate });
         }
 
-        public void CancelInvoke()
-        {
-            m_invokes.Clear();
-        }
-
         public void CancelInvoke(string methodName)
         {
             m_invokes.RemoveAll(i => i.method == methodName);

@@ -137,6 +137,13 @@ namespace Game.Tests
             return panel;
         }
 
+        /// <summary>Whether the object at a path under a panel is there and switched on.</summary>
+        public static bool Shown(Component panel, string path)
+        {
+            Transform node = panel.transform.Find(path);
+            return node != null && node.gameObject.activeSelf;
+        }
+
         public static string Label(Component panel, string path)
         {
             return panel.transform.Find(path).GetComponent<UILabel>().text;

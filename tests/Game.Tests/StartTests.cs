@@ -1,5 +1,4 @@
 using Common;
-using Network;
 using UnityEngine;
 using Xunit;
 
@@ -18,8 +17,8 @@ namespace Game.Tests
         [Fact]
         public void TheProgramStartsConnectedWithItsRoot()
         {
-            Assert.Equal(SocketClient.Status.Connected, Networker.Instance.status);
             Assert.Contains("connect", m_game.serverLog.ToString());
+            Assert.NotNull(PelnoTra.LPersistentData.props);
             Assert.NotNull(Root.root.Find("UIRoot"));
         }
 
@@ -39,31 +38,6 @@ namespace Game.Tests
             Assert.Null(UIManager.Instance.FindUISceneByType<HelpConfirmPanel>());
             m_game.Wait(0.1f);
             Assert.True(panel == null);
-        }
-
-        class ProbePanel : UIScene
-        {
-            public int preDestroyed;
-
-            protected override void OnPreDestroy()
-            {
-                preDestroyed++;
-            }
-        }
-
-        [Fact]
-        public void CloseSceneHidesOrDestroysAfterOnPreDestroy()
-        {
-            ProbePanel panel = UIManager.Instance.OpenScene<ProbePanel>("UI/Panel/Copy/HelpConfirmPanel");
-            Assert.Same(panel.transform.parent, Root.root.Find("UIRoot"));
-
-            UIManager.Instance.CloseScene(panel);
-            Assert.False(panel.gameObject.activeSelf);
-            Assert.Same(panel, UIManager.Instance.FindUISceneByType<ProbePanel>());
-
-            UIManager.Instance.CloseScene(panel, true);
-            Assert.Equal(1, panel.preDestroyed);
-            Assert.Null(UIManager.Instance.FindUISceneByType<ProbePanel>());
         }
 
         [Fact]

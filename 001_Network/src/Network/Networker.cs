@@ -28,11 +28,6 @@ namespace Network
             get { return Instance; }
         }
 
-        public SocketClient.Status status
-        {
-            get { return m_socket.status; }
-        }
-
         static Dictionary<MessageType, Func<BinaryReader, BaseMessage>> FindCreators()
         {
             var creators = new Dictionary<MessageType, Func<BinaryReader, BaseMessage>>();

@@ -33,12 +33,6 @@ namespace Game
                 if (slot_EnterScene != null)
                     slot_EnterScene(mapId);
             }
-
-            public static void emit_QuitToLogin()
-            {
-                if (slot_QuitToLogin != null)
-                    slot_QuitToLogin();
-            }
         }
 
         public static class property

@@ -5,7 +5,6 @@ namespace HUD
     /// </summary>
     public enum CombatMsgDir
     {
-        Top,
         TopLeft,
         TopRight,
     }

@@ -1,11 +1,10 @@
 namespace Welfare
 {
     /// <summary>
-    /// A reward's state: not yet to be had, to be taken, or taken.
+    /// A reward's state: to be taken, or taken.
     /// </summary>
     public enum CheckState
     {
-        CantGet,
         CanGet,
         HasGot,
     }

@@ -31,12 +31,6 @@ namespace Game.Tests.Arena
                 ", \"m_level\": 30, \"m_career\": 1, \"m_force\": " + (id % 1000) + "0, \"m_arenaVal\": 1200, \"m_isPrepare\": " + (ready ? "true" : "false") + "}";
         }
 
-        static bool Shown(Component panel, string path)
-        {
-            Transform node = panel.transform.Find(path);
-            return node != null && node.gameObject.activeSelf;
-        }
-
         [Fact]
         public void TheLeaderBringsThePartyIntoTheArenaTeamWhichStartsWhenAllAreReadyAndLeavesOnRemoval()
         {
@@ -50,17 +44,17 @@ namespace Game.Tests.Arena
 
             m_game.Send("GS2U_UpdateArenaTeamMember", "{\"m_teamMemberInfos\": [" + Member(10001, "Arin", true, true) + ", " + Member(777, "Cora", false, true) + ", " + Member(778, "Dax", false, false) + "]}");
             Assert.Equal("7780", GameFixture.Label(panel, "Grid/778/Force"));
-            Assert.False(Shown(panel, "Grid/778/Prepare"));
-            Assert.False(Shown(panel, "ButtonStart"));
+            Assert.False(GameFixture.Shown(panel, "Grid/778/Prepare"));
+            Assert.False(GameFixture.Shown(panel, "ButtonStart"));
             m_game.Send("ArenaTeamMemberPrepare", "{\"m_id\": 778, \"m_isPrepare\": true}");
-            Assert.True(Shown(panel, "Grid/778/Prepare"));
+            Assert.True(GameFixture.Shown(panel, "Grid/778/Prepare"));
             int started = m_game.Count("recv U2GS_StartArena");
             GameFixture.Click(panel, "ButtonStart");
             m_game.Received("U2GS_StartArena", started);
 
             m_game.Send("CrosArenaMatch", "{\"m_isMatch\": true}");
-            Assert.True(Shown(panel, "Matching"));
-            Assert.False(Shown(panel, "ButtonStart"));
+            Assert.True(GameFixture.Shown(panel, "Matching"));
+            Assert.False(GameFixture.Shown(panel, "ButtonStart"));
             m_game.Send("DeleteArenaTeamMember", "{\"m_id\": 778, \"m_isMyself\": true}");
             Assert.Null(panel.transform.Find("Grid/778"));
             m_game.Send("DeleteArenaTeamMember", "{\"m_id\": 10001, \"m_isMyself\": false}");
@@ -133,7 +127,7 @@ namespace Game.Tests.Arena
             m_game.Send("GS2U_ArenaKingList", "{\"m_kings\": [{\"m_playerCommonBaseInfo\": {\"m_playerID\": 901, \"m_name\": \"Eve\", \"m_career\": 1, \"m_level\": 55}, \"m_playerArenaStatus\": {\"m_arenaRank\": 2}}]}");
             Assert.Equal("Eve Lv.55", GameFixture.Label(arena, "KingWorship/Card3D_Component2/Name"));
             Assert.Equal("Rank 2", GameFixture.Label(arena, "KingWorship/Card3D_Component2/Honour"));
-            Assert.False(Shown(arena, "KingWorship/Card3D_Component1/WorshipBtn"));
+            Assert.False(GameFixture.Shown(arena, "KingWorship/Card3D_Component1/WorshipBtn"));
 
             int worships = m_game.Count("recv U2GS_WorshipTarget");
             lists = m_game.Count("recv U2GS_RequestKingList");

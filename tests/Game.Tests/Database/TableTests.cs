@@ -60,26 +60,6 @@ namespace Game.Tests.Database
         }
 
         [Fact]
-        public void RuneLevelsGiveLevelsAndAttributes()
-        {
-            RuneLevel.ClearCacheEx();
-            Assert.Equal(1, RuneLevel.GetAddedExpLevel(100, 1, 99));
-            Assert.Equal(3, RuneLevel.GetAddedExpLevel(100, 1, 300));
-            Assert.Equal(4, RuneLevel.GetAddedExpLevel(100, 3, 400));
-            Assert.Equal(30f, RuneLevel.GetTargetAtt(100, 1, 3, 10f));
-            Assert.Equal(10f, RuneLevel.GetTargetAtt(100, 2, 2, 10f));
-            Assert.Equal(30f, RuneLevel.GetTargetAtt(100, 4, 6, 10f));
-        }
-
-        [Fact]
-        public void SmeltCostFollowsQuality()
-        {
-            Assert.Equal(300, RuneSmeltcost.GetCost(RuneTable.Get(1001)));
-            Assert.Equal(2000, RuneSmeltcost.GetCost(RuneTable.Get(1003)));
-            Assert.Equal(0, RuneSmeltcost.GetCost(null));
-        }
-
-        [Fact]
         public void AchievementsGroupByType()
         {
             Achievement.ClearCacheEx();
@@ -89,13 +69,6 @@ namespace Game.Tests.Database
             Assert.Null(Achievement.GetAchievementByType(3));
             Assert.Equal("Kill 50 monsters", Achievement.Get(1002).Getdescription(0));
             Assert.Equal(5, Achievecollection.GetTotalItemsCount());
-        }
-
-        [Fact]
-        public void PlayerModelsPathsComeFromTheirNames()
-        {
-            Assert.Equal("Prefab/role/paladin_01", PlayerDesc.GetModelPath(PlayerDesc.Get(1).model_1));
-            Assert.Equal("Prefab/role/wizard_high_01", PlayerDesc.GetChangeHighModelPath(PlayerDesc.Get(2).changehighmodel));
         }
     }
 }

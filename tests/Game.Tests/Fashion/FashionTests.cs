@@ -20,11 +20,6 @@ namespace Game.Tests.Fashion
             m_game.Send("GS2U_FashionList", "{\"m_fashions\": [{\"m_fashionID\": 5001, \"m_time\": 315360000}, {\"m_fashionID\": 5004, \"m_time\": 0}, {\"m_fashionID\": 5003, \"m_time\": 172800}]}");
         }
 
-        static bool Shown(Component panel, string path)
-        {
-            return panel.transform.Find(path).gameObject.activeSelf;
-        }
-
         [Fact]
         public void TheWardrobeWearsShowsAndHidesAFashion()
         {
@@ -44,7 +39,7 @@ namespace Game.Tests.Fashion
             GameFixture.Click(panel, Offset + "Package/ButtonTwo/Use");
             Assert.Equal("{\"m_fashionID\":5003,\"m_flag\":true}", m_game.Received("U2GS_OperateFashion", before));
             m_game.Send("GS2U_RoleProperties", "{\"m_props\": [{\"m_attribute\": 18, \"m_value\": 5003}]}");
-            Assert.False(Shown(panel, Offset + "Preview/BagTag/8/Back"));
+            Assert.False(GameFixture.Shown(panel, Offset + "Preview/BagTag/8/Back"));
             Assert.Equal("Take off", GameFixture.Label(panel, Offset + "Package/ButtonTwo/Use/Name"));
 
             // A second click on the row, after the cool-down, shows its tip.
@@ -56,8 +51,8 @@ namespace Game.Tests.Fashion
             GameFixture.Click(panel, Offset + "ButtonHide");
             Assert.Equal("{\"m_flag\":1}", m_game.Received("U2GS_IsDisplayFashion", before));
             m_game.Send("GS2U_RoleProperties", "{\"m_props\": [{\"m_attribute\": 19, \"m_value\": 1}]}");
-            Assert.True(Shown(panel, Offset + "ButtonHide/Show"));
-            Assert.True(Shown(panel, Offset + "Preview/BagTag/8/Back"));
+            Assert.True(GameFixture.Shown(panel, Offset + "ButtonHide/Show"));
+            Assert.True(GameFixture.Shown(panel, Offset + "Preview/BagTag/8/Back"));
 
             before = m_game.Count("recv U2GS_OperateFashion");
             GameFixture.Click(panel, Offset + "Package/ButtonTwo/Reset");

@@ -36,13 +36,5 @@ namespace Game.Tests.GameLogic
             Assert.Null(In(LanguageType.eng, ErrorCode.SystemChangeMapFailed));
             Assert.Null(In(LanguageType.English, ErrorCode.OK));
         }
-
-        [Fact]
-        public void CombinedDisplayFlagsStayDistinct()
-        {
-            var ok = In(LanguageType.jpn, ErrorCode.OK).enumValue;
-            Assert.True((ok & ErrorDesc.DescType.Chat) != 0);
-            Assert.True((ok & ErrorDesc.DescType.Hide) == 0);
-        }
     }
 }

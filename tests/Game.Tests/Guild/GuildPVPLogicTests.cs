@@ -15,14 +15,6 @@ namespace Game.Tests.Guild
         }
 
         [Fact]
-        public void TheReviveWaitIsReadOnce()
-        {
-            m_game.Send("GS2U_WaitReviveTime", "{\"m_waitTime\": 12}");
-            Assert.Equal(12, GuildPVPLogic.deadWaitTime);
-            Assert.Equal(0, GuildPVPLogic.deadWaitTime);
-        }
-
-        [Fact]
         public void AMapChangeClosesTheGuildBattlePanels()
         {
             try

@@ -19,11 +19,6 @@ namespace Game.Tests.Main
             m_game.Send("GS2U_EnterMap", "{\"m_mapId\": 1}");
         }
 
-        static bool Shown(MainPanel panel, string path)
-        {
-            return panel.transform.Find(path).gameObject.activeSelf;
-        }
-
         static string Message()
         {
             return GameFixture.Label(GameFixture.Panel<MessageBox>(), "Text");
@@ -51,9 +46,9 @@ namespace Game.Tests.Main
                 .Select(i => panel.transform.Find(Bar + "MenuOne").GetChild(i)).Where(b => b.gameObject.activeSelf).Select(b => b.name));
             Assert.Equal(new Vector3(-90, 0, 0), panel.transform.Find(Bar + "MenuOne/15").localPosition);
             Assert.Equal("Secret shop", GameFixture.Label(panel, Bar + "MenuOne/15/Name"));
-            Assert.True(Shown(panel, Bar + "MenuOne/15/SkillRing"));
-            Assert.True(Shown(panel, Bar + "MenuOne/14/Light"));
-            Assert.True(Shown(panel, Bar + "MenuTwo/10/SkillRing"));
+            Assert.True(GameFixture.Shown(panel, Bar + "MenuOne/15/SkillRing"));
+            Assert.True(GameFixture.Shown(panel, Bar + "MenuOne/14/Light"));
+            Assert.True(GameFixture.Shown(panel, Bar + "MenuTwo/10/SkillRing"));
             Assert.Null(panel.transform.Find(Bar + "MenuTwo/9/SkillRing"));
             GameFixture.Click(panel, Bar + "MenuTwo/10");
             Assert.NotNull(UIManager.Instance.FindUISceneByType<global::Welfare.WelfarePanel>());
@@ -62,10 +57,10 @@ namespace Game.Tests.Main
             m_game.Send("GS2U_TeamInfo", "{\"m_leaderID\": 10001, \"m_members\": [{\"m_playerID\": 10001, \"m_name\": \"Arin\"}, {\"m_playerID\": 10002, \"m_name\": \"Bram\"}]}");
             Enter(6050);
             Assert.Equal("Spider Cave", GameFixture.Label(panel, Bar + "MapName/BackPanel/Name"));
-            Assert.False(Shown(panel, Bar + "MenuOne"));
+            Assert.False(GameFixture.Shown(panel, Bar + "MenuOne"));
             Assert.Equal("Leave dungeon", GameFixture.Label(panel, Bar + "LeaveCopyMap/Label"));
-            Assert.True(Shown(panel, Bar + "LeaveCopyMap"));
-            Assert.True(Shown(panel, Bar + "Help"));
+            Assert.True(GameFixture.Shown(panel, Bar + "LeaveCopyMap"));
+            Assert.True(GameFixture.Shown(panel, Bar + "Help"));
             int sos = m_game.Count("recv U2GS_EnterCopyMapWithSos");
             GameFixture.Click(panel, Bar + "Help");
             Assert.Equal("{\"m_copyMapID\":6050,\"m_isAutoSendSOS\":true}", m_game.Received("U2GS_EnterCopyMapWithSos", sos));
@@ -87,8 +82,8 @@ namespace Game.Tests.Main
             // On the guild's grab map its leaders call the guild monster, after a confirm that tells the calls left.
             m_game.Reply("on guild_monster_info send guild_monster_info {\"m_monsterID\": 5, \"m_maxCallNumber\": 3, \"m_lastCallNumber\": 2}");
             Enter(6030);
-            Assert.False(Shown(panel, Bar + "Help"));
-            Assert.True(Shown(panel, Bar + "GuildMonsterCall"));
+            Assert.False(GameFixture.Shown(panel, Bar + "Help"));
+            Assert.True(GameFixture.Shown(panel, Bar + "GuildMonsterCall"));
             Assert.Equal("Leave map", GameFixture.Label(panel, Bar + "LeaveCopyMap/Label"));
             int calls = m_game.Count("recv U2GS_callGuildMonster");
             GameFixture.Click(panel, Bar + "GuildMonsterCall");
@@ -100,19 +95,19 @@ namespace Game.Tests.Main
             Enter(6060);
             m_game.Send("GS2U_BossBattleState", "{\"m_mapID\": 6060, \"m_flag\": 0}");
             m_game.Wait(0.5f);
-            Assert.False(Shown(panel, Bar + "GuildMonsterCall"));
-            Assert.True(Shown(panel, "Left/BossBattleRank"));
+            Assert.False(GameFixture.Shown(panel, Bar + "GuildMonsterCall"));
+            Assert.True(GameFixture.Shown(panel, "Left/BossBattleRank"));
             GameFixture.Click(panel, "Left/BossBattleRank");
             Assert.NotNull(UIManager.Instance.FindUISceneByType<BossBattleRankPanel>());
             Enter(6000);
-            Assert.False(Shown(panel, "Left/BossBattleRank"));
-            Assert.True(Shown(panel, "Left/KingWarWorldRank"));
+            Assert.False(GameFixture.Shown(panel, "Left/BossBattleRank"));
+            Assert.True(GameFixture.Shown(panel, "Left/KingWarWorldRank"));
             int ranks = m_game.Count("recv U2GS_RequestActivityMapRank");
             GameFixture.Click(panel, "Left/KingWarWorldRank");
             Assert.Equal("{\"m_type\":5}", m_game.Received("U2GS_RequestActivityMapRank", ranks));
             Enter(1);
-            Assert.False(Shown(panel, "Left/KingWarWorldRank"));
-            Assert.False(Shown(panel, Bar + "LeaveCopyMap"));
+            Assert.False(GameFixture.Shown(panel, "Left/KingWarWorldRank"));
+            Assert.False(GameFixture.Shown(panel, Bar + "LeaveCopyMap"));
         }
 
         [Fact]
@@ -124,7 +119,7 @@ namespace Game.Tests.Main
             Assert.Equal(new Vector3(1000, 0, 0), At(panel, 12));
             Assert.Equal(new Vector3(-75, 0, 0), At(panel, 10));
             Assert.Equal(new Vector3(-600, 0, 0), At(panel, 8));
-            Assert.False(Shown(panel, Bar + "MenuTwo/4"));
+            Assert.False(GameFixture.Shown(panel, Bar + "MenuTwo/4"));
             Assert.Equal(new Vector3(-675, 0, 0), upDown.localPosition);
             Assert.Equal(new Vector3(0, 0, 180), upDown.localEulerAngles);
             Assert.Equal(new Vector3(-725, 0, 0), panel.transform.Find(Bar + "MenuTwo/FaceBook").localPosition);
@@ -136,7 +131,7 @@ namespace Game.Tests.Main
             Assert.Equal(new Vector3(0, -75, 0), At(panel, 8));
             Assert.Equal(new Vector3(-675, 0, 0), upDown.localPosition);
             Assert.Equal(Vector3.zero, upDown.localEulerAngles);
-            Assert.False(Shown(panel, Bar + "MenuTwo/FaceBook"));
+            Assert.False(GameFixture.Shown(panel, Bar + "MenuTwo/FaceBook"));
             GameFixture.Click(panel, Bar + "MenuTwo/UpDownBtn");
 
             // At level 12 nothing is folded (Achievements opens at 15): no up/down button, and the share
@@ -144,8 +139,8 @@ namespace Game.Tests.Main
             m_game.Send("GS2U_RoleProperties", "{\"m_props\": [{\"m_attribute\": 3, \"m_value\": 12}]}");
             try
             {
-                Assert.False(Shown(panel, Bar + "MenuTwo/12"));
-                Assert.False(Shown(panel, Bar + "MenuTwo/UpDownBtn"));
+                Assert.False(GameFixture.Shown(panel, Bar + "MenuTwo/12"));
+                Assert.False(GameFixture.Shown(panel, Bar + "MenuTwo/UpDownBtn"));
                 Assert.Equal(new Vector3(-525, 0, 0), At(panel, 8));
                 Assert.Equal(new Vector3(-600, 0, 0), panel.transform.Find(Bar + "MenuTwo/FaceBook").localPosition);
             }

@@ -18,11 +18,6 @@ namespace Game.Tests.Main
             m_game.Send("GS2U_PetList", "{\"m_pets\": [{\"m_id\": 2, \"m_name\": \"Fox\", \"m_status\": 0}]}");
         }
 
-        static bool Shown(string path)
-        {
-            return UIManager.Instance.FindUISceneByType<MainPanel>().transform.Find("Left/" + path).gameObject.activeSelf;
-        }
-
         static bool Open<T>() where T : UIScene
         {
             return UIManager.Instance.FindUISceneByType<T>() != null;
@@ -42,7 +37,7 @@ namespace Game.Tests.Main
 
             m_game.Send("GS2U_TeamInfo", "{\"m_leaderID\": 10001, \"m_members\": [{\"m_playerID\": 10001, \"m_name\": \"Arin\"}, {\"m_playerID\": 10002, \"m_name\": \"Bram\"}]}");
             Assert.Equal("2/3", GameFixture.Label(panel, "Left/TeamInfo/Num"));
-            Assert.True(Shown("TeamInfo/Leader"));
+            Assert.True(GameFixture.Shown(panel, "Left/TeamInfo/Leader"));
             GameFixture.Click(panel, "Left/TeamInfo");
             Assert.True(Open<TeamPanel>());
             // (The follow button is kept hidden; a click still flips the setting it names.)
@@ -71,16 +66,16 @@ namespace Game.Tests.Main
 
             // The server's egg event shows the button; a click answers it once.
             m_game.Send("GS2U_TriggerEvent", "{}");
-            Assert.True(Shown("btnEggsTips"));
+            Assert.True(GameFixture.Shown(panel, "Left/btnEggsTips"));
             int eggs = m_game.Count("recv GS2U_TriggerEvent");
             GameFixture.Click(panel, "Left/btnEggsTips");
             m_game.Received("GS2U_TriggerEvent", eggs);
-            Assert.False(Shown("btnEggsTips"));
+            Assert.False(GameFixture.Shown(panel, "Left/btnEggsTips"));
 
             m_game.Send("GS2U_MarriageEngagementList_Ack", "{\"m_engagementList\": [{\"m_weddingID\": 3, \"m_suitorRoleID\": 10001, \"m_inviteeRoleID\": 10002}]}");
-            Assert.True(Shown("BtnInvitation"));
+            Assert.True(GameFixture.Shown(panel, "Left/BtnInvitation"));
             m_game.Send("GS2U_MarriageEngagementList_Ack", "{\"m_engagementList\": []}");
-            Assert.False(Shown("BtnInvitation"));
+            Assert.False(GameFixture.Shown(panel, "Left/BtnInvitation"));
 
             PelnoTra.LocalPlayer player = WorldState.activeScene.GetLocalPlayer();
             GameFixture.Click(panel, "Left/Mount");

@@ -41,11 +41,6 @@ namespace Game.Tests.Marriage
             m_game.Send("GS2U_MarriageEngagementList_Ack", "{\"m_engagementList\": [" + string.Join(", ", cells) + "]}");
         }
 
-        static bool Shown(Component panel, string path)
-        {
-            return panel.transform.Find(path).gameObject.activeSelf;
-        }
-
         /// <summary>The slot's row in the booking grid (the rows follow the dataset's order).</summary>
         static GameObject Slot(WeddingBookingPanel panel, string time)
         {
@@ -133,7 +128,7 @@ namespace Game.Tests.Marriage
                 WeddingBookingPanel panel = WeddingBookingPanel.Open();
                 m_game.Received("U2GS_MarriageEngagementList_Request", lists);
                 Bookings();
-                Assert.True(Shown(panel, "GoBook"));
+                Assert.True(GameFixture.Shown(panel, "GoBook"));
 
                 GameFixture.Click(panel, "GoBook/SpTypeBg/TypeItem2");
                 UICamera.Click(Slot(panel, "14:00-14:30"));
@@ -149,7 +144,7 @@ namespace Game.Tests.Marriage
                 Assert.Equal("{\"m_operationCode\":0}", m_game.Received("U2GS_MarriageEngagementBuild_AnotherReply", replies));
 
                 Bookings(Booking(2, 2, 10001, "Arin", 20002, "Bram"));
-                Assert.True(Shown(panel, "GoWait"));
+                Assert.True(GameFixture.Shown(panel, "GoWait"));
                 Assert.Equal("Bram and Arin", GameFixture.Label(panel, "GoWait/SpBg/LblName"));
                 Assert.Equal("Type: Luxury", GameFixture.Label(panel, "GoWait/SpBg/LblType"));
                 Assert.Equal("Time: 14:00-14:30", GameFixture.Label(panel, "GoWait/SpBg/LblTime"));
@@ -179,7 +174,7 @@ namespace Game.Tests.Marriage
             m_game.Send("GS2U_ContainerGoods", "{\"m_container\": 1, \"m_goods\": [{\"m_uid\": 41, \"m_id\": 3001, \"m_count\": 25, \"m_index\": 0}]}");
             WeddingRingPanel panel = WeddingRingPanel.Open();
             m_game.Wait(0.1f);
-            Assert.True(Shown(panel, "GoRing"));
+            Assert.True(GameFixture.Shown(panel, "GoRing"));
             Assert.Equal("Partner: Bram", GameFixture.Label(panel, "GoRing/LblPartner"));
             Assert.Equal("Lv.1", GameFixture.Label(panel, "GoRing/SpLeft/LblLv1"));
             Assert.Equal("Lv.2", GameFixture.Label(panel, "GoRing/SpLeft/LblLv2"));
@@ -235,8 +230,8 @@ namespace Game.Tests.Marriage
                     // The time left of the slot, counted each second of the server's clock.
                     m_game.Wait(1.1f);
                     Assert.Matches("^(20:00|19:5[0-9])$", GameFixture.Label(panel, "TopRight/Label"));
-                    Assert.True(Shown(panel, "BottomRight/BtnBlessing"));
-                    Assert.False(Shown(panel, "Left/BtnInvitation"));
+                    Assert.True(GameFixture.Shown(panel, "BottomRight/BtnBlessing"));
+                    Assert.False(GameFixture.Shown(panel, "Left/BtnInvitation"));
 
                     GameFixture.Click(panel, "BottomRight/BtnBlessing");
                     SendBlessingPanel blessing = GameFixture.Panel<SendBlessingPanel>();

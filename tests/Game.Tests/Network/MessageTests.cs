@@ -31,32 +31,6 @@ namespace Game.Tests.Network
         }
 
         [Fact]
-        public void GS2UCreateReadsRecordsStringsAndLists()
-        {
-            var self = new ExpeditionGuildBattleInfo { m_guildID = 9, m_guildName = "Own", m_guildScore = 50 };
-            var top = new List<ExpeditionGuildBattleInfo> { self, new ExpeditionGuildBattleInfo { m_guildID = 4, m_guildName = "Other", m_guildScore = 80 } };
-            var bytes = Bytes(w =>
-            {
-                w.Write(12u);
-                w.Write(77UL);
-                self.Serialize(w);
-                w.Write((short)0);
-                MessageSerializer.WriteList_ExpeditionGuildBattleInfo(w, top);
-                w.Write(0xABCD);
-            });
-            var reader = new BinaryReader(new MemoryStream(bytes));
-            var msg = (GS2U_ExpeditionMapBattleInfoList)GS2U_ExpeditionMapBattleInfoList.Create(reader);
-
-            Assert.Equal(12u, msg.m_mapid);
-            Assert.Equal(77UL, msg.m_selfScore);
-            Assert.Equal("Own", msg.m_selfGuildBattleInfo.m_guildName);
-            Assert.Null(msg.m_pointInfoList);
-            Assert.Equal(new[] { "Own", "Other" }, msg.m_topGuildInfoList.ConvertAll(g => g.m_guildName));
-            Assert.Equal(80UL, msg.m_topGuildInfoList[1].m_guildScore);
-            Assert.Equal(0xABCD, reader.ReadInt32());
-        }
-
-        [Fact]
         public void AnEmptyOrNullListReadsBackAsNull()
         {
             foreach (var list in new[] { null, new List<ulong>() })

@@ -46,11 +46,6 @@ namespace Game.Tests.Pet
             return board.transform.Find(Board + "List/Grid").GetChild(i);
         }
 
-        static bool Shown(Transform node, string path)
-        {
-            return node.Find(path).gameObject.activeSelf;
-        }
-
         /// <summary>Clicks a refresh button and, when a confirm comes, its Ok; gives the refresh type sent, or null.</summary>
         string Refresh(PetExploreTreasure board, string button)
         {
@@ -70,12 +65,12 @@ namespace Game.Tests.Pet
             Assert.Equal(new[] { "Big Chest", "Lost Trail", "Small Chest" }, Enumerable.Range(0, 3).Select(i => Row(board, i).Find("0").GetComponent<UILabel>().text));
             Assert.Equal("2/5", GameFixture.Label(board, Board + "txtNum"));
             Assert.Equal("(1/2)", GameFixture.Label(board, Board + "BtnFreeRef/num"));
-            Assert.True(Shown(Row(board, 0), "complete"));
-            Assert.True(Shown(Row(board, 1), "lastTimeGroup"));
-            Assert.True(Shown(Row(board, 2), "BtnDetailed"));
+            Assert.True(GameFixture.Shown(Row(board, 0), "complete"));
+            Assert.True(GameFixture.Shown(Row(board, 1), "lastTimeGroup"));
+            Assert.True(GameFixture.Shown(Row(board, 2), "BtnDetailed"));
 
             m_game.Send("GS2U_UpdatePetTask", "{\"m_taskInfo\": " + Task(1, 1, 3600, "2") + "}");
-            Assert.True(Shown(Row(board, 2), "lastTimeGroup"));
+            Assert.True(GameFixture.Shown(Row(board, 2), "lastTimeGroup"));
             Assert.Contains((ushort)2, board.m_allTaskPetId);
 
             int before = m_game.Count("recv U2GS_CompletePetTask");
@@ -88,11 +83,11 @@ namespace Game.Tests.Pet
         {
             Diamonds(0);
             PetExploreTreasure board = OpenBoard(1, 2, Task(1));
-            Assert.False(Shown(board.transform, Board + "BtnRef"));
+            Assert.False(GameFixture.Shown(board.transform, Board + "BtnRef"));
             Assert.Equal("{\"m_type\":0}", Refresh(board, "BtnFreeRef"));
 
             m_game.Send("GS2U_PetTaskInfo", "{\"m_usedFreeNumber\": 2, \"m_accpetedTaskNumber\": 2, \"m_taskList\": [" + Task(1) + "]}");
-            Assert.False(Shown(board.transform, Board + "BtnFreeRef"));
+            Assert.False(GameFixture.Shown(board.transform, Board + "BtnFreeRef"));
             Assert.Null(Refresh(board, "BtnRef"));
             Assert.Equal("Not enough diamonds.", GameFixture.Label(GameFixture.Panel<MessageBox>(), "Text"));
 
@@ -117,11 +112,11 @@ namespace Game.Tests.Pet
             PetExploreTreasure board = OpenBoard(0, 1, Task(3, 1, 2, "4"));
             Transform row = Row(board, 0);
             Assert.Equal("00:00:01", row.Find("lastTimeGroup/lastTime").GetComponent<UILabel>().text);
-            Assert.False(Shown(row, "complete"));
+            Assert.False(GameFixture.Shown(row, "complete"));
             m_game.Wait(2.5f);
             Assert.Equal("00:00:00", row.Find("lastTimeGroup/lastTime").GetComponent<UILabel>().text);
-            Assert.True(Shown(row, "complete"));
-            Assert.False(Shown(row, "lastTimeGroup"));
+            Assert.True(GameFixture.Shown(row, "complete"));
+            Assert.False(GameFixture.Shown(row, "lastTimeGroup"));
         }
 
         [Fact]
@@ -131,8 +126,8 @@ namespace Game.Tests.Pet
             UICamera.Click(Row(board, 0).Find("BtnDetailed").gameObject);
             m_game.Wait(0.2f);
             StartExploreTreasurePanel team = GameFixture.Panel<StartExploreTreasurePanel>();
-            Assert.True(Shown(team.transform, "Offset/ExploreTreasuring/List/MyTeam/petGrid/1"));
-            Assert.False(Shown(team.transform, "Offset/ExploreTreasuring/List/MyTeam/petGrid/2"));
+            Assert.True(GameFixture.Shown(team.transform, "Offset/ExploreTreasuring/List/MyTeam/petGrid/1"));
+            Assert.False(GameFixture.Shown(team.transform, "Offset/ExploreTreasuring/List/MyTeam/petGrid/2"));
 
             GameFixture.Click(team, "Offset/ExploreTreasuring/List/MyTeam/petGrid/0");
             m_game.Wait(0.2f);
@@ -141,7 +136,7 @@ namespace Game.Tests.Pet
             for (int i = 0; i < 3; i++)
                 GameFixture.Click(chooser, "Offset/ExploreTreasuring/List/petGrid/" + i + "/selecetPet/Switch");
             // Lost Trail takes two pets: the third is not taken.
-            Assert.False(Shown(chooser.transform, "Offset/ExploreTreasuring/List/petGrid/2/selecetPet/Switch/selected"));
+            Assert.False(GameFixture.Shown(chooser.transform, "Offset/ExploreTreasuring/List/petGrid/2/selecetPet/Switch/selected"));
             GameFixture.Click(chooser, "Offset/ExploreTreasuring/btnSure");
             Assert.Equal("Power: 280", GameFixture.Label(team, "Offset/ExploreTreasuring/List/MyTeam/BattleValue"));
 

@@ -18,12 +18,6 @@ namespace Game.Tests.Welfare
             m_game.Send("GS2U_OperateAct_Exchange", "{\"m_exchangeType\": 5, \"m_endTime\": 1798000000}");
         }
 
-        static bool Shown(WelfarePanel panel, string path)
-        {
-            Transform node = panel.transform.Find(Offset + path);
-            return node != null && node.gameObject.activeSelf;
-        }
-
         [Fact]
         public void TheHubShowsAButtonForEachOpenPageAndGoesToTheAskedOne()
         {
@@ -32,19 +26,19 @@ namespace Game.Tests.Welfare
             Assert.Equal(new[] { "EveryDay", "SevenDay", "MonthCard", "OperatorActivity5" },
                 Enumerable.Range(0, buttons.childCount).Select(i => buttons.GetChild(i)).Where(b => b.gameObject.activeSelf).Select(b => b.name));
             Assert.Equal(Color.gray, buttons.Find("MonthCard/Label").GetComponent<UILabel>().color);
-            Assert.True(Shown(panel, "Content/NewEveryDay"));
+            Assert.True(GameFixture.Shown(panel, Offset + "Content/NewEveryDay"));
 
             // The operator's page is made from its template on first use.
             GameFixture.Click(panel, Offset + "ChangeButton/OperatorActivity5");
             Assert.Equal(5, panel.transform.Find(Offset + "Content/OptAct_5").GetComponent<OperatorActivity>().type);
-            Assert.False(Shown(panel, "Content/NewEveryDay"));
+            Assert.False(GameFixture.Shown(panel, Offset + "Content/NewEveryDay"));
 
             // Opening it again goes to the asked page.
             Assert.Same(panel, WelfarePanel.Open(WelfareType.SevenDay));
-            Assert.True(Shown(panel, "Content/SevenDay"));
-            Assert.False(Shown(panel, "Content/OptAct_5"));
+            Assert.True(GameFixture.Shown(panel, Offset + "Content/SevenDay"));
+            Assert.False(GameFixture.Shown(panel, Offset + "Content/OptAct_5"));
             Assert.Same(panel, WelfarePanel.Open());
-            Assert.True(Shown(panel, "Content/NewEveryDay"));
+            Assert.True(GameFixture.Shown(panel, Offset + "Content/NewEveryDay"));
         }
     }
 }

@@ -116,9 +116,9 @@ namespace Game.Tests.Wing
             Hold(many, Number + "AddButton", 10);
             Assert.Equal("8", GameFixture.Label(many, Number + "Num"));
             GameObject drag = many.transform.Find(Number + "Num/Bg").gameObject;
-            UICamera.Drag(drag, new Vector2(-6, 0));
+            drag.SendMessage("OnDrag", new Vector2(-6, 0));
             Assert.Equal("2", GameFixture.Label(many, Number + "Num"));
-            UICamera.Drag(drag, new Vector2(-20, 0));
+            drag.SendMessage("OnDrag", new Vector2(-20, 0));
             Assert.Equal("0", GameFixture.Label(many, Number + "Num"));
 
             // The gold pays for 2 (550 / 250); then for none, and nothing is sent.

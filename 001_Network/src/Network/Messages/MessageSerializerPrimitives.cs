@@ -158,17 +158,9 @@ namespace Network.Messages
         {
             return ReadList(s, Read_String);
         }
-        public static void WriteList_String(BinaryWriter s, List<string> value)
-        {
-            WriteList(s, value, Write_String);
-        }
         public static List<byte> ReadList_Byte(BinaryReader s)
         {
             return ReadList(s, Read_Byte);
-        }
-        public static void WriteList_Byte(BinaryWriter s, List<byte> value)
-        {
-            WriteList(s, value, Write_Byte);
         }
         public static List<ushort> ReadList_UInt16(BinaryReader s)
         {
@@ -350,93 +342,25 @@ namespace Network.Messages
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }
-        public static BiddingGuild Read_BiddingGuild(BinaryReader s)
-        {
-            return ReadRecord<BiddingGuild>(s);
-        }
-        public static void Write_BiddingGuild(BinaryWriter s, BiddingGuild value)
-        {
-            value.Serialize(s);
-        }
         public static List<BiddingGuild> ReadList_BiddingGuild(BinaryReader s)
         {
             return ReadList(s, ReadRecord<BiddingGuild>);
-        }
-        public static void WriteList_BiddingGuild(BinaryWriter s, List<BiddingGuild> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GuildWar Read_GuildWar(BinaryReader s)
-        {
-            return ReadRecord<GuildWar>(s);
-        }
-        public static void Write_GuildWar(BinaryWriter s, GuildWar value)
-        {
-            value.Serialize(s);
         }
         public static List<GuildWar> ReadList_GuildWar(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GuildWar>);
         }
-        public static void WriteList_GuildWar(BinaryWriter s, List<GuildWar> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GuildWarRank Read_GuildWarRank(BinaryReader s)
-        {
-            return ReadRecord<GuildWarRank>(s);
-        }
-        public static void Write_GuildWarRank(BinaryWriter s, GuildWarRank value)
-        {
-            value.Serialize(s);
-        }
         public static List<GuildWarRank> ReadList_GuildWarRank(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GuildWarRank>);
-        }
-        public static void WriteList_GuildWarRank(BinaryWriter s, List<GuildWarRank> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static PebbleState Read_PebbleState(BinaryReader s)
-        {
-            return ReadRecord<PebbleState>(s);
-        }
-        public static void Write_PebbleState(BinaryWriter s, PebbleState value)
-        {
-            value.Serialize(s);
         }
         public static List<PebbleState> ReadList_PebbleState(BinaryReader s)
         {
             return ReadList(s, ReadRecord<PebbleState>);
         }
-        public static void WriteList_PebbleState(BinaryWriter s, List<PebbleState> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GuildIDList Read_GuildIDList(BinaryReader s)
-        {
-            return ReadRecord<GuildIDList>(s);
-        }
-        public static void Write_GuildIDList(BinaryWriter s, GuildIDList value)
-        {
-            value.Serialize(s);
-        }
         public static List<GuildIDList> ReadList_GuildIDList(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GuildIDList>);
-        }
-        public static void WriteList_GuildIDList(BinaryWriter s, List<GuildIDList> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GuildWarInfoIntegral Read_GuildWarInfoIntegral(BinaryReader s)
-        {
-            return ReadRecord<GuildWarInfoIntegral>(s);
-        }
-        public static void Write_GuildWarInfoIntegral(BinaryWriter s, GuildWarInfoIntegral value)
-        {
-            value.Serialize(s);
         }
         public static List<GuildWarInfoIntegral> ReadList_GuildWarInfoIntegral(BinaryReader s)
         {
@@ -446,125 +370,29 @@ namespace Network.Messages
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }
-        public static GuildWarInfo Read_GuildWarInfo(BinaryReader s)
-        {
-            return ReadRecord<GuildWarInfo>(s);
-        }
-        public static void Write_GuildWarInfo(BinaryWriter s, GuildWarInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<GuildWarInfo> ReadList_GuildWarInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GuildWarInfo>);
-        }
-        public static void WriteList_GuildWarInfo(BinaryWriter s, List<GuildWarInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GuildWarReward_item Read_GuildWarReward_item(BinaryReader s)
-        {
-            return ReadRecord<GuildWarReward_item>(s);
-        }
-        public static void Write_GuildWarReward_item(BinaryWriter s, GuildWarReward_item value)
-        {
-            value.Serialize(s);
         }
         public static List<GuildWarReward_item> ReadList_GuildWarReward_item(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GuildWarReward_item>);
         }
-        public static void WriteList_GuildWarReward_item(BinaryWriter s, List<GuildWarReward_item> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GuildWarReward_coin Read_GuildWarReward_coin(BinaryReader s)
-        {
-            return ReadRecord<GuildWarReward_coin>(s);
-        }
-        public static void Write_GuildWarReward_coin(BinaryWriter s, GuildWarReward_coin value)
-        {
-            value.Serialize(s);
-        }
         public static List<GuildWarReward_coin> ReadList_GuildWarReward_coin(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GuildWarReward_coin>);
-        }
-        public static void WriteList_GuildWarReward_coin(BinaryWriter s, List<GuildWarReward_coin> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static RoleProperty Read_RoleProperty(BinaryReader s)
-        {
-            return ReadRecord<RoleProperty>(s);
-        }
-        public static void Write_RoleProperty(BinaryWriter s, RoleProperty value)
-        {
-            value.Serialize(s);
         }
         public static List<RoleProperty> ReadList_RoleProperty(BinaryReader s)
         {
             return ReadList(s, ReadRecord<RoleProperty>);
         }
-        public static void WriteList_RoleProperty(BinaryWriter s, List<RoleProperty> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static GoodsItem Read_GoodsItem(BinaryReader s)
-        {
-            return ReadRecord<GoodsItem>(s);
-        }
-        public static void Write_GoodsItem(BinaryWriter s, GoodsItem value)
-        {
-            value.Serialize(s);
-        }
         public static List<GoodsItem> ReadList_GoodsItem(BinaryReader s)
         {
             return ReadList(s, ReadRecord<GoodsItem>);
         }
-        public static void WriteList_GoodsItem(BinaryWriter s, List<GoodsItem> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static EquipRefineLevel Read_EquipRefineLevel(BinaryReader s)
-        {
-            return ReadRecord<EquipRefineLevel>(s);
-        }
-        public static void Write_EquipRefineLevel(BinaryWriter s, EquipRefineLevel value)
-        {
-            value.Serialize(s);
-        }
-        public static List<EquipRefineLevel> ReadList_EquipRefineLevel(BinaryReader s)
-        {
-            return ReadList(s, ReadRecord<EquipRefineLevel>);
-        }
-        public static void WriteList_EquipRefineLevel(BinaryWriter s, List<EquipRefineLevel> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static PetNode Read_PetNode(BinaryReader s)
-        {
-            return ReadRecord<PetNode>(s);
-        }
-        public static void Write_PetNode(BinaryWriter s, PetNode value)
-        {
-            value.Serialize(s);
-        }
         public static List<PetNode> ReadList_PetNode(BinaryReader s)
         {
             return ReadList(s, ReadRecord<PetNode>);
-        }
-        public static void WriteList_PetNode(BinaryWriter s, List<PetNode> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static PetSkillBaseInfo Read_PetSkillBaseInfo(BinaryReader s)
-        {
-            return ReadRecord<PetSkillBaseInfo>(s);
-        }
-        public static void Write_PetSkillBaseInfo(BinaryWriter s, PetSkillBaseInfo value)
-        {
-            value.Serialize(s);
         }
         public static List<PetSkillBaseInfo> ReadList_PetSkillBaseInfo(BinaryReader s)
         {
@@ -574,213 +402,65 @@ namespace Network.Messages
         {
             WriteList(s, value, (w, v) => v.Serialize(w));
         }
-        public static FashionInfo Read_FashionInfo(BinaryReader s)
-        {
-            return ReadRecord<FashionInfo>(s);
-        }
-        public static void Write_FashionInfo(BinaryWriter s, FashionInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<FashionInfo> ReadList_FashionInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<FashionInfo>);
-        }
-        public static void WriteList_FashionInfo(BinaryWriter s, List<FashionInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static EquipRefineInfo Read_EquipRefineInfo(BinaryReader s)
-        {
-            return ReadRecord<EquipRefineInfo>(s);
-        }
-        public static void Write_EquipRefineInfo(BinaryWriter s, EquipRefineInfo value)
-        {
-            value.Serialize(s);
         }
         public static List<EquipRefineInfo> ReadList_EquipRefineInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<EquipRefineInfo>);
         }
-        public static void WriteList_EquipRefineInfo(BinaryWriter s, List<EquipRefineInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static ServerDataItem Read_ServerDataItem(BinaryReader s)
-        {
-            return ReadRecord<ServerDataItem>(s);
-        }
-        public static void Write_ServerDataItem(BinaryWriter s, ServerDataItem value)
-        {
-            value.Serialize(s);
-        }
         public static List<ServerDataItem> ReadList_ServerDataItem(BinaryReader s)
         {
             return ReadList(s, ReadRecord<ServerDataItem>);
-        }
-        public static void WriteList_ServerDataItem(BinaryWriter s, List<ServerDataItem> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static PlayerDailyCount Read_PlayerDailyCount(BinaryReader s)
-        {
-            return ReadRecord<PlayerDailyCount>(s);
-        }
-        public static void Write_PlayerDailyCount(BinaryWriter s, PlayerDailyCount value)
-        {
-            value.Serialize(s);
         }
         public static List<PlayerDailyCount> ReadList_PlayerDailyCount(BinaryReader s)
         {
             return ReadList(s, ReadRecord<PlayerDailyCount>);
         }
-        public static void WriteList_PlayerDailyCount(BinaryWriter s, List<PlayerDailyCount> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
         public static WildBossInfo Read_WildBossInfo(BinaryReader s)
         {
             return ReadRecord<WildBossInfo>(s);
-        }
-        public static void Write_WildBossInfo(BinaryWriter s, WildBossInfo value)
-        {
-            value.Serialize(s);
         }
         public static List<WildBossInfo> ReadList_WildBossInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<WildBossInfo>);
         }
-        public static void WriteList_WildBossInfo(BinaryWriter s, List<WildBossInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
         public static ImpressionInfo Read_ImpressionInfo(BinaryReader s)
         {
             return ReadRecord<ImpressionInfo>(s);
-        }
-        public static void Write_ImpressionInfo(BinaryWriter s, ImpressionInfo value)
-        {
-            value.Serialize(s);
         }
         public static List<ImpressionInfo> ReadList_ImpressionInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<ImpressionInfo>);
         }
-        public static void WriteList_ImpressionInfo(BinaryWriter s, List<ImpressionInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static ArenaTeamMemberInfo Read_ArenaTeamMemberInfo(BinaryReader s)
-        {
-            return ReadRecord<ArenaTeamMemberInfo>(s);
-        }
-        public static void Write_ArenaTeamMemberInfo(BinaryWriter s, ArenaTeamMemberInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<ArenaTeamMemberInfo> ReadList_ArenaTeamMemberInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<ArenaTeamMemberInfo>);
-        }
-        public static void WriteList_ArenaTeamMemberInfo(BinaryWriter s, List<ArenaTeamMemberInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static Question Read_Question(BinaryReader s)
-        {
-            return ReadRecord<Question>(s);
-        }
-        public static void Write_Question(BinaryWriter s, Question value)
-        {
-            value.Serialize(s);
         }
         public static List<Question> ReadList_Question(BinaryReader s)
         {
             return ReadList(s, ReadRecord<Question>);
         }
-        public static void WriteList_Question(BinaryWriter s, List<Question> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static KillRankInfo Read_KillRankInfo(BinaryReader s)
-        {
-            return ReadRecord<KillRankInfo>(s);
-        }
-        public static void Write_KillRankInfo(BinaryWriter s, KillRankInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<KillRankInfo> ReadList_KillRankInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<KillRankInfo>);
-        }
-        public static void WriteList_KillRankInfo(BinaryWriter s, List<KillRankInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static RobitAutoAnswerInfo Read_RobitAutoAnswerInfo(BinaryReader s)
-        {
-            return ReadRecord<RobitAutoAnswerInfo>(s);
-        }
-        public static void Write_RobitAutoAnswerInfo(BinaryWriter s, RobitAutoAnswerInfo value)
-        {
-            value.Serialize(s);
         }
         public static List<RobitAutoAnswerInfo> ReadList_RobitAutoAnswerInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<RobitAutoAnswerInfo>);
         }
-        public static void WriteList_RobitAutoAnswerInfo(BinaryWriter s, List<RobitAutoAnswerInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static HDBattleExploitInfo Read_HDBattleExploitInfo(BinaryReader s)
-        {
-            return ReadRecord<HDBattleExploitInfo>(s);
-        }
-        public static void Write_HDBattleExploitInfo(BinaryWriter s, HDBattleExploitInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<HDBattleExploitInfo> ReadList_HDBattleExploitInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<HDBattleExploitInfo>);
-        }
-        public static void WriteList_HDBattleExploitInfo(BinaryWriter s, List<HDBattleExploitInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static CrosBattleExploitInfo Read_CrosBattleExploitInfo(BinaryReader s)
-        {
-            return ReadRecord<CrosBattleExploitInfo>(s);
-        }
-        public static void Write_CrosBattleExploitInfo(BinaryWriter s, CrosBattleExploitInfo value)
-        {
-            value.Serialize(s);
         }
         public static List<CrosBattleExploitInfo> ReadList_CrosBattleExploitInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<CrosBattleExploitInfo>);
         }
-        public static void WriteList_CrosBattleExploitInfo(BinaryWriter s, List<CrosBattleExploitInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static TeamMemberInfo Read_TeamMemberInfo(BinaryReader s)
-        {
-            return ReadRecord<TeamMemberInfo>(s);
-        }
-        public static void Write_TeamMemberInfo(BinaryWriter s, TeamMemberInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<TeamMemberInfo> ReadList_TeamMemberInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<TeamMemberInfo>);
-        }
-        public static void WriteList_TeamMemberInfo(BinaryWriter s, List<TeamMemberInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
         }
         public static PlayerCommonBaseInfo Read_PlayerCommonBaseInfo(BinaryReader s)
         {
@@ -790,14 +470,6 @@ namespace Network.Messages
         {
             value.Serialize(s);
         }
-        public static List<PlayerCommonBaseInfo> ReadList_PlayerCommonBaseInfo(BinaryReader s)
-        {
-            return ReadList(s, ReadRecord<PlayerCommonBaseInfo>);
-        }
-        public static void WriteList_PlayerCommonBaseInfo(BinaryWriter s, List<PlayerCommonBaseInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
         public static PlayerArenaStatus Read_PlayerArenaStatus(BinaryReader s)
         {
             return ReadRecord<PlayerArenaStatus>(s);
@@ -806,29 +478,9 @@ namespace Network.Messages
         {
             value.Serialize(s);
         }
-        public static List<PlayerArenaStatus> ReadList_PlayerArenaStatus(BinaryReader s)
-        {
-            return ReadList(s, ReadRecord<PlayerArenaStatus>);
-        }
-        public static void WriteList_PlayerArenaStatus(BinaryWriter s, List<PlayerArenaStatus> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
-        }
-        public static ArenaKingInfo Read_ArenaKingInfo(BinaryReader s)
-        {
-            return ReadRecord<ArenaKingInfo>(s);
-        }
-        public static void Write_ArenaKingInfo(BinaryWriter s, ArenaKingInfo value)
-        {
-            value.Serialize(s);
-        }
         public static List<ArenaKingInfo> ReadList_ArenaKingInfo(BinaryReader s)
         {
             return ReadList(s, ReadRecord<ArenaKingInfo>);
-        }
-        public static void WriteList_ArenaKingInfo(BinaryWriter s, List<ArenaKingInfo> value)
-        {
-            WriteList(s, value, (w, v) => v.Serialize(w));
         }
     }
 }

@@ -4,15 +4,15 @@
 /// </summary>
 public class Singleton<T> where T : new()
 {
-    static T s_instance;
+    static T m_instance;
 
     public static T Instance
     {
         get
         {
-            if (s_instance == null)
-                s_instance = new T();
-            return s_instance;
+            if (m_instance == null)
+                m_instance = new T();
+            return m_instance;
         }
     }
 

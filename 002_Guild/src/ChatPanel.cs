@@ -8,12 +8,12 @@ using UnityEngine;
 /// </summary>
 public class ChatPanel : UIScene
 {
-    static readonly List<string> s_systemMsgs = new List<string>();
+    static readonly List<string> m_systemMsgs = new List<string>();
 
     /// <summary>Posts a text to chat as a system message.</summary>
     public static void SystemMsg(string text)
     {
-        s_systemMsgs.Add(text);
+        m_systemMsgs.Add(text);
         ChatPanel panel = UIManager.Instance.FindUISceneByType<ChatPanel>();
         if (panel != null)
             panel.AddRow(text);
@@ -22,7 +22,7 @@ public class ChatPanel : UIScene
     void Awake()
     {
         UIEventListener.Get(transform.Find("ButtonClose").gameObject).onClick = go => UIManager.Instance.CloseScene(this, true);
-        foreach (string text in s_systemMsgs)
+        foreach (string text in m_systemMsgs)
             AddRow(text);
     }
 

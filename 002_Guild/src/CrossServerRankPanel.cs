@@ -9,12 +9,12 @@ using UnityEngine;
 /// </summary>
 public class CrossServerRankPanel : UIScene
 {
-    static List<CrosBattleExploitInfo> s_ranks;
+    static List<CrosBattleExploitInfo> m_ranks;
 
     /// <summary>Keeps the ranking and shows it on the open panel, if there is one.</summary>
     public static void SetRankInfo(List<CrosBattleExploitInfo> ranks)
     {
-        s_ranks = ranks;
+        m_ranks = ranks;
         CrossServerRankPanel panel = UIManager.Instance.FindUISceneByType<CrossServerRankPanel>();
         if (panel != null)
             panel.Show();
@@ -28,7 +28,7 @@ public class CrossServerRankPanel : UIScene
 
     void Show()
     {
-        List<Transform> rows = UIHelps.MakeRows(transform.Find("Grid"), s_ranks == null ? 0 : s_ranks.Count);
+        List<Transform> rows = UIHelps.MakeRows(transform.Find("Grid"), m_ranks == null ? 0 : m_ranks.Count);
         for (int i = 0; i < rows.Count; i++)
             rows[i].Find("Rank").GetComponent<UILabel>().text = (i + 1).ToString();
     }

@@ -9,7 +9,7 @@ using UnityEngine;
 public class CrossServerStagePanel : UIScene
 {
     /// <summary>When the current stage ends, in unscaled time.</summary>
-    static float s_endTime;
+    static float m_endTime;
 
     /// <summary>The battle's stage (GS2U_HDBattlePhase carries no values in this client).</summary>
     public static void SetStageData(GS2U_HDBattlePhase msg)
@@ -19,7 +19,7 @@ public class CrossServerStagePanel : UIScene
     /// <summary>Keeps the seconds left in the current stage; the open panel counts them down.</summary>
     public static void SetRestTime(uint seconds)
     {
-        s_endTime = Time.unscaledTime + seconds;
+        m_endTime = Time.unscaledTime + seconds;
     }
 
     void Awake()
@@ -29,7 +29,7 @@ public class CrossServerStagePanel : UIScene
 
     void Update()
     {
-        int left = Mathf.Max(0, (int)(s_endTime - Time.unscaledTime));
+        int left = Mathf.Max(0, (int)(m_endTime - Time.unscaledTime));
         transform.Find("RestTime").GetComponent<UILabel>().text = left.ToString();
     }
 }

@@ -12,7 +12,7 @@ using Network.Messages;
 public class EquipRefiningManager : Singleton<EquipRefiningManager>
 {
     /// <summary>The slots' names, by slot (0 to 7).</summary>
-    static readonly TextDef[] s_partNames =
+    static readonly TextDef[] m_partNames =
     {
         TextDef.goods_weapon, TextDef.goods_offhand, TextDef.goods_helmet, TextDef.goods_breastplate,
         TextDef.goods_trousers, TextDef.goods_boot, TextDef.goods_neckace, TextDef.goods_ring,
@@ -97,7 +97,7 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
     public int GetLowestLevel()
     {
         int lowest = int.MaxValue;
-        for (int type = 0; type < s_partNames.Length; type++)
+        for (int type = 0; type < m_partNames.Length; type++)
             lowest = System.Math.Min(lowest, GetLevelByType(type));
         return lowest;
     }
@@ -113,7 +113,7 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
 
     public string GetImproveNamebyType(int type)
     {
-        return type >= 0 && type < s_partNames.Length ? TextManager.GetText_S(s_partNames[type]) : string.Empty;
+        return type >= 0 && type < m_partNames.Length ? TextManager.GetText_S(m_partNames[type]) : string.Empty;
     }
 
     /// <summary>What a level gives a slot (8: all slots at that level) for a career; null for nothing.</summary>

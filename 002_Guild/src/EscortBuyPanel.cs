@@ -10,15 +10,15 @@ public class EscortBuyPanel : UIScene
     /// <summary>The escort's map id.</summary>
     public static uint m_EscortMapid;
 
-    static byte s_escortType;
+    static byte m_escortType;
 
     /// <summary>The type of the player's current escort.</summary>
     public static byte m_EscortType
     {
-        get { return s_escortType; }
+        get { return m_escortType; }
         set
         {
-            s_escortType = value;
+            m_escortType = value;
             EscortBuyPanel panel = UIManager.Instance.FindUISceneByType<EscortBuyPanel>();
             if (panel != null)
                 panel.Show();
@@ -33,6 +33,6 @@ public class EscortBuyPanel : UIScene
 
     void Show()
     {
-        transform.Find("EscortType").GetComponent<UILabel>().text = s_escortType.ToString();
+        transform.Find("EscortType").GetComponent<UILabel>().text = m_escortType.ToString();
     }
 }

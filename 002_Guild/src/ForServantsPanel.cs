@@ -7,37 +7,37 @@ using Network.Messages;
 /// </summary>
 public class ForServantsPanel : UIScene
 {
-    static int s_goldFree;
-    static int s_diamondFree;
-    static int s_goldTotal;
-    static int s_diamondTotal;
+    static int m_goldFree;
+    static int m_diamondFree;
+    static int m_goldTotal;
+    static int m_diamondTotal;
 
     /// <summary>The free draws with gold.</summary>
     public static int DailySubType_Lottery_GoldFreeNumber
     {
-        get { return s_goldFree; }
-        set { s_goldFree = value; ShowCounts(); }
+        get { return m_goldFree; }
+        set { m_goldFree = value; ShowCounts(); }
     }
 
     /// <summary>The free draws with diamonds.</summary>
     public static int DailySubType_Lottery_DiamondFreeNumber
     {
-        get { return s_diamondFree; }
-        set { s_diamondFree = value; ShowCounts(); }
+        get { return m_diamondFree; }
+        set { m_diamondFree = value; ShowCounts(); }
     }
 
     /// <summary>All draws with gold.</summary>
     public static int DailySubType_Lottery_GoldTotalNumber
     {
-        get { return s_goldTotal; }
-        set { s_goldTotal = value; ShowCounts(); }
+        get { return m_goldTotal; }
+        set { m_goldTotal = value; ShowCounts(); }
     }
 
     /// <summary>All draws with diamonds.</summary>
     public static int DailySubType_Lottery_DiamondTotalNumber
     {
-        get { return s_diamondTotal; }
-        set { s_diamondTotal = value; ShowCounts(); }
+        get { return m_diamondTotal; }
+        set { m_diamondTotal = value; ShowCounts(); }
     }
 
     void Awake()
@@ -71,9 +71,9 @@ public class ForServantsPanel : UIScene
 
     void Show()
     {
-        transform.Find("GoldFreeNumber").GetComponent<UILabel>().text = s_goldFree.ToString();
-        transform.Find("DiamondFreeNumber").GetComponent<UILabel>().text = s_diamondFree.ToString();
-        transform.Find("GoldTotalNumber").GetComponent<UILabel>().text = s_goldTotal.ToString();
-        transform.Find("DiamondTotalNumber").GetComponent<UILabel>().text = s_diamondTotal.ToString();
+        transform.Find("GoldFreeNumber").GetComponent<UILabel>().text = m_goldFree.ToString();
+        transform.Find("DiamondFreeNumber").GetComponent<UILabel>().text = m_diamondFree.ToString();
+        transform.Find("GoldTotalNumber").GetComponent<UILabel>().text = m_goldTotal.ToString();
+        transform.Find("DiamondTotalNumber").GetComponent<UILabel>().text = m_diamondTotal.ToString();
     }
 }

@@ -15,15 +15,15 @@ public static class GameTime
     /// <summary>The start of the server's time: times in seconds count from it.</summary>
     public static readonly DateTime beginAt = new DateTime(1970, 1, 1);
 
-    static DateTime s_serverTime;
-    static readonly Stopwatch s_sinceServerTime = new Stopwatch();
-    static NetMessageReg s_msgReg;
+    static DateTime m_serverTime;
+    static readonly Stopwatch m_sinceServerTime = new Stopwatch();
+    static NetMessageReg m_msgReg;
     /// <summary>The actions at a time of day, by their type, and when each runs next.</summary>
-    static readonly Dictionary<ActionType, KeyValuePair<Action, DateTime>> s_funcs = new Dictionary<ActionType, KeyValuePair<Action, DateTime>>();
+    static readonly Dictionary<ActionType, KeyValuePair<Action, DateTime>> m_funcs = new Dictionary<ActionType, KeyValuePair<Action, DateTime>>();
 
     public static DateTime GetCurDateTime
     {
-        get { return s_sinceServerTime.IsRunning ? s_serverTime + s_sinceServerTime.Elapsed : DateTime.Now; }
+        get { return m_sinceServerTime.IsRunning ? m_serverTime + m_sinceServerTime.Elapsed : DateTime.Now; }
     }
 
     /// <summary>The server's time now, in seconds since beginAt.</summary>
@@ -80,40 +80,40 @@ public static class GameTime
     {
         DateTime now = GetCurDateTime;
         DateTime at = now.Date + TimeSpan.Parse(timeOfDay, CultureInfo.InvariantCulture);
-        s_funcs[type] = new KeyValuePair<Action, DateTime>(func, at <= now ? at.AddDays(1) : at);
+        m_funcs[type] = new KeyValuePair<Action, DateTime>(func, at <= now ? at.AddDays(1) : at);
     }
 
     /// <summary>Runs the actions whose time has come.</summary>
     public static void Update()
     {
         DateTime now = GetCurDateTime;
-        foreach (ActionType type in new List<ActionType>(s_funcs.Keys))
+        foreach (ActionType type in new List<ActionType>(m_funcs.Keys))
         {
-            KeyValuePair<Action, DateTime> func = s_funcs[type];
+            KeyValuePair<Action, DateTime> func = m_funcs[type];
             if (func.Value > now)
                 continue;
-            s_funcs[type] = new KeyValuePair<Action, DateTime>(func.Key, func.Value.AddDays(1));
+            m_funcs[type] = new KeyValuePair<Action, DateTime>(func.Key, func.Value.AddDays(1));
             func.Key();
         }
     }
 
     public static void Initialize()
     {
-        s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_ServerTime>(OnNetMessage));
+        m_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_ServerTime>(OnNetMessage));
     }
 
     public static void Uninitialize()
     {
-        if (s_msgReg != null)
-            s_msgReg.Dispose();
-        s_msgReg = null;
-        s_sinceServerTime.Reset();
-        s_funcs.Clear();
+        if (m_msgReg != null)
+            m_msgReg.Dispose();
+        m_msgReg = null;
+        m_sinceServerTime.Reset();
+        m_funcs.Clear();
     }
 
     static void OnNetMessage(GS2U_ServerTime msg)
     {
-        s_serverTime = GetYouWantTime(msg.m_serverTime);
-        s_sinceServerTime.Restart();
+        m_serverTime = GetYouWantTime(msg.m_serverTime);
+        m_sinceServerTime.Restart();
     }
 }

@@ -7,21 +7,21 @@ using Network.Messages;
 /// </summary>
 public class SlaveDrawPanel : UIScene
 {
-    static int s_allNumber;
-    static int s_mainProcess;
+    static int m_allNumber;
+    static int m_mainProcess;
 
     /// <summary>The draws left.</summary>
     public static int m_Lottery_AllNumber
     {
-        get { return s_allNumber; }
-        set { s_allNumber = value; ShowCounts(); }
+        get { return m_allNumber; }
+        set { m_allNumber = value; ShowCounts(); }
     }
 
     /// <summary>The draw missions done.</summary>
     public static int m_Lottery_MainProcess
     {
-        get { return s_mainProcess; }
-        set { s_mainProcess = value; ShowCounts(); }
+        get { return m_mainProcess; }
+        set { m_mainProcess = value; ShowCounts(); }
     }
 
     void Awake()
@@ -45,7 +45,7 @@ public class SlaveDrawPanel : UIScene
 
     void Show()
     {
-        transform.Find("AllNumber").GetComponent<UILabel>().text = s_allNumber.ToString();
-        transform.Find("MainProcess").GetComponent<UILabel>().text = s_mainProcess.ToString();
+        transform.Find("AllNumber").GetComponent<UILabel>().text = m_allNumber.ToString();
+        transform.Find("MainProcess").GetComponent<UILabel>().text = m_mainProcess.ToString();
     }
 }

@@ -16,20 +16,20 @@ using PelnoTra;
 public static class WorldState
 {
     public static Scene activeScene;
-    static NetMessageReg s_msgReg;
+    static NetMessageReg m_msgReg;
 
     public static void Initialize()
     {
-        s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_EnterMap>(OnNetMessage),
+        m_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_EnterMap>(OnNetMessage),
             NetMessageReg.Bind<GS2U_PlayerDead>(OnNetMessage),
             NetMessageReg.Bind<GS2U_PlayerRevive>(OnNetMessage));
     }
 
     public static void Uninitialize()
     {
-        if (s_msgReg != null)
-            s_msgReg.Dispose();
-        s_msgReg = null;
+        if (m_msgReg != null)
+            m_msgReg.Dispose();
+        m_msgReg = null;
         if (activeScene != null)
             PanelLogicManager.Instance.Uninitialize();
         activeScene = null;

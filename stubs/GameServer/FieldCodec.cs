@@ -15,7 +15,7 @@ namespace GameServer
 {
     public static class FieldCodec
     {
-        static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+        static readonly JsonSerializerOptions m_json = new JsonSerializerOptions { IncludeFields = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
         static IEnumerable<FieldInfo> Fields(Type type)
         {
@@ -78,12 +78,12 @@ namespace GameServer
 
         public static string ToJson(object msg)
         {
-            return JsonSerializer.Serialize(msg, msg.GetType(), s_json);
+            return JsonSerializer.Serialize(msg, msg.GetType(), m_json);
         }
 
         public static object FromJson(Type type, string json)
         {
-            return JsonSerializer.Deserialize(string.IsNullOrWhiteSpace(json) ? "{}" : json, type, s_json);
+            return JsonSerializer.Deserialize(string.IsNullOrWhiteSpace(json) ? "{}" : json, type, m_json);
         }
     }
 }

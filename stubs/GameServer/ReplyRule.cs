@@ -13,7 +13,7 @@ namespace GameServer
         public string send;
         public string json;
 
-        static readonly Regex s_line = new Regex(@"^on\s+(\S+)\s+send\s+(\S+)\s*(.*)$");
+        static readonly Regex m_line = new Regex(@"^on\s+(\S+)\s+send\s+(\S+)\s*(.*)$");
 
         /// <summary>The rules of a reply file; blank lines and lines starting with # are skipped.</summary>
         public static List<ReplyRule> Parse(IEnumerable<string> lines)
@@ -24,7 +24,7 @@ namespace GameServer
                 string line = raw.Trim();
                 if (line.Length == 0 || line.StartsWith("#"))
                     continue;
-                Match m = s_line.Match(line);
+                Match m = m_line.Match(line);
                 if (!m.Success)
                     throw new FormatException("not a reply line: " + line);
                 rules.Add(new ReplyRule { on = m.Groups[1].Value, send = m.Groups[2].Value, json = m.Groups[3].Value });

@@ -13,16 +13,16 @@ public class UICamera : MonoBehaviour
     /// <summary>The touch of the click being handled.</summary>
     public static MouseOrTouch currentTouch;
 
-    static Camera s_camera;
+    static Camera m_camera;
 
     /// <summary>The camera the UI is seen through.</summary>
     public static Camera currentCamera
     {
         get
         {
-            if (s_camera == null)
-                s_camera = new GameObject("UICamera").AddComponent<Camera>();
-            return s_camera;
+            if (m_camera == null)
+                m_camera = new GameObject("UICamera").AddComponent<Camera>();
+            return m_camera;
         }
     }
 

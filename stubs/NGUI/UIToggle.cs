@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class UIToggle : MonoBehaviour
 {
-    static readonly List<UIToggle> s_all = new List<UIToggle>();
+    static readonly List<UIToggle> m_all = new List<UIToggle>();
 
     /// <summary>The toggle whose onChange is running.</summary>
     public static UIToggle current;
@@ -22,12 +22,12 @@ public class UIToggle : MonoBehaviour
 
     void Awake()
     {
-        s_all.Add(this);
+        m_all.Add(this);
     }
 
     void OnDestroy()
     {
-        s_all.Remove(this);
+        m_all.Remove(this);
     }
 
     /// <summary>Sets the value; turning a tab on turns the others of its group off. A change runs onChange.</summary>
@@ -36,7 +36,7 @@ public class UIToggle : MonoBehaviour
         if (m_value == state)
             return;
         if (state && group != 0)
-            foreach (UIToggle other in s_all.ToArray())
+            foreach (UIToggle other in m_all.ToArray())
                 if (other != this && other.group == group && other.m_value)
                     other.SetValue(false);
         m_value = state;

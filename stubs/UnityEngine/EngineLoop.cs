@@ -15,22 +15,22 @@ namespace UnityEngine
             public float repeat;
         }
 
-        static readonly List<MonoBehaviour> s_scripts = new List<MonoBehaviour>();
-        static readonly List<Object> s_toDestroy = new List<Object>();
+        static readonly List<MonoBehaviour> m_scripts = new List<MonoBehaviour>();
+        static readonly List<Object> m_toDestroy = new List<Object>();
 
         internal static void Register(MonoBehaviour mb)
         {
-            s_scripts.Add(mb);
+            m_scripts.Add(mb);
         }
 
         internal static void Unregister(MonoBehaviour mb)
         {
-            s_scripts.Remove(mb);
+            m_scripts.Remove(mb);
         }
 
         internal static void QueueDestroy(Object obj)
         {
-            s_toDestroy.Add(obj);
+            m_toDestroy.Add(obj);
         }
 
         public static void RunFrame(float deltaTime)
@@ -48,18 +48,18 @@ namespace UnityEngine
                     mb.CallMessage("Update");
             });
             ForEachRunning(mb => ResumeCoroutines(mb, false));
-            foreach (MonoBehaviour mb in s_scripts.ToArray())
+            foreach (MonoBehaviour mb in m_scripts.ToArray())
                 RunInvokes(mb);
             ForEachRunning(mb => mb.CallMessage("LateUpdate"));
             ForEachRunning(mb => ResumeCoroutines(mb, true));
-            foreach (Object obj in s_toDestroy.ToArray())
+            foreach (Object obj in m_toDestroy.ToArray())
                 obj.DestroyNow();
-            s_toDestroy.Clear();
+            m_toDestroy.Clear();
         }
 
         static void ForEachRunning(System.Action<MonoBehaviour> action)
         {
-            foreach (MonoBehaviour mb in s_scripts.ToArray())
+            foreach (MonoBehaviour mb in m_scripts.ToArray())
                 if (mb.isRunning)
                     action(mb);
         }

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public class MonoBehaviour : Behaviour
     {
-        static readonly Dictionary<(Type, string), MethodInfo> s_messages = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> m_messages = new Dictionary<(Type, string), MethodInfo>();
 
         bool m_awoken;
         bool m_onEnableCalled;
@@ -23,11 +23,11 @@ namespace UnityEngine
         static MethodInfo FindMessage(Type type, string name)
         {
             MethodInfo found;
-            if (s_messages.TryGetValue((type, name), out found))
+            if (m_messages.TryGetValue((type, name), out found))
                 return found;
             for (Type t = type; found == null && t != typeof(MonoBehaviour); t = t.BaseType)
                 found = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-            s_messages[(type, name)] = found;
+            m_messages[(type, name)] = found;
             return found;
         }
 

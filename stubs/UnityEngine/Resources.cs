@@ -16,8 +16,8 @@ namespace UnityEngine
 {
     public static class Resources
     {
-        static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
-        static readonly Regex s_token = new Regex("(\\w+)=\"([^\"]*)\"|(\\w+)=(\\S*)|(\\S+)");
+        static readonly Dictionary<string, GameObject> m_prefabs = new Dictionary<string, GameObject>();
+        static readonly Regex m_token = new Regex("(\\w+)=\"([^\"]*)\"|(\\w+)=(\\S*)|(\\S+)");
 
         public static string Folder
         {
@@ -27,7 +27,7 @@ namespace UnityEngine
         public static Object Load(string path)
         {
             GameObject prefab;
-            if (s_prefabs.TryGetValue(path, out prefab))
+            if (m_prefabs.TryGetValue(path, out prefab))
                 return prefab;
             string file = Path.Combine(Folder, path + ".prefab");
             if (!File.Exists(file))
@@ -36,7 +36,7 @@ namespace UnityEngine
             foreach (string line in File.ReadAllLines(file))
                 if (line.Trim().Length > 0 && !line.TrimStart().StartsWith("#"))
                     ReadLine(prefab, line);
-            s_prefabs[path] = prefab;
+            m_prefabs[path] = prefab;
             return prefab;
         }
 
@@ -47,7 +47,7 @@ namespace UnityEngine
 
         static void ReadLine(GameObject prefab, string line)
         {
-            MatchCollection tokens = s_token.Matches(line.Trim());
+            MatchCollection tokens = m_token.Matches(line.Trim());
             GameObject go = Node(prefab, tokens[0].Value);
             var settings = new List<KeyValuePair<string, string>>();
             foreach (Match m in tokens.Cast<Match>().Skip(1))

@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class BattlePropInfo
     {
-        static readonly DatasetRows<BattlePropInfo> s_rows = new DatasetRows<BattlePropInfo>("battle_prop_info", (q, id) => new BattlePropInfo
+        static readonly DatasetRows<BattlePropInfo> m_rows = new DatasetRows<BattlePropInfo>("battle_prop_info", (q, id) => new BattlePropInfo
         {
             id = id,
             display = q.RawGetInt("display"),
@@ -18,7 +18,7 @@ namespace Database
 
         public static BattlePropInfo Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

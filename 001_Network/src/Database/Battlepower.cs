@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class Battlepower
     {
-        static readonly DatasetRows<Battlepower> s_rows = new DatasetRows<Battlepower>("battlepower", (q, id) => new Battlepower
+        static readonly DatasetRows<Battlepower> m_rows = new DatasetRows<Battlepower>("battlepower", (q, id) => new Battlepower
         {
             id = id,
             wingpower = q.RawGetInt("wingpower"),
@@ -16,7 +16,7 @@ namespace Database
 
         public static Battlepower Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class Chaos
     {
-        static readonly DatasetRows<Chaos> s_rows = new DatasetRows<Chaos>("chaos", (q, id) => new Chaos
+        static readonly DatasetRows<Chaos> m_rows = new DatasetRows<Chaos>("chaos", (q, id) => new Chaos
         {
             id = id,
             monster = Dataset.LoadArray("monster", q),
@@ -17,7 +17,7 @@ namespace Database
 
         public static Chaos Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         /// <summary>The id of the group's first monster (0 when it has none).</summary>

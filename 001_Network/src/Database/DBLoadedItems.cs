@@ -8,11 +8,11 @@ namespace Database
     /// </summary>
     public static class DBLoadedItems
     {
-        static readonly Dictionary<string, Type> s_autoLoaded = new Dictionary<string, Type>();
+        static readonly Dictionary<string, Type> m_autoLoaded = new Dictionary<string, Type>();
 
         public static void MarkAutoLoaded(string dbName, Type type)
         {
-            s_autoLoaded[dbName] = type;
+            m_autoLoaded[dbName] = type;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class DailyInterface
     {
-        static readonly DatasetRows<DailyInterface> s_rows = new DatasetRows<DailyInterface>("daily_interface", (q, id) => new DailyInterface
+        static readonly DatasetRows<DailyInterface> m_rows = new DatasetRows<DailyInterface>("daily_interface", (q, id) => new DailyInterface
         {
             id = id,
             level = q.RawGetInt("level"),
@@ -35,12 +35,12 @@ namespace Database
 
         public static DailyInterface Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static System.Collections.Generic.List<int> GetKeys()
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
 
         /// <summary>Reads the dataset (its rows are also read on first use).</summary>

@@ -10,7 +10,7 @@ namespace Database
     /// </summary>
     public class EquipIntensify
     {
-        static readonly DatasetRows<EquipIntensify> s_rows = new DatasetRows<EquipIntensify>("equip_intensify", (q, id) =>
+        static readonly DatasetRows<EquipIntensify> m_rows = new DatasetRows<EquipIntensify>("equip_intensify", (q, id) =>
         {
             var row = new EquipIntensify { id = id, bonus = Dataset.LoadArray("bonus", q) };
             DataTable cost = Dataset.LoadArray("materialcost", q);
@@ -26,13 +26,13 @@ namespace Database
 
         public static EquipIntensify Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         /// <summary>The levels, in order.</summary>
         public static List<int> GetKeys()
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
     }
 }

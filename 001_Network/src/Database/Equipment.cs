@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class Equipment
     {
-        static readonly DatasetRows<Equipment> s_rows = new DatasetRows<Equipment>("equipment", (q, id) => new Equipment
+        static readonly DatasetRows<Equipment> m_rows = new DatasetRows<Equipment>("equipment", (q, id) => new Equipment
         {
             id = id,
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
@@ -26,7 +26,7 @@ namespace Database
 
         public static Equipment Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class Fashion
     {
-        static readonly DatasetRows<Fashion> s_rows = new DatasetRows<Fashion>("fashion", (q, id) => new Fashion
+        static readonly DatasetRows<Fashion> m_rows = new DatasetRows<Fashion>("fashion", (q, id) => new Fashion
         {
             id = id,
             type = q.RawGetInt("type"),
@@ -27,7 +27,7 @@ namespace Database
 
         public static Fashion Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class FilterWord
     {
-        static readonly DatasetRows<FilterWord> s_rows = new DatasetRows<FilterWord>("word_filter", (q, id) => new FilterWord
+        static readonly DatasetRows<FilterWord> m_rows = new DatasetRows<FilterWord>("word_filter", (q, id) => new FilterWord
         {
             id = id,
             word = Dataset.DecodeFromUtf8(q.RawGetString("word")),
@@ -16,7 +16,7 @@ namespace Database
 
         public static FilterWord Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -7,14 +7,14 @@ namespace Database
     /// </summary>
     public class Gift
     {
-        static readonly DatasetRows<Gift> s_rows = new DatasetRows<Gift>("gift", (q, id) => new Gift { id = id, items = Dataset.LoadArray("items", q) });
+        static readonly DatasetRows<Gift> m_rows = new DatasetRows<Gift>("gift", (q, id) => new Gift { id = id, items = Dataset.LoadArray("items", q) });
 
         public int id;
         public DataTable items;
 
         public static Gift Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -7,13 +7,13 @@ namespace Database
     /// </summary>
     public class GlobalSetup
     {
-        static readonly DatasetRows<GlobalSetup> s_rows = new DatasetRows<GlobalSetup>("globalsetup", (q, id) => new GlobalSetup { setpara = Dataset.LoadArray("setpara", q) });
+        static readonly DatasetRows<GlobalSetup> m_rows = new DatasetRows<GlobalSetup>("globalsetup", (q, id) => new GlobalSetup { setpara = Dataset.LoadArray("setpara", q) });
 
         public DataTable setpara;
 
         public static GlobalSetup Get(string key)
         {
-            return s_rows.Get(key);
+            return m_rows.Get(key);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Database
     /// </summary>
     public class GuildTechTree
     {
-        static readonly DatasetRows<GuildTechTree[]> s_rows = new DatasetRows<GuildTechTree[]>("guild_tech_tree", ReadLevels);
+        static readonly DatasetRows<GuildTechTree[]> m_rows = new DatasetRows<GuildTechTree[]>("guild_tech_tree", ReadLevels);
 
         public int id;
         public int level;
@@ -40,7 +40,7 @@ namespace Database
 
         public static GuildTechTree[] GetById(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class GuildWineBottle
     {
-        static readonly DatasetRows<GuildWineBottle> s_rows = new DatasetRows<GuildWineBottle>("guild_wine_bottle", (q, id) =>
+        static readonly DatasetRows<GuildWineBottle> m_rows = new DatasetRows<GuildWineBottle>("guild_wine_bottle", (q, id) =>
         {
             var exp = Dataset.LoadArray("once_drink_exp", q);
             var row = new GuildWineBottle { id = id, dringk_number = q.RawGetInt("dringk_number"), once_time = q.RawGetInt("once_time") };
@@ -23,7 +23,7 @@ namespace Database
 
         public static GuildWineBottle Get(int level)
         {
-            return s_rows.Get(level);
+            return m_rows.Get(level);
         }
     }
 }

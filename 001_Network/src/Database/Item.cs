@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class Item
     {
-        static readonly DatasetRows<Item> s_rows = new DatasetRows<Item>("item", (q, id) => new Item
+        static readonly DatasetRows<Item> m_rows = new DatasetRows<Item>("item", (q, id) => new Item
         {
             id = id,
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
@@ -30,7 +30,7 @@ namespace Database
 
         public static Item Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Database
     /// </summary>
     public class ItemTinker
     {
-        static readonly DatasetRows<ItemTinker> s_rows = new DatasetRows<ItemTinker>("item_tinker", (q, id) =>
+        static readonly DatasetRows<ItemTinker> m_rows = new DatasetRows<ItemTinker>("item_tinker", (q, id) =>
         {
             var row = new ItemTinker { id = id, itemid = q.RawGetInt("itemid"), Quality = q.RawGetInt("Quality"), sourceType = q.RawGetInt("sourceType"), Occupation = q.RawGetInt("Occupation") };
             DataTable need = Dataset.LoadArray("NeedItem", q);
@@ -29,12 +29,12 @@ namespace Database
 
         public static ItemTinker Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static List<int> GetKeys(bool sort)
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
     }
 }

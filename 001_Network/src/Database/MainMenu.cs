@@ -7,7 +7,7 @@ namespace Database
     /// </summary>
     public class MainMenu
     {
-        static readonly DatasetRows<MainMenu> s_rows = new DatasetRows<MainMenu>("main_menu", (q, id) => new MainMenu
+        static readonly DatasetRows<MainMenu> m_rows = new DatasetRows<MainMenu>("main_menu", (q, id) => new MainMenu
         {
             id = id,
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
@@ -32,12 +32,12 @@ namespace Database
 
         public static MainMenu Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static System.Collections.Generic.List<int> GetKeys()
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
     }
 }

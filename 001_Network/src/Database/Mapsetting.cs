@@ -9,7 +9,7 @@ namespace Database
     /// </summary>
     public class Mapsetting
     {
-        static readonly DatasetRows<Mapsetting> s_rows = new DatasetRows<Mapsetting>("mapsetting", (q, id) => new Mapsetting
+        static readonly DatasetRows<Mapsetting> m_rows = new DatasetRows<Mapsetting>("mapsetting", (q, id) => new Mapsetting
         {
             id = id,
             show_name = Dataset.DecodeFromUtf8(q.RawGetString("show_name")),
@@ -57,7 +57,7 @@ namespace Database
 
         public static Mapsetting Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static Mapsetting Get(uint id)
@@ -68,7 +68,7 @@ namespace Database
         /// <summary>The map of that kind whose scene has that name; null when none has.</summary>
         public static Mapsetting Get(string levelName, TMapType type)
         {
-            foreach (int id in s_rows.GetKeys())
+            foreach (int id in m_rows.GetKeys())
             {
                 Mapsetting map = Get(id);
                 if (map.GetLevelName() == levelName && map.GetMapType() == type)

@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class Monster
     {
-        static readonly DatasetRows<Monster> s_rows = new DatasetRows<Monster>("monster", (q, id) => new Monster
+        static readonly DatasetRows<Monster> m_rows = new DatasetRows<Monster>("monster", (q, id) => new Monster
         {
             id = id,
             Name = Dataset.DecodeFromUtf8(q.RawGetString("Name")),
@@ -16,7 +16,7 @@ namespace Database
 
         public static Monster Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class Object
     {
-        static readonly DatasetRows<Object> s_rows = new DatasetRows<Object>("object", (q, id) => new Object
+        static readonly DatasetRows<Object> m_rows = new DatasetRows<Object>("object", (q, id) => new Object
         {
             id = id,
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
@@ -18,7 +18,7 @@ namespace Database
 
         public static Object Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

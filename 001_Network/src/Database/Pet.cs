@@ -5,7 +5,7 @@ namespace Database
     /// </summary>
     public class Pet
     {
-        static readonly DatasetRows<Pet> s_rows = new DatasetRows<Pet>("pet", (q, id) => new Pet
+        static readonly DatasetRows<Pet> m_rows = new DatasetRows<Pet>("pet", (q, id) => new Pet
         {
             id = id,
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
@@ -18,7 +18,7 @@ namespace Database
 
         public static Pet Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class PetCity
     {
-        static readonly DatasetRows<PetCity> s_rows = new DatasetRows<PetCity>("pet_city", (q, id) => new PetCity
+        static readonly DatasetRows<PetCity> m_rows = new DatasetRows<PetCity>("pet_city", (q, id) => new PetCity
         {
             id = id,
             name = Dataset.DecodeFromUtf8(q.RawGetString("name")),
@@ -25,7 +25,7 @@ namespace Database
 
         public static PetCity Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

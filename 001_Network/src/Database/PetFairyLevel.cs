@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class PetFairyLevel
     {
-        static readonly DatasetRows<PetFairyLevel> s_rows = new DatasetRows<PetFairyLevel>("pet_fairy_level", (q, id) => new PetFairyLevel
+        static readonly DatasetRows<PetFairyLevel> m_rows = new DatasetRows<PetFairyLevel>("pet_fairy_level", (q, id) => new PetFairyLevel
         {
             id = id,
             Bouns = Dataset.LoadArray("Bouns", q),
@@ -29,7 +29,7 @@ namespace Database
 
         public static PetFairyLevel Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Database
     /// </summary>
     public class PetSkill
     {
-        static readonly DatasetRows<PetSkill> s_rows = new DatasetRows<PetSkill>("pet_skill", (q, id) => new PetSkill
+        static readonly DatasetRows<PetSkill> m_rows = new DatasetRows<PetSkill>("pet_skill", (q, id) => new PetSkill
         {
             id = id,
             Quality = q.RawGetInt("Quality"),
@@ -21,12 +21,12 @@ namespace Database
 
         public static PetSkill Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static List<int> GetKeys(bool sort, Comparison<int> comparison)
         {
-            return s_rows.GetKeys(sort, comparison);
+            return m_rows.GetKeys(sort, comparison);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Database
     /// </summary>
     public class RechargeAccumulation
     {
-        static readonly DatasetRows<RechargeAccumulation> s_rows = new DatasetRows<RechargeAccumulation>("recharge_accumulation", (q, id) => new RechargeAccumulation
+        static readonly DatasetRows<RechargeAccumulation> m_rows = new DatasetRows<RechargeAccumulation>("recharge_accumulation", (q, id) => new RechargeAccumulation
         {
             id = id,
             diamond = q.RawGetInt("diamond"),
@@ -18,13 +18,13 @@ namespace Database
 
         public static RechargeAccumulation Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         /// <summary>The grades, in order.</summary>
         public static List<int> GetKeys()
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
     }
 }

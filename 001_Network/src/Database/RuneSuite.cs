@@ -10,7 +10,7 @@ namespace Database
     /// </summary>
     public class RuneSuite
     {
-        static readonly DatasetRows<List<RuneSuite>> s_rows = new DatasetRows<List<RuneSuite>>("rune_suite", ReadTiers);
+        static readonly DatasetRows<List<RuneSuite>> m_rows = new DatasetRows<List<RuneSuite>>("rune_suite", ReadTiers);
 
         public int Num;
         public List<int[]> Property = new List<int[]>();
@@ -39,7 +39,7 @@ namespace Database
         /// <summary>The suit's tiers, fewest runes first; null for an unknown suit.</summary>
         public static List<RuneSuite> GetById(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

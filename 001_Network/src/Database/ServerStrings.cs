@@ -5,13 +5,13 @@ namespace Database
     /// </summary>
     public class ServerStrings
     {
-        static readonly DatasetRows<ServerStrings> s_rows = new DatasetRows<ServerStrings>("server_strings", (q, id) => new ServerStrings { chs = Dataset.DecodeFromUtf8(q.RawGetString("chs")) });
+        static readonly DatasetRows<ServerStrings> m_rows = new DatasetRows<ServerStrings>("server_strings", (q, id) => new ServerStrings { chs = Dataset.DecodeFromUtf8(q.RawGetString("chs")) });
 
         public string chs;
 
         public static ServerStrings Get(string key)
         {
-            return s_rows.Get(key);
+            return m_rows.Get(key);
         }
 
         /// <summary>Another name for Localize.</summary>

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class Skill
     {
-        static readonly DatasetRows<Skill> s_rows = new DatasetRows<Skill>("skill", (q, id) => new Skill
+        static readonly DatasetRows<Skill> m_rows = new DatasetRows<Skill>("skill", (q, id) => new Skill
         {
             id = id,
             SkillName = Dataset.DecodeFromUtf8(q.RawGetString("SkillName")),
@@ -23,7 +23,7 @@ namespace Database
 
         public static Skill Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class SweepingDrop
     {
-        static readonly DatasetRows<SweepingDrop> s_rows = new DatasetRows<SweepingDrop>("sweeping_drop", (q, id) => new SweepingDrop
+        static readonly DatasetRows<SweepingDrop> m_rows = new DatasetRows<SweepingDrop>("sweeping_drop", (q, id) => new SweepingDrop
         {
             id = id,
             cost_money = q.RawGetInt("cost_money"),
@@ -19,7 +19,7 @@ namespace Database
 
         public static SweepingDrop Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Database
     /// </summary>
     public class Warriortrial
     {
-        static readonly DatasetRows<Warriortrial> s_rows = new DatasetRows<Warriortrial>("warriortrial", (q, id) => new Warriortrial
+        static readonly DatasetRows<Warriortrial> m_rows = new DatasetRows<Warriortrial>("warriortrial", (q, id) => new Warriortrial
         {
             id = id,
             mapid = q.RawGetInt("mapid"),
@@ -47,12 +47,12 @@ namespace Database
 
         public static Warriortrial Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static System.Collections.Generic.List<int> GetKeys(bool sort = true)
         {
-            return s_rows.GetKeys(sort);
+            return m_rows.GetKeys(sort);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Database
     {
         private const string DBName = "wedding_fireworkshow";
 
-        private static readonly Dictionary<int, WeddingFireworkshow> s_cache = new Dictionary<int, WeddingFireworkshow>();
+        private static readonly Dictionary<int, WeddingFireworkshow> m_cache = new Dictionary<int, WeddingFireworkshow>();
 
         public int id;
         public string name = string.Empty;
@@ -31,7 +31,7 @@ namespace Database
         public static WeddingFireworkshow Get(int id)
         {
             WeddingFireworkshow data;
-            if (s_cache.TryGetValue(id, out data))
+            if (m_cache.TryGetValue(id, out data))
                 return data;
 
             var db = DBUtil.sharedInstance;
@@ -56,7 +56,7 @@ namespace Database
             {
                 db.SetLuaTop(top);
             }
-            s_cache.Add(id, data);
+            m_cache.Add(id, data);
             return data;
         }
     }

@@ -6,7 +6,7 @@ namespace Database
     /// </summary>
     public class Wing
     {
-        static readonly DatasetRows<Wing> s_rows = new DatasetRows<Wing>("wing", (q, id) => new Wing
+        static readonly DatasetRows<Wing> m_rows = new DatasetRows<Wing>("wing", (q, id) => new Wing
         {
             id = id,
             exp = q.RawGetInt("exp"),
@@ -29,12 +29,12 @@ namespace Database
 
         public static Wing Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static System.Collections.Generic.List<int> GetKeys(bool sort = true)
         {
-            return s_rows.GetKeys(sort);
+            return m_rows.GetKeys(sort);
         }
 
         /// <summary>Whether the item can be fed at this level.</summary>

@@ -6,24 +6,24 @@ using UniLuax;
 /// </summary>
 public static class WordFilter
 {
-    static List<string> s_words;
+    static List<string> m_words;
 
     /// <summary>The text with every filtered word, in any case, replaced by as many '*'.</summary>
     public static string ReplaceKeyWords(string text, TFilterType type)
     {
         if (string.IsNullOrEmpty(text))
             return text;
-        if (s_words == null)
+        if (m_words == null)
         {
-            s_words = new List<string>();
+            m_words = new List<string>();
             foreach (int id in LuaDatabase.sharedInstance.GetDatasetIKeys("word_filter", false, null))
             {
                 Database.FilterWord row = Database.FilterWord.Get(id);
                 if (row != null && !string.IsNullOrEmpty(row.word))
-                    s_words.Add(row.word);
+                    m_words.Add(row.word);
             }
         }
-        foreach (string word in s_words)
+        foreach (string word in m_words)
         {
             int at;
             while ((at = text.IndexOf(word, System.StringComparison.OrdinalIgnoreCase)) >= 0)

@@ -10,7 +10,7 @@ namespace Network
     /// </summary>
     public class NetMessageReg : IDisposable
     {
-        static readonly Dictionary<MessageType, List<NetMessageHandler>> s_handlers = new Dictionary<MessageType, List<NetMessageHandler>>();
+        static readonly Dictionary<MessageType, List<NetMessageHandler>> m_handlersByType = new Dictionary<MessageType, List<NetMessageHandler>>();
 
         KeyValuePair<MessageType, NetMessageHandler>[] m_handlers;
 
@@ -20,8 +20,8 @@ namespace Network
             foreach (var pair in handlers)
             {
                 List<NetMessageHandler> list;
-                if (!s_handlers.TryGetValue(pair.Key, out list))
-                    s_handlers[pair.Key] = list = new List<NetMessageHandler>();
+                if (!m_handlersByType.TryGetValue(pair.Key, out list))
+                    m_handlersByType[pair.Key] = list = new List<NetMessageHandler>();
                 list.Add(pair.Value);
             }
         }
@@ -37,7 +37,7 @@ namespace Network
         public static void Dispatch(BaseMessage msg)
         {
             List<NetMessageHandler> list;
-            if (s_handlers.TryGetValue(msg.GetId(), out list))
+            if (m_handlersByType.TryGetValue(msg.GetId(), out list))
                 foreach (var handler in list.ToArray())
                     handler(msg);
         }
@@ -47,7 +47,7 @@ namespace Network
             if (m_handlers == null)
                 return;
             foreach (var pair in m_handlers)
-                s_handlers[pair.Key].Remove(pair.Value);
+                m_handlersByType[pair.Key].Remove(pair.Value);
             m_handlers = null;
         }
     }

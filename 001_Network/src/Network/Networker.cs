@@ -13,7 +13,7 @@ namespace Network
     public class Networker : Singleton<Networker>
     {
         /// <summary>Each inbound message type's static Create(BinaryReader), by its id.</summary>
-        static readonly Dictionary<MessageType, Func<BinaryReader, BaseMessage>> s_creators = FindCreators();
+        static readonly Dictionary<MessageType, Func<BinaryReader, BaseMessage>> m_creators = FindCreators();
 
         /// <summary>Seconds of game time between heartbeats while connected.</summary>
         public const float HeartBeatInterval = 5f;
@@ -92,7 +92,7 @@ namespace Network
             while (m_socket.TryReceive(out frame))
             {
                 Func<BinaryReader, BaseMessage> create;
-                if (s_creators.TryGetValue(frame.id, out create))
+                if (m_creators.TryGetValue(frame.id, out create))
                     NetMessageReg.Dispatch(create(new BinaryReader(new MemoryStream(frame.payload))));
             }
         }

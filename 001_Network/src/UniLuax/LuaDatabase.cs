@@ -12,15 +12,15 @@ namespace UniLuax
     /// </summary>
     public class LuaDatabase
     {
-        static LuaDatabase s_sharedInstance;
+        static LuaDatabase m_sharedInstance;
 
         public static LuaDatabase sharedInstance
         {
             get
             {
-                if (s_sharedInstance == null)
-                    s_sharedInstance = new LuaDatabase();
-                return s_sharedInstance;
+                if (m_sharedInstance == null)
+                    m_sharedInstance = new LuaDatabase();
+                return m_sharedInstance;
             }
         }
 

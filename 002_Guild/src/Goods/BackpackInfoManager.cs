@@ -15,7 +15,7 @@ namespace Goods
         public const uint FirstEquipmentId = 30000;
 
         /// <summary>The role property that holds each kind of money.</summary>
-        static readonly Dictionary<WealthType, RolebaseAttribute> s_wealth = new Dictionary<WealthType, RolebaseAttribute>
+        static readonly Dictionary<WealthType, RolebaseAttribute> m_wealth = new Dictionary<WealthType, RolebaseAttribute>
         {
             { WealthType.Gold, RolebaseAttribute.Gold },
             { WealthType.BindGold, RolebaseAttribute.BindGold },
@@ -26,7 +26,7 @@ namespace Goods
         readonly Dictionary<ContainerType, Backpack> m_containers = new Dictionary<ContainerType, Backpack>();
         readonly Dictionary<ContainerType, int> m_capacities = new Dictionary<ContainerType, int>();
         /// <summary>When each item id was last used (Time.time).</summary>
-        static readonly Dictionary<int, float> s_useTimes = new Dictionary<int, float>();
+        static readonly Dictionary<int, float> m_useTimes = new Dictionary<int, float>();
         /// <summary>When each container was last sorted (Time.time).</summary>
         readonly Dictionary<ContainerType, float> m_sortTimes = new Dictionary<ContainerType, float>();
         NetMessageReg m_msgReg;
@@ -49,7 +49,7 @@ namespace Goods
             m_containers.Clear();
             m_capacities.Clear();
             m_sortTimes.Clear();
-            s_useTimes.Clear();
+            m_useTimes.Clear();
         }
 
         void OnNetMessage(GS2U_ContainerGoods msg)
@@ -131,9 +131,9 @@ namespace Goods
         public static void SendPlayerUseItem(ulong uid, int id, ushort count, bool checkInterval, float interval = 0)
         {
             float last;
-            if (checkInterval && s_useTimes.TryGetValue(id, out last) && UnityEngine.Time.time - last < interval)
+            if (checkInterval && m_useTimes.TryGetValue(id, out last) && UnityEngine.Time.time - last < interval)
                 return;
-            s_useTimes[id] = UnityEngine.Time.time;
+            m_useTimes[id] = UnityEngine.Time.time;
             U2GS_PlayerUseItem msg = new U2GS_PlayerUseItem();
             msg.m_uid = uid;
             msg.m_count = count;
@@ -160,7 +160,7 @@ namespace Goods
         public static long GetItemNum(int kind, int id, bool wealth)
         {
             if (wealth)
-                return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<long>(s_wealth[(WealthType)id]);
+                return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<long>(m_wealth[(WealthType)id]);
             return Instance.GetItemCountInBag(id);
         }
 

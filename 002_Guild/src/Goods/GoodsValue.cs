@@ -8,11 +8,11 @@ namespace Goods
     /// </summary>
     public static class GoodsValue
     {
-        static readonly Color[] s_colors = { Color.white, Color.white, new Color(0, 1, 0), new Color(0, 0.5f, 1), new Color(0.7f, 0, 1), new Color(1, 0.5f, 0) };
+        static readonly Color[] m_colors = { Color.white, Color.white, new Color(0, 1, 0), new Color(0, 0.5f, 1), new Color(0.7f, 0, 1), new Color(1, 0.5f, 0) };
 
         public static Color GetColor(int quality)
         {
-            return s_colors[quality >= 0 && quality < s_colors.Length ? quality : 0];
+            return m_colors[quality >= 0 && quality < m_colors.Length ? quality : 0];
         }
 
         /// <summary>

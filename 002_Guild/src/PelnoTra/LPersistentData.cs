@@ -12,7 +12,7 @@ namespace PelnoTra
     public static class LPersistentData
     {
         public static RolePropertyComponent props;
-        static NetMessageReg s_msgReg;
+        static NetMessageReg m_msgReg;
 
         public static ulong lpRoleId
         {
@@ -41,14 +41,14 @@ namespace PelnoTra
 
         public static void Initialize()
         {
-            s_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_RoleProperties>(OnNetMessage));
+            m_msgReg = new NetMessageReg(NetMessageReg.Bind<GS2U_RoleProperties>(OnNetMessage));
         }
 
         public static void Uninitialize()
         {
-            if (s_msgReg != null)
-                s_msgReg.Dispose();
-            s_msgReg = null;
+            if (m_msgReg != null)
+                m_msgReg.Dispose();
+            m_msgReg = null;
             props = null;
         }
 

@@ -9,7 +9,7 @@ namespace PelnoTra
     /// </summary>
     public class Npc : Character
     {
-        static readonly DatasetRows<Npc> s_rows = new DatasetRows<Npc>("npc", (q, id) => new Npc
+        static readonly DatasetRows<Npc> m_rows = new DatasetRows<Npc>("npc", (q, id) => new Npc
         {
             id = id,
             type = q.RawGetInt("type"),
@@ -24,12 +24,12 @@ namespace PelnoTra
         /// <summary>The npc of the table's id; null for an unknown one.</summary>
         public static Npc Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static System.Collections.Generic.List<int> GetKeys()
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Welfare
     /// </summary>
     public class WelfareInfo
     {
-        static readonly DatasetRows<WelfareInfo> s_rows = new DatasetRows<WelfareInfo>("welfare", (q, id) => new WelfareInfo
+        static readonly DatasetRows<WelfareInfo> m_rows = new DatasetRows<WelfareInfo>("welfare", (q, id) => new WelfareInfo
         {
             id = id,
             type = (WelfareType)q.RawGetInt("type"),
@@ -32,12 +32,12 @@ namespace Welfare
 
         public static WelfareInfo Get(int id)
         {
-            return s_rows.Get(id);
+            return m_rows.Get(id);
         }
 
         public static System.Collections.Generic.List<int> GetKeys()
         {
-            return s_rows.GetKeys();
+            return m_rows.GetKeys();
         }
     }
 }

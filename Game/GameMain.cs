@@ -37,7 +37,10 @@ public class GameMain : MonoBehaviour
         var settings = JsonSerializer.Deserialize<Settings>(File.ReadAllText(settingsFile), new JsonSerializerOptions { IncludeFields = true });
         Localize.language = (LanguageType)Enum.Parse(typeof(LanguageType), settings.language);
         if (!string.IsNullOrEmpty(settings.reportPath))
+        {
             CrashReporter.reportPath = settings.reportPath;
+        }
+
         UIManager.Instance.Initialize();
         GameObjectPool.Instance.Initialize();
         GameTime.Initialize();
@@ -53,7 +56,10 @@ public class GameMain : MonoBehaviour
     void OnNetMessage(GS2U_RoleProperties msg)
     {
         if (m_entered)
+        {
             return;
+        }
+
         m_entered = true;
         PanelLogicManager.Instance.EnterGameCreateMsg();
         MainPanel main = SinglePanelMgr.Instance.mainPanel;
@@ -74,7 +80,10 @@ public class GameMain : MonoBehaviour
         Networker.Instance.Disconnect();
         m_msgReg.Dispose();
         if (m_entered)
+        {
             PanelLogicManager.Instance.QuitGameDestoryMsg();
+        }
+
         PanelLogicManager.Instance.BackToLoginClearData();
         PanelLogicManager.Instance.DisposeUINetMsg();
         WorldState.Uninitialize();

@@ -25,7 +25,10 @@ public static class Program
         {
             string line;
             while ((line = Console.ReadLine()) != null)
+            {
                 commands.Add(line);
+            }
+
             commands.CompleteAdding();
         }) { IsBackground = true }.Start();
 
@@ -37,22 +40,37 @@ public static class Program
             Thread.Sleep((int)(FrameSeconds * 1000));
             RunSafely(() => EngineLoop.RunFrame(FrameSeconds));
             if (Time.time < waitUntil)
+            {
                 continue;
+            }
+
             string command;
             if (commands.TryTake(out command))
             {
                 string[] words = command.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
                 if (words.Length == 0)
+                {
                     continue;
+                }
+
                 if (words[0] == "quit")
+                {
                     break;
+                }
+
                 if (words[0] == "wait")
+                {
                     waitUntil = Time.time + float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture);
+                }
                 else
+                {
                     RunSafely(() => Run(words[0], words.Length > 1 ? words[1] : string.Empty));
+                }
             }
             else if (commands.IsCompleted)
+            {
                 break;
+            }
         }
         UnityEngine.Object.Destroy(root);
         EngineLoop.RunFrame(FrameSeconds);
@@ -81,16 +99,24 @@ public static class Program
             case "click":
                 GameObject target = Find(rest);
                 if (target != null)
+                {
                     UICamera.Click(target);
+                }
+
                 break;
             case "type":
                 string[] pathAndText = rest.Split(' ', 2);
                 GameObject field = Find(pathAndText[0]);
                 UIInput input = field == null ? null : field.GetComponent<UIInput>();
                 if (input != null)
+                {
                     input.value = input.Validate(pathAndText.Length > 1 ? pathAndText[1] : string.Empty);
+                }
                 else if (field != null)
+                {
                     Console.WriteLine("no input at " + pathAndText[0]);
+                }
+
                 break;
             case "open":
                 Open(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries));
@@ -110,8 +136,13 @@ public static class Program
     static bool InsidePanel(Transform node)
     {
         for (node = node.parent; node != null; node = node.parent)
+        {
             if (node.GetComponent<UIScene>() != null)
+            {
                 return true;
+            }
+        }
+
         return false;
     }
 
@@ -119,9 +150,14 @@ public static class Program
     {
         UIScene[] panels = OpenPanels();
         if (panels.Length == 0)
+        {
             Console.WriteLine("no panel is open");
+        }
+
         foreach (UIScene panel in panels)
+        {
             Show(panel.transform, panel.name);
+        }
     }
 
     static void Show(Transform node, string path)
@@ -131,18 +167,34 @@ public static class Program
         UIInput input = node.GetComponent<UIInput>();
         UIToggle toggle = node.GetComponent<UIToggle>();
         if (label != null)
+        {
             line += " \"" + label.text + "\"";
+        }
+
         if (input != null)
+        {
             line += " [input: " + input.value + "]";
+        }
+
         if (toggle != null)
+        {
             line += toggle.value ? " [x]" : " [ ]";
+        }
+
         UIEventListener listener = node.GetComponent<UIEventListener>();
         if (listener != null && (listener.onClick != null || listener.onPress != null))
+        {
             line += " (click)";
+        }
+
         Console.WriteLine(line);
         foreach (Transform child in node)
+        {
             if (child.gameObject.activeSelf)
+            {
                 Show(child, path + "/" + Segment(child));
+            }
+        }
     }
 
     /// <summary>A child's name in a path, with #n for the n-th of children that share it.</summary>
@@ -152,9 +204,15 @@ public static class Program
         foreach (Transform sibling in child.parent)
         {
             if (sibling.name != child.name)
+            {
                 continue;
+            }
+
             if (sibling == child)
+            {
                 index = count;
+            }
+
             count++;
         }
         return count > 1 ? child.name + "#" + index : child.name;
@@ -166,8 +224,13 @@ public static class Program
         string[] parts = segment.Split('#');
         int wanted = parts.Length > 1 ? int.Parse(parts[1]) : 0;
         foreach (Transform child in node)
+        {
             if (child.name == parts[0] && wanted-- == 0)
+            {
                 return child;
+            }
+        }
+
         return null;
     }
 
@@ -178,12 +241,20 @@ public static class Program
         foreach (UIScene panel in OpenPanels())
         {
             if (panel.name != parts[0])
+            {
                 continue;
+            }
+
             Transform node = panel.transform;
             for (int i = 1; node != null && i < parts.Length; i++)
+            {
                 node = Child(node, parts[i]);
+            }
+
             if (node != null && node.gameObject.activeInHierarchy)
+            {
                 return node.gameObject;
+            }
         }
         Console.WriteLine("no object at " + path);
         return null;
@@ -223,11 +294,17 @@ public static class Program
             // A table row (a class with a static Get(int), e.g. Database.Mapsetting) is given by its id.
             MethodInfo row = p.IsClass ? p.GetMethod("Get", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(int) }, null) : null;
             if (i + 1 < words.Length && row != null && row.ReturnType == p)
+            {
                 values[i] = row.Invoke(null, new object[] { int.Parse(words[i + 1]) });
+            }
             else if (i + 1 < words.Length)
+            {
                 values[i] = p.IsEnum ? Enum.Parse(p, words[i + 1]) : Convert.ChangeType(words[i + 1], p, System.Globalization.CultureInfo.InvariantCulture);
+            }
             else
+            {
                 values[i] = parameters[i].HasDefaultValue ? parameters[i].DefaultValue : (p.IsValueType ? Activator.CreateInstance(p) : null);
+            }
         }
         open.Invoke(null, values);
     }

@@ -11,7 +11,10 @@ public class Singleton<T> where T : new()
         get
         {
             if (m_instance == null)
+            {
                 m_instance = new T();
+            }
+
             return m_instance;
         }
     }

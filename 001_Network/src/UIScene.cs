@@ -24,7 +24,9 @@ public class UIScene : MonoBehaviour
     public void AddDynaUsedTextures(Object texture)
     {
         if (texture != null && !m_dynaUsedTextures.Contains(texture))
+        {
             m_dynaUsedTextures.Add(texture);
+        }
     }
 
     /// <summary>Called by UIManager just before the panel is destroyed.</summary>

@@ -14,7 +14,10 @@ public class ArenaInfoPanel : UIScene
     {
         ArenaInfoPanel panel = UIManager.Instance.FindUISceneByType<ArenaInfoPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<ArenaInfoPanel>("UI/Panel/CrossServerArena/ArenaInfoPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.m_dead.Clear();
         panel.ShowDead();
@@ -25,7 +28,9 @@ public class ArenaInfoPanel : UIScene
     {
         ArenaInfoPanel panel = UIManager.Instance.FindUISceneByType<ArenaInfoPanel>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     void Awake()
@@ -37,7 +42,10 @@ public class ArenaInfoPanel : UIScene
     public void PlayerDead(ulong id)
     {
         if (!m_dead.Contains(id))
+        {
             m_dead.Add(id);
+        }
+
         ShowDead();
     }
 

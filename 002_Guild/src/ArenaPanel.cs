@@ -59,7 +59,10 @@ public class ArenaPanel : UIScene
     {
         ArenaPanel panel = UIManager.Instance.FindUISceneByType<ArenaPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<ArenaPanel>("UI/Panel/Arena/ArenaPanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }

@@ -19,7 +19,10 @@ public class ArenaPanelManager : Singleton<ArenaPanelManager>
     public override void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         kingWorshipCount = 0;
     }
@@ -28,10 +31,16 @@ public class ArenaPanelManager : Singleton<ArenaPanelManager>
     {
         ArenaPanel panel = Common.UIManager.Instance.FindUISceneByType<ArenaPanel>();
         if (panel == null)
+        {
             return;
+        }
+
         var kings = new List<ArenaData.PlayerArenaInfo>();
         foreach (ArenaKingInfo king in msg.m_kings ?? new List<ArenaKingInfo>())
+        {
             kings.Add(new ArenaData.PlayerArenaInfo { m_playerCommonBaseInfo = king.m_playerCommonBaseInfo, m_playerArenaStatus = king.m_playerArenaStatus });
+        }
+
         panel.kingWorship.SetKingPlayerCards(kings);
     }
 }

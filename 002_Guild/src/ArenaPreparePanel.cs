@@ -16,7 +16,10 @@ public class ArenaPreparePanel : UIScene
     {
         ArenaPreparePanel panel = UIManager.Instance.FindUISceneByType<ArenaPreparePanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<ArenaPreparePanel>("UI/Panel/CrossServerArena/ArenaPreparePanel");
+        }
+
         panel.gameObject.SetActive(true);
         CrossServerArenaManager.Instance.GetArenaPlayerData(true);
         panel.UpdatePlayerInfo(null, CrossServerArenaManager.Instance.isMatch);
@@ -27,7 +30,9 @@ public class ArenaPreparePanel : UIScene
     {
         ArenaPreparePanel panel = UIManager.Instance.FindUISceneByType<ArenaPreparePanel>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     void Awake()

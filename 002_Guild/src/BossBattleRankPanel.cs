@@ -15,7 +15,10 @@ public class BossBattleRankPanel : UIScene
     {
         BossBattleRankPanel panel = UIManager.Instance.FindUISceneByType<BossBattleRankPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<BossBattleRankPanel>("UI/Panel/BossBattle/BossBattleRankPanel");
+        }
+
         panel.gameObject.SetActive(true);
         UpdateMyRank();
         UpdateMyHurt();
@@ -27,7 +30,9 @@ public class BossBattleRankPanel : UIScene
     {
         BossBattleRankPanel panel = UIManager.Instance.FindUISceneByType<BossBattleRankPanel>();
         if (panel != null)
+        {
             panel.transform.Find("MyRank").GetComponent<UILabel>().text = m_myRank.ToString();
+        }
     }
 
     /// <summary>Shows m_myHurt on the open panel, if there is one.</summary>
@@ -35,7 +40,9 @@ public class BossBattleRankPanel : UIScene
     {
         BossBattleRankPanel panel = UIManager.Instance.FindUISceneByType<BossBattleRankPanel>();
         if (panel != null)
+        {
             panel.transform.Find("MyHurt").GetComponent<UILabel>().text = m_myHurt.ToString();
+        }
     }
 
     void Awake()

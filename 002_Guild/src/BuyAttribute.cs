@@ -10,7 +10,10 @@ public class BuyAttribute : UIScene
     {
         BuyAttribute panel = UIManager.Instance.FindUISceneByType<BuyAttribute>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<BuyAttribute>("UI/Panel/BuyAttribute/BuyAttribute");
+        }
+
         panel.gameObject.SetActive(true);
         panel.transform.Find("Content").gameObject.SetActive(expand);
         panel.transform.Find("EscortType").GetComponent<UILabel>().text = escortType.ToString();

@@ -16,14 +16,18 @@ public class ChatPanel : UIScene
         m_systemMsgs.Add(text);
         ChatPanel panel = UIManager.Instance.FindUISceneByType<ChatPanel>();
         if (panel != null)
+        {
             panel.AddRow(text);
+        }
     }
 
     void Awake()
     {
         UIEventListener.Get(transform.Find("ButtonClose").gameObject).onClick = go => UIManager.Instance.CloseScene(this, true);
         foreach (string text in m_systemMsgs)
+        {
             AddRow(text);
+        }
     }
 
     /// <summary>A row cloned from the hidden template Messages/Message, showing the text.</summary>

@@ -14,7 +14,9 @@ public class CrossSerPVEBattlePanel : UIScene
     {
         CrossSerPVEBattlePanel panel = UIManager.Instance.FindUISceneByType<CrossSerPVEBattlePanel>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     void Awake()
@@ -30,8 +32,12 @@ public class CrossSerPVEBattlePanel : UIScene
     public void ShowMainPanel(bool show)
     {
         if (show)
+        {
             UIManager.Instance.ShowAll();
+        }
         else
+        {
             UIManager.Instance.ShowAllExclude("MainPanel");
+        }
     }
 }

@@ -27,7 +27,10 @@ public class CrossSerPVEManager : Singleton<CrossSerPVEManager>
     public override void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         ClearData();
     }
@@ -51,13 +54,18 @@ public class CrossSerPVEManager : Singleton<CrossSerPVEManager>
     void OnNetMessage(GS2U_responseAttachAuctAck msg)
     {
         if (msg.m_itemID != giveUpAucID)
+        {
             AuctionPanel.Open(msg).InitAucView(msg);
+        }
     }
 
     void OnNetMessage(GS2U_responseAttachAuctEnd msg)
     {
         if (msg.m_itemID == giveUpAucID)
+        {
             giveUpAucID = 0;
+        }
+
         AuctionResultPanel.Open().UpdateResult(msg);
     }
 

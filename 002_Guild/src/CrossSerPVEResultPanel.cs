@@ -9,7 +9,9 @@ public class CrossSerPVEResultPanel : UIScene
     {
         CrossSerPVEResultPanel panel = UIManager.Instance.FindUISceneByType<CrossSerPVEResultPanel>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     void Awake()

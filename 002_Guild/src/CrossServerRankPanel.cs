@@ -17,7 +17,9 @@ public class CrossServerRankPanel : UIScene
         m_ranks = ranks;
         CrossServerRankPanel panel = UIManager.Instance.FindUISceneByType<CrossServerRankPanel>();
         if (panel != null)
+        {
             panel.Show();
+        }
     }
 
     void Awake()
@@ -30,6 +32,8 @@ public class CrossServerRankPanel : UIScene
     {
         List<Transform> rows = UIHelps.MakeRows(transform.Find("Grid"), m_ranks == null ? 0 : m_ranks.Count);
         for (int i = 0; i < rows.Count; i++)
+        {
             rows[i].Find("Rank").GetComponent<UILabel>().text = (i + 1).ToString();
+        }
     }
 }

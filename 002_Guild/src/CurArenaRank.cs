@@ -12,7 +12,10 @@ public class CurArenaRank : MonoBehaviour
     {
         var texts = new List<string[]>();
         for (int i = 0; ranks != null && i < ranks.Count; i++)
+        {
             texts.Add(RowTexts(ranks[i].m_rankID, ranks[i].m_name, ranks[i].m_servername, ranks[i].m_career, ranks[i].m_arenaVal, ranks[i].m_win, ranks[i].m_fail));
+        }
+
         ShowRows(transform, texts);
     }
 
@@ -27,7 +30,11 @@ public class CurArenaRank : MonoBehaviour
     {
         List<Transform> rows = UIHelps.MakeRows(page.Find("List/Grid"), page.Find("RankItemClone").gameObject, entries.Count);
         for (int i = 0; i < rows.Count; i++)
+        {
             for (int c = 0; c < entries[i].Length; c++)
+            {
                 rows[i].Find(c.ToString()).GetComponent<UILabel>().text = entries[i][c];
+            }
+        }
     }
 }

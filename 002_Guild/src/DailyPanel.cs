@@ -41,7 +41,9 @@ public class DailyPanel : UIScene
         {
             Transform row = m_grid.Find(info.m_mapID.ToString());
             if (row != null)
+            {
                 ShowBoss(row, info);
+            }
         }
 
         static void ShowBoss(Transform row, WildBossInfo info)
@@ -66,7 +68,10 @@ public class DailyPanel : UIScene
         // The counts, the clock and the server's states may have changed since the list was
         // checked: each daily is checked again (which sorts the list) before its row is shown.
         foreach (DailyType type in DailyManager.Instance.m_dailyInfo.ConvertAll(d => d.type))
+        {
             DailyManager.Instance.ChangeDailyInfo(type);
+        }
+
         List<DailyInfo> dailies = DailyManager.Instance.m_dailyInfo;
         List<Transform> rows = UIHelps.MakeRows(transform.Find("Dailies/Grid"), dailies.Count);
         for (int i = 0; i < rows.Count; i++)
@@ -83,7 +88,9 @@ public class DailyPanel : UIScene
         Transform row = transform.Find("Dailies/Grid/" + (int)type);
         DailyInfo info = DailyManager.Instance.m_dailyInfo.Find(d => d.type == type);
         if (row != null && info != null)
+        {
             ShowDaily(row, info);
+        }
     }
 
     static void ShowDaily(Transform row, DailyInfo info)

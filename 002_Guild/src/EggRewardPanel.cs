@@ -9,7 +9,10 @@ public class EggRewardPanel : UIScene
     {
         EggRewardPanel panel = UIManager.Instance.FindUISceneByType<EggRewardPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<EggRewardPanel>("UI/Panel/EggReward/EggRewardPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.transform.Find("EventId").GetComponent<UILabel>().text = eventId.ToString();
         return panel;

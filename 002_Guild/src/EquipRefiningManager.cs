@@ -48,7 +48,10 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
     public override void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         equipRefines = new List<EquipRefineInfo>();
     }
@@ -56,10 +59,15 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
     void OnNetMessage(GS2U_EquipRefineInfo msg)
     {
         foreach (EquipRefineInfo info in msg.m_refines ?? new List<EquipRefineInfo>())
+        {
             OnRefiningResult(info.m_type, info.m_level);
+        }
+
         EquipRefiningPanel panel = OpenPanel;
         if (panel != null)
+        {
             panel.UpdatePanel();
+        }
     }
 
     void OnNetMessage(GS2U_EquipRefineResultOneKey msg)
@@ -73,7 +81,9 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
         else if (msg.m_code == PelnoTra.LPersistentData.playerCode && msg.m_typeList != null)
         {
             foreach (byte type in msg.m_typeList)
+            {
                 OnRefiningResult(type, msg.m_levelNew);
+            }
         }
     }
 
@@ -98,7 +108,10 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
     {
         int lowest = int.MaxValue;
         for (int type = 0; type < m_partNames.Length; type++)
+        {
             lowest = System.Math.Min(lowest, GetLevelByType(type));
+        }
+
         return lowest;
     }
 
@@ -106,9 +119,13 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
     {
         EquipRefineInfo info = equipRefines.Find(r => r.m_type == type);
         if (info == null)
+        {
             equipRefines.Add(new EquipRefineInfo { m_type = type, m_level = level });
+        }
         else
+        {
             info.m_level = level;
+        }
     }
 
     public string GetImproveNamebyType(int type)
@@ -121,13 +138,18 @@ public class EquipRefiningManager : Singleton<EquipRefiningManager>
     {
         EquipIntensify row = EquipIntensify.Get(level);
         if (row == null)
+        {
             return null;
+        }
+
         var list = new List<TProperty>();
         for (int i = 0; i < row.bonus.GetArrayCount(); i++)
         {
             DataTable b = row.bonus.GetTable(i);
             if (b.GetInteger(0) == type && (b.GetInteger(3) == 0 || b.GetInteger(3) == career))
+            {
                 list.Add(new TProperty { id = b.GetInteger(1), value = (float)b.GetNumber(2) });
+            }
         }
         return list.Count == 0 ? null : list.ToArray();
     }

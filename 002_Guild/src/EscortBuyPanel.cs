@@ -21,7 +21,9 @@ public class EscortBuyPanel : UIScene
             m_escortType = value;
             EscortBuyPanel panel = UIManager.Instance.FindUISceneByType<EscortBuyPanel>();
             if (panel != null)
+            {
                 panel.Show();
+            }
         }
     }
 

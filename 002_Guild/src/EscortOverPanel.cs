@@ -11,7 +11,10 @@ public class EscortOverPanel : UIScene
     {
         EscortOverPanel panel = UIManager.Instance.FindUISceneByType<EscortOverPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<EscortOverPanel>("UI/Panel/Escort/EscortOverPanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }

@@ -66,7 +66,9 @@ public class ForServantsPanel : UIScene
     {
         ForServantsPanel panel = UIManager.Instance.FindUISceneByType<ForServantsPanel>();
         if (panel != null)
+        {
             panel.Show();
+        }
     }
 
     void Show()

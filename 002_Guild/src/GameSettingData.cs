@@ -29,7 +29,10 @@ public class GameSettingData : Singleton<GameSettingData>
         {
             uint cd, moneyType, value;
             if (!TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_REVIVE_CD, out cd))
+            {
                 return null;
+            }
+
             TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_REVIVE_MONEYTYPE, out moneyType);
             TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_REVIVE_COST, out value);
             return new PlayerDeadAndReviveData { m_normalReviveCDTime = cd, m_moneyType = (int)moneyType, m_value = value };
@@ -44,7 +47,10 @@ public class GameSettingData : Singleton<GameSettingData>
     public override void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         m_serverData.Clear();
         deadInfo = null;
@@ -53,7 +59,9 @@ public class GameSettingData : Singleton<GameSettingData>
     void OnNetMessage(GS2U_ServerData msg)
     {
         foreach (ServerDataItem item in msg.m_data ?? new List<ServerDataItem>())
+        {
             m_serverData[item.m_id] = item.m_value;
+        }
     }
 
     /// <summary>

@@ -91,7 +91,10 @@ public static class GameTime
         {
             KeyValuePair<Action, DateTime> func = m_funcs[type];
             if (func.Value > now)
+            {
                 continue;
+            }
+
             m_funcs[type] = new KeyValuePair<Action, DateTime>(func.Key, func.Value.AddDays(1));
             func.Key();
         }
@@ -105,7 +108,10 @@ public static class GameTime
     public static void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         m_sinceServerTime.Reset();
         m_funcs.Clear();

@@ -12,7 +12,10 @@ public class HistoryArenaRank : MonoBehaviour
     {
         var texts = new List<string[]>();
         for (int i = 0; ranks != null && i < ranks.Count; i++)
+        {
             texts.Add(CurArenaRank.RowTexts(i + 1, ranks[i].m_name, ranks[i].m_servername, ranks[i].m_career, ranks[i].m_arenaVal, ranks[i].m_win, ranks[i].m_fail));
+        }
+
         CurArenaRank.ShowRows(transform, texts);
     }
 }

@@ -15,7 +15,10 @@ public class ImprovePanel : UIScene
     {
         ImprovePanel panel = UIManager.Instance.FindUISceneByType<ImprovePanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<ImprovePanel>("UI/Panel/Improve/ImprovePanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }
@@ -38,8 +41,12 @@ public class ImprovePanel : UIScene
     void OnWealthChange(Character character, RolebaseAttribute type, int value, bool relativeValue)
     {
         if (type == RolebaseAttribute.Gold)
+        {
             equipRefiningPanel.SetGold((uint)value);
+        }
         else if (type == RolebaseAttribute.BindGold)
+        {
             equipRefiningPanel.SetBindGold((uint)value);
+        }
     }
 }

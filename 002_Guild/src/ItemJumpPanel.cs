@@ -11,7 +11,10 @@ public class ItemJumpPanel : UIScene
     {
         ItemJumpPanel panel = UIManager.Instance.FindUISceneByType<ItemJumpPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<ItemJumpPanel>("UI/Panel/Tips/ItemJumpPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.from = from;
         Database.Item item = Database.Item.Get(itemId);
@@ -28,7 +31,10 @@ public class ItemJumpPanel : UIScene
     {
         long have = id < 0 ? Goods.BackpackInfoManager.GetItemNum(1, -id, true) : Goods.BackpackInfoManager.GetItemNum(0, id, false);
         if (have >= need)
+        {
             return false;
+        }
+
         ItemJump(id < 0 ? ItemSet.GetWealthyItemId((WealthType)(-id)) : id, from);
         return true;
     }

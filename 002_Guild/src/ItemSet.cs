@@ -31,7 +31,10 @@ public static class ItemSet
     public static GameObject SetItem(GameObject parent, int id, long count, bool bind, bool showTips = true)
     {
         if (Database.Item.Get(id) == null)
+        {
             return null;
+        }
+
         return SetCell(parent, new ItemInfo { m_id = (uint)id, m_count = (uint)count, isBind = bind });
     }
 
@@ -55,7 +58,10 @@ public static class ItemSet
     public static GameObject SetEquip(GameObject parent, int id, bool showTips, bool bind, int quality)
     {
         if (Database.Equipment.Get(id) == null)
+        {
             return null;
+        }
+
         return SetCell(parent, new EquipInfo { m_id = (uint)id, m_count = 1, isBind = bind, m_quality = quality });
     }
 

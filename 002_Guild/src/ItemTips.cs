@@ -11,7 +11,10 @@ public class ItemTips : UIScene
     {
         ItemTips tips = UIManager.Instance.FindUISceneByType<ItemTips>();
         if (tips == null)
+        {
             tips = UIManager.Instance.OpenScene<ItemTips>("UI/Panel/Tips/ItemTips");
+        }
+
         tips.gameObject.SetActive(true);
         Database.Item item = Database.Item.Get(itemId);
         Database.Equipment equip = Database.Equipment.Get(itemId);

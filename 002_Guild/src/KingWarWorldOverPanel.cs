@@ -9,7 +9,10 @@ public class KingWarWorldOverPanel : UIScene
     {
         KingWarWorldOverPanel panel = UIManager.Instance.FindUISceneByType<KingWarWorldOverPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<KingWarWorldOverPanel>("UI/Panel/KingWarWorld/KingWarWorldOverPanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }

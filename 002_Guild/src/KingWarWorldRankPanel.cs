@@ -13,12 +13,18 @@ public class KingWarWorldRankPanel : UIScene
     {
         KingWarWorldRankPanel panel = UIManager.Instance.FindUISceneByType<KingWarWorldRankPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<KingWarWorldRankPanel>("UI/Panel/KingWarWorld/KingWarWorldRankPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.transform.Find("Type").GetComponent<UILabel>().text = msg.m_type.ToString();
         List<Transform> rows = UIHelps.MakeRows(panel.transform.Find("Grid"), msg.m_data == null ? 0 : msg.m_data.Count);
         for (int i = 0; i < rows.Count; i++)
+        {
             rows[i].Find("Rank").GetComponent<UILabel>().text = (i + 1).ToString();
+        }
+
         return panel;
     }
 

@@ -59,7 +59,10 @@ public class MainPanel : UIScene
     {
         MainPanel panel = UIManager.Instance.FindUISceneByType<MainPanel>();
         if (panel == null)
+        {
             return;
+        }
+
         Transform btn = panel.transform.Find("TopRight/TempActivity");
         btn.gameObject.SetActive(true);
         btn.Find("Label").GetComponent<UILabel>().text = text;
@@ -71,6 +74,8 @@ public class MainPanel : UIScene
     {
         MainPanel panel = UIManager.Instance.FindUISceneByType<MainPanel>();
         if (panel != null)
+        {
             panel.transform.Find("TopRight/TempActivity").gameObject.SetActive(false);
+        }
     }
 }

@@ -16,7 +16,10 @@ public class MessageBox : UIScene
     {
         MessageBox box = UIManager.Instance.FindUISceneByType<MessageBox>();
         if (box == null)
+        {
             box = UIManager.Instance.OpenScene<MessageBox>("UI/Panel/Common/MessageBox");
+        }
+
         box.gameObject.SetActive(true);
         box.transform.Find("Text").GetComponent<UILabel>().text = text;
         bool prompt = type == MsgType.SystemPrompt;
@@ -24,7 +27,10 @@ public class MessageBox : UIScene
         box.SetButton("ButtonCancel", prompt ? null : cancel);
         box.CancelInvoke("Close");
         if (prompt)
+        {
             box.Invoke("Close", PromptSeconds);
+        }
+
         return box;
     }
 
@@ -33,13 +39,18 @@ public class MessageBox : UIScene
         Transform button = transform.Find(path);
         button.gameObject.SetActive(info != null);
         if (info == null)
+        {
             return;
+        }
+
         button.Find("Label").GetComponent<UILabel>().text = info.buttonName;
         UIEventListener.Get(button.gameObject).onClick = go =>
         {
             Close();
             if (info.buttonDelegate != null)
+            {
                 info.buttonDelegate(go);
+            }
         };
     }
 

@@ -37,7 +37,10 @@ public class MutualPanel : UIScene
     {
         MutualPanel panel = UIManager.Instance.FindUISceneByType<MutualPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<MutualPanel>("UI/Panel/Mutual/MutualPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.Show(name, id, code, option, go, optEx);
         return panel;
@@ -66,7 +69,10 @@ public class MutualPanel : UIScene
         onOption = null;
         Transform anchor = transform.Find("Anchor");
         if (go != null)
+        {
             anchor.position = go.transform.position;
+        }
+
         anchor.Find("Name").GetComponent<UILabel>().text = name;
         anchor.Find("AddFriend").gameObject.SetActive(Has(option, TOption.AddFriend));
         anchor.Find("AddBlack").gameObject.SetActive(Has(option, TOption.AddBlack));
@@ -75,7 +81,10 @@ public class MutualPanel : UIScene
         // One button for each Ex text, cloned from the hidden ExTmp as Ex0, Ex1, ...
         Transform template = anchor.Find("ExTmp");
         for (int i = 0; anchor.Find("Ex" + i) != null; i++)
+        {
             Object.DestroyImmediate(anchor.Find("Ex" + i).gameObject);
+        }
+
         for (int i = 0; Has(option, TOption.Ex) && optEx != null && i < optEx.Count; i++)
         {
             GameObject button = NGUITools.AddChild(anchor.gameObject, template.gameObject);
@@ -101,7 +110,9 @@ public class MutualPanel : UIScene
         OnOption handler = onOption;
         Close();
         if (handler != null)
+        {
             handler(opt, m_id, m_code, m_name, ex);
+        }
     }
 
     void Close()

@@ -11,7 +11,10 @@ public class PalacePanel : UIScene
     {
         PalacePanel panel = UIManager.Instance.FindUISceneByType<PalacePanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<PalacePanel>("UI/Panel/Palace/PalacePanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }
@@ -20,7 +23,9 @@ public class PalacePanel : UIScene
     {
         PalacePanel panel = UIManager.Instance.FindUISceneByType<PalacePanel>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     void Awake()

@@ -19,9 +19,15 @@ public class PersonalityPanel : UIScene
         PersonalityPanelLogic logic = Singleton<PanelLogicManager>.Instance.personalityPanelLogic;
         List<ImpressionInfo> tags = PersonalityPanelLogic.StringToImpressionInfo(logic.tags);
         if (tags != null)
+        {
             m_tags.AddRange(tags);
+        }
+
         if (logic.impressions != null)
+        {
             m_impressions.AddRange(logic.impressions);
+        }
+
         PaiseNum(logic.praiseNum);
         ShowRows(true);
         ShowRows(false);
@@ -38,7 +44,10 @@ public class PersonalityPanel : UIScene
     {
         bool isTag = type == TagType.Tag;
         if (info == null)
+        {
             return;
+        }
+
         (isTag ? m_tags : m_impressions).Insert(0, info);
         ShowRows(isTag);
     }
@@ -49,7 +58,10 @@ public class PersonalityPanel : UIScene
         bool isTag = type == TagType.Tag;
         List<ImpressionInfo> list = isTag ? m_tags : m_impressions;
         if (index < 0 || index >= list.Count)
+        {
             return;
+        }
+
         list.RemoveAt(index);
         ShowRows(isTag);
     }

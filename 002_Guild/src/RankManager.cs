@@ -19,7 +19,10 @@ public class RankManager : Singleton<RankManager>
     public override void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         m_datas.Clear();
     }

@@ -20,7 +20,10 @@ public class RankPanel : UIScene
     {
         RankPanel panel = UIManager.Instance.FindUISceneByType<RankPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<RankPanel>("UI/Panel/RankPanel/RankPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.rankType = type;
         return panel;

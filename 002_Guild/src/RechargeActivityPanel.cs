@@ -18,10 +18,16 @@ public class RechargeActivityPanel : UIScene
         {
             uint end;
             if (!GameSettingData.Instance.TryGetServerDataFromDict((ushort)GameSetting.LocalPresetIds.LAID_RECHARGEACTIVITYEND, out end))
+            {
                 return string.Empty;
+            }
+
             TimeSpan left = GameTime.GetYouWantTime(end) - GameTime.GetCurDateTime;
             if (left < TimeSpan.Zero)
+            {
                 left = TimeSpan.Zero;
+            }
+
             return string.Format("{0}d {1:00}:{2:00}:{3:00}", left.Days, left.Hours, left.Minutes, left.Seconds);
         }
     }
@@ -38,7 +44,10 @@ public class RechargeActivityPanel : UIScene
     {
         RechargeActivityPanel scene = UIManager.Instance.FindUISceneByType<RechargeActivityPanel>();
         if (scene == null)
+        {
             scene = UIManager.Instance.OpenScene<RechargeActivityPanel>("UI/Panel/Recharge/RechargeActivityPanel");
+        }
+
         scene.gameObject.SetActive(true);
         return scene;
     }

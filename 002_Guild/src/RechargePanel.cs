@@ -10,7 +10,10 @@ public class RechargePanel : UIScene
     {
         RechargePanel scene = UIManager.Instance.FindUISceneByType<RechargePanel>();
         if (scene == null)
+        {
             scene = UIManager.Instance.OpenScene<RechargePanel>("UI/Panel/Recharge/RechargePanel");
+        }
+
         scene.gameObject.SetActive(true);
         return scene;
     }

@@ -9,7 +9,10 @@ public class RechargeShowPetPanel : UIScene
     {
         RechargeShowPetPanel panel = UIManager.Instance.FindUISceneByType<RechargeShowPetPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<RechargeShowPetPanel>("UI/Panel/Recharge/RechargeShowPetPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.transform.Find("Name").GetComponent<UILabel>().text = item.name;
         return panel;

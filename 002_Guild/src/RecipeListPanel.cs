@@ -21,7 +21,10 @@ public abstract class RecipeListPanel : MakeResTemp
         {
             ItemTinker tinker = ItemTinker.Get(id);
             if (tinker == null || tinker.sourceType != SourceType || !ItemCheck.CheckEquipCareer(tinker.Occupation))
+            {
                 continue;
+            }
+
             List<int> noEnoughId;
             Item target = Item.Get(tinker.itemid);
             Equipment equip = Equipment.Get(tinker.itemid);

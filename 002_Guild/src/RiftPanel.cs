@@ -11,7 +11,10 @@ public class RiftPanel : UIScene
     {
         RiftPanel panel = UIManager.Instance.FindUISceneByType<RiftPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<RiftPanel>("UI/Panel/Rift/RiftPanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }

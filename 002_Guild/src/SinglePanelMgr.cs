@@ -25,7 +25,10 @@ public class SinglePanelMgr : Singleton<SinglePanelMgr>
     {
         T panel = Find<T>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<T>(prefabPath);
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }
@@ -35,7 +38,9 @@ public class SinglePanelMgr : Singleton<SinglePanelMgr>
     {
         T panel = Find<T>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     public GuildPVPShowPanel TryGetGuildPVPShowPanel()

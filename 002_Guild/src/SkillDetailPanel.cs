@@ -11,7 +11,10 @@ public class SkillDetailPanel : UIScene
     {
         SkillDetailPanel panel = UIManager.Instance.FindUISceneByType<SkillDetailPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<SkillDetailPanel>("UI/Panel/Tips/SkillDetailPanel");
+        }
+
         panel.gameObject.SetActive(true);
 
         Database.Skill skill = Database.Skill.Get(skillID);

@@ -9,7 +9,10 @@ public class SkillManager : Singleton<SkillManager>
     {
         Database.Skill skill = Database.Skill.Get((int)skillId);
         if (skill == null)
+        {
             return null;
+        }
+
         SkillProtoClient proto = new SkillProtoClient();
         proto.m_skillName = skill.SkillName;
         // A SkillInfo of "0" means no description.

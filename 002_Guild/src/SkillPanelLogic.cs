@@ -38,12 +38,18 @@ public class SkillPanelLogic
     public static string NewReplaceString(string info, DataTable skillData, int level)
     {
         if (string.IsNullOrEmpty(info) || skillData == null)
+        {
             return info;
+        }
+
         for (int i = 0; i < skillData.GetArrayCount(); i++)
         {
             DataTable values = skillData.GetTable(i);
             if (values == null || values.GetArrayCount() == 0)
+            {
                 continue;
+            }
+
             int index = Math.Min(Math.Max(level, 1), values.GetArrayCount()) - 1;
             info = info.Replace("{" + i + "}", values.GetNumber(index).ToString());
         }

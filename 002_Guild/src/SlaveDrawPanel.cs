@@ -40,7 +40,9 @@ public class SlaveDrawPanel : UIScene
     {
         SlaveDrawPanel panel = UIManager.Instance.FindUISceneByType<SlaveDrawPanel>();
         if (panel != null)
+        {
             panel.Show();
+        }
     }
 
     void Show()

@@ -66,7 +66,10 @@ public class TeamManager : Singleton<TeamManager>
     public override void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         m_teamInfo = null;
     }
@@ -97,7 +100,10 @@ public class TeamManager : Singleton<TeamManager>
     {
         TeamMember member = m_teamInfo == null ? null : m_teamInfo.GetMember(msg.m_playerID);
         if (member == null)
+        {
             return;
+        }
+
         member.m_force = msg.m_force;
         Changed(msg.m_playerID);
     }
@@ -106,7 +112,10 @@ public class TeamManager : Singleton<TeamManager>
     void Changed(ulong whoChanged)
     {
         if (m_onTeamMemberChanged != null)
+        {
             m_onTeamMemberChanged(m_teamInfo, whoChanged);
+        }
+
         Game.Sig.Team.emit_TeamMemberChanged(m_teamInfo, whoChanged);
     }
 
@@ -172,7 +181,10 @@ public class TeamManager : Singleton<TeamManager>
     public bool IsInviteAble(ulong playerID)
     {
         if (m_teamInfo == null)
+        {
             return true;
+        }
+
         return m_teamInfo.GetMember(playerID) == null && m_teamInfo.m_members.Count < MaxMembers;
     }
 

@@ -12,7 +12,10 @@ public class TeamPanel : UIScene
     {
         TeamPanel panel = UIManager.Instance.FindUISceneByType<TeamPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<TeamPanel>("UI/Panel/Team/TeamPanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }

@@ -29,13 +29,18 @@ public class UIRegisterNetMessage
     {
         MainPanel mainPanel = Common.UIManager.Instance.FindUISceneByType<MainPanel>();
         if (mainPanel != null)
+        {
             mainPanel.activityPanel.ReceiveCallData(msg);
+        }
     }
 
     public void DisposeMessage()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
     }
 }

@@ -16,7 +16,10 @@ public class VFXManager : Singleton<VFXManager>
         get
         {
             if (m_pool == null && !PoolManager.Pools.TryGetValue("VFX", out m_pool))
+            {
                 m_pool = PoolManager.Pools.Create("VFX");
+            }
+
             return m_pool;
         }
     }

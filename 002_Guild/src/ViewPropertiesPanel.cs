@@ -9,7 +9,10 @@ public class ViewPropertiesPanel : UIScene
     {
         ViewPropertiesPanel panel = UIManager.Instance.FindUISceneByType<ViewPropertiesPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<ViewPropertiesPanel>("UI/Panel/Tips/ViewPropertiesPanel");
+        }
+
         panel.gameObject.SetActive(true);
         panel.transform.Find("Title").GetComponent<UILabel>().text = title;
         panel.transform.Find("Text").GetComponent<UILabel>().text = text;

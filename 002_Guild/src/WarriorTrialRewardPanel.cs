@@ -9,7 +9,10 @@ public class WarriorTrialRewardPanel : UIScene
     {
         WarriorTrialRewardPanel panel = UIManager.Instance.FindUISceneByType<WarriorTrialRewardPanel>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<WarriorTrialRewardPanel>("UI/Panel/BraveTrialsPanel/WarriorTrialRewardPanel");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }

@@ -10,7 +10,10 @@ public class WildBossTarget : UIScene
     {
         WildBossTarget panel = UIManager.Instance.FindUISceneByType<WildBossTarget>();
         if (panel == null)
+        {
             panel = UIManager.Instance.OpenScene<WildBossTarget>("UI/Panel/WildBoss/WildBossTarget");
+        }
+
         panel.gameObject.SetActive(true);
         return panel;
     }
@@ -19,7 +22,9 @@ public class WildBossTarget : UIScene
     {
         WildBossTarget panel = UIManager.Instance.FindUISceneByType<WildBossTarget>();
         if (panel != null)
+        {
             UIManager.Instance.CloseScene(panel, true);
+        }
     }
 
     void Awake()

@@ -61,13 +61,22 @@ public class WingPanelLogic
     {
         // The role's own properties come with no character outside a map.
         if (character != null && !character.IsLocal())
+        {
             return;
+        }
+
         int preExp = m_wingExp;
         if (type == RolebaseAttribute.PriProp_WingExp)
+        {
             m_wingExp = value;
+        }
+
         WingPanel panel = Singleton<SinglePanelMgr>.Instance.TryGetWingPanel();
         if (panel == null)
+        {
             return;
+        }
+
         switch (type)
         {
             case RolebaseAttribute.WingLevel:
@@ -75,7 +84,10 @@ public class WingPanelLogic
                 break;
             case RolebaseAttribute.PriProp_WingExp:
                 if (value != preExp)
+                {
                     panel.ShowExpChange(value - preExp);
+                }
+
                 panel.UpdateExp(value, nowLevel);
                 break;
             case RolebaseAttribute.Gold:
@@ -83,7 +95,10 @@ public class WingPanelLogic
                 // The last level shows no cost ("-/-").
                 Database.Wing wing = Database.Wing.Get(nowLevel);
                 if (wing != null && wing.exp != -1)
+                {
                     panel.UpdateMoney(nowLevel);
+                }
+
                 break;
         }
     }
@@ -92,6 +107,8 @@ public class WingPanelLogic
     {
         WingPanel panel = Singleton<SinglePanelMgr>.Instance.TryGetWingPanel();
         if (panel != null && (ContainerType)container == ContainerType.Item_Location_Bag)
+        {
             panel.UpdateSelectItemNum();
+        }
     }
 }

@@ -19,7 +19,9 @@ public class WorldMap : UIScene
     {
         WorldMap panel = Common.UIManager.Instance.FindUISceneByType<WorldMap>();
         if (panel != null)
+        {
             panel.targetMap = 0;
+        }
     }
 
     /// <summary>Shows the guild grab overlay.</summary>

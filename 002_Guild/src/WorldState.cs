@@ -28,10 +28,16 @@ public static class WorldState
     public static void Uninitialize()
     {
         if (m_msgReg != null)
+        {
             m_msgReg.Dispose();
+        }
+
         m_msgReg = null;
         if (activeScene != null)
+        {
             PanelLogicManager.Instance.Uninitialize();
+        }
+
         activeScene = null;
     }
 
@@ -39,13 +45,19 @@ public static class WorldState
     {
         LPersistentData.preMapId = activeScene == null ? 0 : activeScene.mapId;
         if (activeScene != null)
+        {
             PanelLogicManager.Instance.Uninitialize();
+        }
+
         Mapsetting left = activeScene == null ? null : Mapsetting.Get(activeScene.mapId);
         activeScene = new Scene(msg.m_mapId);
         PanelLogicManager.Instance.Initialize();
         Mapsetting entered = Mapsetting.Get(msg.m_mapId);
         if (left != null && entered != null)
+        {
             Daily.DailyManager.Instance.OpenOrCloseTemporaryPanel(left, entered);
+        }
+
         Sig.scene.emit_ChangeMap(Mapsetting.Get(msg.m_mapId));
         Sig.scene.emit_EnterScene(msg.m_mapId);
     }
@@ -54,7 +66,10 @@ public static class WorldState
     static Character Find(ulong code)
     {
         if (activeScene == null)
+        {
             return null;
+        }
+
         return code == LPersistentData.playerCode ? activeScene.GetLocalPlayer() : activeScene.Find<Character>(code);
     }
 
@@ -62,7 +77,10 @@ public static class WorldState
     {
         Character character = Find(msg.m_code);
         if (character == null)
+        {
             return;
+        }
+
         character.dead = true;
         if (character.IsLocal())
         {
@@ -76,9 +94,14 @@ public static class WorldState
     {
         Character character = Find(msg.m_code);
         if (character == null)
+        {
             return;
+        }
+
         character.dead = false;
         if (character is Player)
+        {
             Sig.player.emit_PlayerRevived((Player)character);
+        }
     }
 }

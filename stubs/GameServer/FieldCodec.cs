@@ -25,13 +25,17 @@ namespace GameServer
         public static void WriteFields(BinaryWriter w, object msg)
         {
             foreach (FieldInfo f in Fields(msg.GetType()))
+            {
                 WriteValue(w, f.FieldType, f.GetValue(msg));
+            }
         }
 
         public static void ReadFields(BinaryReader r, object msg)
         {
             foreach (FieldInfo f in Fields(msg.GetType()))
+            {
                 f.SetValue(msg, ReadValue(r, f.FieldType));
+            }
         }
 
         static bool IsList(Type t)
@@ -42,17 +46,25 @@ namespace GameServer
         static void WriteValue(BinaryWriter w, Type t, object v)
         {
             if (typeof(SerializeAble).IsAssignableFrom(t))
+            {
                 ((SerializeAble)(v ?? Activator.CreateInstance(t))).Serialize(w);
+            }
             else if (IsList(t))
             {
                 var list = (IList)v;
                 MessageSerializer.Write_Int16(w, (short)(list == null ? 0 : list.Count));
                 if (list != null)
+                {
                     foreach (object e in list)
+                    {
                         WriteValue(w, t.GetGenericArguments()[0], e);
+                    }
+                }
             }
             else
+            {
                 typeof(MessageSerializer).GetMethod("Write_" + t.Name, new[] { typeof(BinaryWriter), t }).Invoke(null, new[] { w, v });
+            }
         }
 
         static object ReadValue(BinaryReader r, Type t)
@@ -67,10 +79,16 @@ namespace GameServer
             {
                 short count = MessageSerializer.Read_Int16(r);
                 if (count <= 0)
+                {
                     return null;
+                }
+
                 var list = (IList)Activator.CreateInstance(t);
                 for (int i = 0; i < count; i++)
+                {
                     list.Add(ReadValue(r, t.GetGenericArguments()[0]));
+                }
+
                 return list;
             }
             return typeof(MessageSerializer).GetMethod("Read_" + t.Name, new[] { typeof(BinaryReader) }).Invoke(null, new object[] { r });

@@ -22,7 +22,9 @@ namespace GameServer
             {
                 string[] words = line.Trim().Split(' ', 3);
                 if (words.Length >= 2 && words[0] == "send")
+                {
                     server.Send(words[1], words.Length > 2 ? words[2] : "{}");
+                }
             }
             Thread.Sleep(Timeout.Infinite);
             return 0;

@@ -23,10 +23,16 @@ namespace GameServer
             {
                 string line = raw.Trim();
                 if (line.Length == 0 || line.StartsWith("#"))
+                {
                     continue;
+                }
+
                 Match m = m_line.Match(line);
                 if (!m.Success)
+                {
                     throw new FormatException("not a reply line: " + line);
+                }
+
                 rules.Add(new ReplyRule { on = m.Groups[1].Value, send = m.Groups[2].Value, json = m.Groups[3].Value });
             }
             return rules;

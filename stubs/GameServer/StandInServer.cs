@@ -64,7 +64,9 @@ namespace GameServer
         void Print(string line)
         {
             lock (m_log)
+            {
                 m_log.WriteLine(line);
+            }
         }
 
         void Serve(TcpClient client)
@@ -77,7 +79,10 @@ namespace GameServer
                 Print("connect");
                 Answer(writer, "connect");
                 lock (m_clients)
+                {
                     m_clients.Add(writer);
+                }
+
                 try
                 {
                     while (true)
@@ -98,7 +103,9 @@ namespace GameServer
                     Print("disconnect");
                 }
                 lock (m_clients)
+                {
                     m_clients.Remove(writer);
+                }
             }
         }
 
@@ -106,18 +113,29 @@ namespace GameServer
         {
             ReplyRule[] rules;
             lock (m_rules)
+            {
                 rules = m_rules.ToArray();
+            }
+
             foreach (ReplyRule rule in rules)
+            {
                 if (rule.on == on)
+                {
                     Send(writer, rule.send, rule.json);
+                }
+            }
         }
 
         /// <summary>Sends a message to every connected client, as the server does unasked.</summary>
         public void Send(string type, string json)
         {
             lock (m_clients)
+            {
                 foreach (BinaryWriter writer in m_clients)
+                {
                     Send(writer, type, json);
+                }
+            }
         }
 
         void Send(BinaryWriter writer, string type, string json)

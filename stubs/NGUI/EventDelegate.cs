@@ -15,7 +15,9 @@ public class EventDelegate
     public void Execute()
     {
         if (m_callback != null)
+        {
             m_callback();
+        }
     }
 
     public static void Add(List<EventDelegate> list, Callback callback)
@@ -27,6 +29,8 @@ public class EventDelegate
     public static void Execute(List<EventDelegate> list)
     {
         foreach (EventDelegate d in list.ToArray())
+        {
             d.Execute();
+        }
     }
 }

@@ -26,19 +26,26 @@ public static class NGUITools
     public static void SetActive(GameObject go, bool state)
     {
         if (go != null)
+        {
             go.SetActive(state);
+        }
     }
 
     /// <summary>The T of the first object of that name at or below root, or null.</summary>
     public static T FindChildComponent<T>(Transform root, string name) where T : Component
     {
         if (root.name == name)
+        {
             return root.GetComponent<T>();
+        }
+
         foreach (Transform child in root)
         {
             T found = FindChildComponent<T>(child, name);
             if (found != null)
+            {
                 return found;
+            }
         }
         return null;
     }
@@ -48,6 +55,8 @@ public static class NGUITools
     {
         go.layer = layer;
         foreach (Transform child in go.transform)
+        {
             SetLayer(child.gameObject, layer);
+        }
     }
 }

@@ -34,7 +34,10 @@ public class PopupList : MonoBehaviour
         {
             Transform old = transform.Find(i.ToString());
             if (old == null)
+            {
                 break;
+            }
+
             Object.DestroyImmediate(old.gameObject);
         }
         for (int i = 0; i < items.Count; i++)
@@ -50,6 +53,8 @@ public class PopupList : MonoBehaviour
     void Pick(int index, GameObject option)
     {
         if (changed != null)
+        {
             changed(index, option);
+        }
     }
 }

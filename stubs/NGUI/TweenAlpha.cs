@@ -10,6 +10,8 @@ public class TweenAlpha : UITweener
     {
         UIWidget widget = GetComponent<UIWidget>();
         if (widget != null)
+        {
             widget.alpha = end ? to : from;
+        }
     }
 }

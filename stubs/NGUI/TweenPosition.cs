@@ -11,7 +11,10 @@ public class TweenPosition : UITweener
     {
         TweenPosition tween = go.GetComponent<TweenPosition>();
         if (tween == null)
+        {
             tween = go.AddComponent<TweenPosition>();
+        }
+
         tween.from = go.transform.localPosition;
         tween.to = pos;
         go.transform.localPosition = pos;

@@ -9,6 +9,8 @@ public class UIButton : UIButtonColor
     void OnClick()
     {
         if (enabled)
+        {
             EventDelegate.Execute(onClick);
+        }
     }
 }

@@ -21,7 +21,10 @@ public class UICamera : MonoBehaviour
         get
         {
             if (m_camera == null)
+            {
                 m_camera = new GameObject("UICamera").AddComponent<Camera>();
+            }
+
             return m_camera;
         }
     }
@@ -35,7 +38,10 @@ public class UICamera : MonoBehaviour
     public static void Click(GameObject go)
     {
         if (!Press(go, true))
+        {
             return;
+        }
+
         Press(go, false);
         go.SendMessage("OnClick");
     }
@@ -48,7 +54,10 @@ public class UICamera : MonoBehaviour
     {
         Collider collider = go.GetComponent<Collider>();
         if (collider != null && !collider.enabled)
+        {
             return false;
+        }
+
         Vector3 at = go.transform.position;
         currentTouch = new MouseOrTouch { pos = new Vector2(at.x, at.y), pressedCam = currentCamera };
         go.SendMessage("OnPress", pressed);

@@ -16,19 +16,25 @@ public class UIEventListener : MonoBehaviour
     void OnClick()
     {
         if (onClick != null)
+        {
             onClick(gameObject);
+        }
     }
 
     void OnDrag(Vector2 delta)
     {
         if (onDrag != null)
+        {
             onDrag(gameObject, delta);
+        }
     }
 
     void OnPress(bool isPressed)
     {
         if (onPress != null)
+        {
             onPress(gameObject, isPressed);
+        }
     }
 
     /// <summary>The object's listener, added on first use.</summary>
@@ -36,7 +42,10 @@ public class UIEventListener : MonoBehaviour
     {
         UIEventListener listener = go.GetComponent<UIEventListener>();
         if (listener == null)
+        {
             listener = go.AddComponent<UIEventListener>();
+        }
+
         return listener;
     }
 }

@@ -17,7 +17,10 @@ public class UIGrid : MonoBehaviour
         foreach (Transform child in transform)
         {
             if (!child.gameObject.activeSelf)
+            {
                 continue;
+            }
+
             int x = maxPerLine > 0 ? i % maxPerLine : 0;
             int y = maxPerLine > 0 ? i / maxPerLine : i;
             child.localPosition = new Vector3(x * cellWidth, -y * cellHeight, 0);
@@ -28,6 +31,8 @@ public class UIGrid : MonoBehaviour
     void Update()
     {
         if (repositionNow)
+        {
             Reposition();
+        }
     }
 }

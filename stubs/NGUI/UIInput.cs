@@ -27,9 +27,15 @@ public class UIInput : MonoBehaviour
         set
         {
             if (characterLimit > 0 && value != null && value.Length > characterLimit)
+            {
                 value = value.Substring(0, characterLimit);
+            }
+
             if (m_value == value)
+            {
                 return;
+            }
+
             m_value = value;
             EventDelegate.Execute(onChange);
         }
@@ -39,11 +45,19 @@ public class UIInput : MonoBehaviour
     public string Validate(string val)
     {
         if (validation != Validation.Integer)
+        {
             return val;
+        }
+
         string taken = string.Empty;
         foreach (char ch in val)
+        {
             if ((ch >= '0' && ch <= '9') || (ch == '-' && taken.Length == 0))
+            {
                 taken += ch;
+            }
+        }
+
         return taken;
     }
 }

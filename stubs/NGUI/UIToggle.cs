@@ -34,11 +34,21 @@ public class UIToggle : MonoBehaviour
     public void SetValue(bool state)
     {
         if (m_value == state)
+        {
             return;
+        }
+
         if (state && group != 0)
+        {
             foreach (UIToggle other in m_all.ToArray())
+            {
                 if (other != this && other.group == group && other.m_value)
+                {
                     other.SetValue(false);
+                }
+            }
+        }
+
         m_value = state;
         UIToggle previous = current;
         current = this;

@@ -32,7 +32,9 @@ public class UIWidget : MonoBehaviour
             {
                 UIWidget w = t.GetComponent<UIWidget>();
                 if (w != null)
+                {
                     return w;
+                }
             }
             return null;
         }

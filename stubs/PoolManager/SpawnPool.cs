@@ -28,6 +28,8 @@ public class SpawnPool : MonoBehaviour
     public void Despawn(Transform instance)
     {
         if (instance != null)
+        {
             instance.gameObject.SetActive(false);
+        }
     }
 }

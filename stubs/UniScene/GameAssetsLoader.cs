@@ -20,7 +20,10 @@ namespace UniScene
         public static void Unload(ref Transform model)
         {
             if (model != null)
+            {
                 Object.Destroy(model.gameObject);
+            }
+
             model = null;
         }
 

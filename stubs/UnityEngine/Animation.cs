@@ -37,7 +37,10 @@ namespace UnityEngine
             {
                 AnimationState state;
                 if (!m_states.TryGetValue(name, out state))
+                {
                     m_states[name] = state = new AnimationState();
+                }
+
                 return state;
             }
         }

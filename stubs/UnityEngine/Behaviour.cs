@@ -12,15 +12,22 @@ namespace UnityEngine
             set
             {
                 if (m_enabled == value)
+                {
                     return;
+                }
+
                 m_enabled = value;
                 var mb = this as MonoBehaviour;
                 if (mb != null && gameObject.activeInHierarchy)
                 {
                     if (value)
+                    {
                         mb.Activate();
+                    }
                     else
+                    {
                         mb.Deactivate();
+                    }
                 }
             }
         }

@@ -55,9 +55,15 @@ namespace UnityEngine
         internal override void DestroyNow()
         {
             if (m_destroyed)
+            {
                 return;
+            }
+
             if (this is MonoBehaviour)
+            {
                 ((MonoBehaviour)this).Leave();
+            }
+
             m_gameObject.m_components.Remove(this);
             base.DestroyNow();
         }

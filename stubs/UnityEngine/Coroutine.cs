@@ -38,7 +38,10 @@ namespace UnityEngine
         internal bool Step()
         {
             if (!m_routine.MoveNext())
+            {
                 return false;
+            }
+
             object wait = m_routine.Current;
             var seconds = wait as WaitForSeconds;
             resumeAt = seconds != null ? Time.time + seconds.seconds : 0;

@@ -45,30 +45,46 @@ namespace UnityEngine
                     mb.CallMessage("Start");
                 }
                 if (mb.isRunning)
+                {
                     mb.CallMessage("Update");
+                }
             });
             ForEachRunning(mb => ResumeCoroutines(mb, false));
             foreach (MonoBehaviour mb in m_scripts.ToArray())
+            {
                 RunInvokes(mb);
+            }
+
             ForEachRunning(mb => mb.CallMessage("LateUpdate"));
             ForEachRunning(mb => ResumeCoroutines(mb, true));
             foreach (Object obj in m_toDestroy.ToArray())
+            {
                 obj.DestroyNow();
+            }
+
             m_toDestroy.Clear();
         }
 
         static void ForEachRunning(System.Action<MonoBehaviour> action)
         {
             foreach (MonoBehaviour mb in m_scripts.ToArray())
+            {
                 if (mb.isRunning)
+                {
                     action(mb);
+                }
+            }
         }
 
         static void ResumeCoroutines(MonoBehaviour mb, bool endOfFrame)
         {
             foreach (Coroutine co in mb.m_coroutines.ToArray())
+            {
                 if (co.atEndOfFrame == endOfFrame && Time.time >= co.resumeAt && mb.m_coroutines.Contains(co) && !co.Step())
+                {
                     mb.m_coroutines.Remove(co);
+                }
+            }
         }
 
         static void RunInvokes(MonoBehaviour mb)
@@ -76,11 +92,19 @@ namespace UnityEngine
             foreach (Invocation call in mb.m_invokes.ToArray())
             {
                 if (Time.time < call.at || !mb.m_invokes.Contains(call) || mb.m_destroyed)
+                {
                     continue;
+                }
+
                 if (call.repeat < 0)
+                {
                     mb.m_invokes.Remove(call);
+                }
                 else
+                {
                     call.at += call.repeat;
+                }
+
                 mb.CallMessage(call.method);
             }
         }

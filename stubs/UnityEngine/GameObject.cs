@@ -52,7 +52,9 @@ namespace UnityEngine
             bool was = activeInHierarchy;
             m_activeSelf = value;
             if (activeInHierarchy != was)
+            {
                 HierarchyActiveChanged(!was);
+            }
         }
 
         /// <summary>Calls OnEnable (and Awake the first time) or OnDisable through the subtree.</summary>
@@ -64,14 +66,22 @@ namespace UnityEngine
                 if (mb != null)
                 {
                     if (active)
+                    {
                         mb.Activate();
+                    }
                     else
+                    {
                         mb.Deactivate();
+                    }
                 }
             }
             foreach (Transform child in m_transform.Children())
+            {
                 if (child.gameObject.m_activeSelf)
+                {
                     child.gameObject.HierarchyActiveChanged(active);
+                }
+            }
         }
 
         void Attach(Component c)
@@ -90,7 +100,10 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(c);
             if (m_inScene)
+            {
                 c.EnterScene(activeInHierarchy);
+            }
+
             return c;
         }
 
@@ -102,8 +115,13 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             foreach (Component c in m_components)
+            {
                 if (type.IsInstanceOfType(c) && !c.m_destroyed)
+                {
                     return c;
+                }
+            }
+
             return null;
         }
 
@@ -124,28 +142,46 @@ namespace UnityEngine
         void Collect<T>(List<T> found, bool includeInactive) where T : class
         {
             if (!includeInactive && !activeInHierarchy)
+            {
                 return;
+            }
+
             foreach (Component c in m_components)
+            {
                 if (c is T && !c.m_destroyed)
+                {
                     found.Add(c as T);
+                }
+            }
+
             foreach (Transform child in m_transform.Children())
+            {
                 child.gameObject.Collect(found, includeInactive);
+            }
         }
 
         /// <summary>Calls the parameterless method of that name on each script of this object.</summary>
         public void SendMessage(string methodName)
         {
             foreach (Component c in m_components.ToArray())
+            {
                 if (c is MonoBehaviour && !c.m_destroyed)
+                {
                     ((MonoBehaviour)c).CallMessage(methodName);
+                }
+            }
         }
 
         /// <summary>Calls the method of that name that takes the value on each script of this object.</summary>
         public void SendMessage(string methodName, object value)
         {
             foreach (Component c in m_components.ToArray())
+            {
                 if (c is MonoBehaviour && !c.m_destroyed)
+                {
                     ((MonoBehaviour)c).CallMessage(methodName, value);
+                }
+            }
         }
 
         /// <summary>A copy of this subtree (components created, fields not yet copied), noted in map.</summary>
@@ -156,17 +192,26 @@ namespace UnityEngine
             map[m_transform] = copy.m_transform;
             copy.m_transform.CopyPlacement(m_transform);
             if (parent != null)
+            {
                 copy.m_transform.AddChild(parent);
+            }
+
             foreach (Component c in m_components)
             {
                 if (c is Transform || c.m_destroyed)
+                {
                     continue;
+                }
+
                 var cc = (Component)Activator.CreateInstance(c.GetType(), true);
                 copy.Attach(cc);
                 map[c] = cc;
             }
             foreach (Transform child in m_transform.Children())
+            {
                 child.gameObject.CloneTree(copy.m_transform, map);
+            }
+
             return copy;
         }
 
@@ -184,25 +229,41 @@ namespace UnityEngine
         {
             m_inScene = true;
             foreach (Transform child in m_transform.Children())
+            {
                 child.gameObject.MarkInScene();
+            }
         }
 
         void CallEnterScene()
         {
             foreach (Component c in m_components.ToArray())
+            {
                 c.EnterScene(activeInHierarchy);
+            }
+
             foreach (Transform child in m_transform.Children())
+            {
                 child.gameObject.CallEnterScene();
+            }
         }
 
         internal override void DestroyNow()
         {
             if (m_destroyed)
+            {
                 return;
+            }
+
             foreach (Transform child in m_transform.Children())
+            {
                 child.gameObject.DestroyNow();
+            }
+
             foreach (Component c in m_components.ToArray())
+            {
                 c.DestroyNow();
+            }
+
             m_transform.RemoveFromParent();
             base.DestroyNow();
         }

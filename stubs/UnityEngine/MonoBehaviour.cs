@@ -24,9 +24,15 @@ namespace UnityEngine
         {
             MethodInfo found;
             if (m_messages.TryGetValue((type, name), out found))
+            {
                 return found;
+            }
+
             for (Type t = type; found == null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
                 found = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            }
+
             m_messages[(type, name)] = found;
             return found;
         }
@@ -41,14 +47,20 @@ namespace UnityEngine
         {
             MethodInfo method = null;
             for (Type t = GetType(); method == null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
                 method = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, new[] { value.GetType() }, null);
+            }
+
             CallMessage(name, method, new[] { value });
         }
 
         void CallMessage(string name, MethodInfo method, object[] args)
         {
             if (method == null)
+            {
                 return;
+            }
+
             try
             {
                 method.Invoke(this, args);
@@ -68,7 +80,9 @@ namespace UnityEngine
         {
             EngineLoop.Register(this);
             if (active)
+            {
                 Activate();
+            }
         }
 
         internal void Activate()
@@ -101,7 +115,10 @@ namespace UnityEngine
             Deactivate();
             m_invokes.Clear();
             if (m_awoken)
+            {
                 CallMessage("OnDestroy");
+            }
+
             EngineLoop.Unregister(this);
         }
 
@@ -110,7 +127,10 @@ namespace UnityEngine
         {
             var co = new Coroutine(routine);
             if (co.Step())
+            {
                 m_coroutines.Add(co);
+            }
+
             return co;
         }
 

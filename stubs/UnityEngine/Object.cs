@@ -27,7 +27,10 @@ namespace UnityEngine
         public static bool operator ==(Object a, Object b)
         {
             if (IsNull(a) || IsNull(b))
+            {
                 return IsNull(a) && IsNull(b);
+            }
+
             return ReferenceEquals(a, b);
         }
 
@@ -45,7 +48,9 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             if (!IsNull(obj))
+            {
                 EngineLoop.QueueDestroy(obj);
+            }
         }
 
         /// <summary>Destroy's older name.</summary>
@@ -57,7 +62,9 @@ namespace UnityEngine
         public static void DestroyImmediate(Object obj)
         {
             if (!IsNull(obj))
+            {
                 obj.DestroyNow();
+            }
         }
 
         internal virtual void DestroyNow()
@@ -76,8 +83,13 @@ namespace UnityEngine
             GameObject copy = source.CloneTree(null, map);
             copy.name = source.name + "(Clone)";
             foreach (var pair in map)
+            {
                 if (pair.Key is Component)
+                {
                     CopySerializedFields(pair.Key, pair.Value, map);
+                }
+            }
+
             copy.EnterScene();
             return map[original];
         }
@@ -98,7 +110,10 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if ((!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.IsInitOnly || typeof(Delegate).IsAssignableFrom(f.FieldType))
+                    {
                         continue;
+                    }
+
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }
@@ -108,12 +123,18 @@ namespace UnityEngine
         {
             Object copy;
             if (value is Object && map.TryGetValue((Object)value, out copy))
+            {
                 return copy;
+            }
+
             if (value is IList && value.GetType().IsGenericType)
             {
                 var list = (IList)Activator.CreateInstance(value.GetType());
                 foreach (object e in (IList)value)
+                {
                     list.Add(Remap(e, map));
+                }
+
                 return list;
             }
             return value;

@@ -28,14 +28,25 @@ namespace UnityEngine
         {
             GameObject prefab;
             if (m_prefabs.TryGetValue(path, out prefab))
+            {
                 return prefab;
+            }
+
             string file = Path.Combine(Folder, path + ".prefab");
             if (!File.Exists(file))
+            {
                 return null;
+            }
+
             prefab = new GameObject(Path.GetFileName(path)) { m_inScene = false };
             foreach (string line in File.ReadAllLines(file))
+            {
                 if (line.Trim().Length > 0 && !line.TrimStart().StartsWith("#"))
+                {
                     ReadLine(prefab, line);
+                }
+            }
+
             m_prefabs[path] = prefab;
             return prefab;
         }
@@ -53,14 +64,22 @@ namespace UnityEngine
             foreach (Match m in tokens.Cast<Match>().Skip(1))
             {
                 if (m.Groups[5].Success)
+                {
                     go.AddComponent(ComponentType(m.Value));
+                }
                 else if (m.Groups[1].Success)
+                {
                     settings.Add(new KeyValuePair<string, string>(m.Groups[1].Value, m.Groups[2].Value));
+                }
                 else
+                {
                     settings.Add(new KeyValuePair<string, string>(m.Groups[3].Value, m.Groups[4].Value));
+                }
             }
             foreach (var setting in settings)
+            {
                 Apply(go, setting.Key, setting.Value);
+            }
         }
 
         /// <summary>The object at a path below the root ("." for the root), made where missing.</summary>
@@ -68,7 +87,10 @@ namespace UnityEngine
         {
             Transform node = root.transform;
             if (path == ".")
+            {
                 return root;
+            }
+
             foreach (string part in path.Split('/'))
             {
                 Transform next = node.Find(part);
@@ -92,13 +114,25 @@ namespace UnityEngine
             {
                 Assembly a = queue.Dequeue();
                 if (!seen.Add(a.GetName().Name) || a.GetName().Name.StartsWith("System"))
+                {
                     continue;
+                }
+
                 foreach (Type t in a.GetTypes())
+                {
                     if (t.Name == name && typeof(Component).IsAssignableFrom(t))
+                    {
                         return t;
+                    }
+                }
+
                 foreach (AssemblyName r in a.GetReferencedAssemblies())
+                {
                     if (!seen.Contains(r.Name))
+                    {
                         queue.Enqueue(Assembly.Load(r));
+                    }
+                }
             }
             throw new InvalidDataException("no component type " + name);
         }
@@ -132,13 +166,25 @@ namespace UnityEngine
         {
             float[] n = type.Name.StartsWith("Vector") ? value.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray() : null;
             if (type == typeof(Vector2))
+            {
                 return new Vector2(n[0], n[1]);
+            }
+
             if (type == typeof(Vector3))
+            {
                 return new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0);
+            }
+
             if (type == typeof(Vector4))
+            {
                 return new Vector4(n[0], n[1], n[2], n[3]);
+            }
+
             if (type.IsEnum)
+            {
                 return Enum.Parse(type, value);
+            }
+
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
     }

@@ -41,11 +41,16 @@ namespace UnityEngine
             {
                 // As in Unity, the same parent again keeps the child in its place.
                 if (ReferenceEquals(value, m_parent))
+                {
                     return;
+                }
+
                 bool was = gameObject.activeInHierarchy;
                 AddChild(value);
                 if (gameObject.activeInHierarchy != was)
+                {
                     gameObject.HierarchyActiveChanged(!was);
+                }
             }
         }
 
@@ -54,13 +59,18 @@ namespace UnityEngine
             RemoveFromParent();
             m_parent = newParent;
             if (newParent != null)
+            {
                 newParent.m_children.Add(this);
+            }
         }
 
         internal void RemoveFromParent()
         {
             if (m_parent != null)
+            {
                 m_parent.m_children.Remove(this);
+            }
+
             m_parent = null;
         }
 
@@ -132,7 +142,10 @@ namespace UnityEngine
                     }
                 }
                 if (next == null)
+                {
                     return null;
+                }
+
                 node = next;
             }
             return node;

@@ -66,7 +66,9 @@ namespace Game.Tests
         public int Count(string start)
         {
             lock (serverLog)
+            {
                 return Array.FindAll(serverLog.ToString().Split('\n'), l => l.StartsWith(start)).Length;
+            }
         }
 
         /// <summary>The fields the server last received of a message type, as JSON, or null.</summary>
@@ -74,7 +76,10 @@ namespace Game.Tests
         {
             string[] lines;
             lock (serverLog)
+            {
                 lines = serverLog.ToString().Split('\n');
+            }
+
             string last = Array.FindLast(lines, l => l.StartsWith("recv " + type + " "));
             return last == null ? null : last.Substring(("recv " + type + " ").Length).Trim();
         }
@@ -90,7 +95,9 @@ namespace Game.Tests
         public void Reply(string line)
         {
             lock (replies)
+            {
                 replies.AddRange(ReplyRule.Parse(new[] { line }));
+            }
         }
 
         /// <summary>Runs frames of dt seconds until done says so (false after 5 s of real time).</summary>
@@ -100,7 +107,10 @@ namespace Game.Tests
             while (!done())
             {
                 if (watch.ElapsedMilliseconds > 5000)
+                {
                     return false;
+                }
+
                 EngineLoop.RunFrame(dt);
                 System.Threading.Thread.Sleep(2);
             }
@@ -111,7 +121,9 @@ namespace Game.Tests
         public void Wait(float seconds, float dt = 0.1f)
         {
             for (float t = 0; t < seconds; t += dt)
+            {
                 EngineLoop.RunFrame(dt);
+            }
         }
 
         /// <summary>Clicks the object at a path under a panel, as the host's click does.</summary>
@@ -126,7 +138,10 @@ namespace Game.Tests
         public void CloseAllPanels()
         {
             foreach (UIScene panel in Root.root.GetComponentsInChildren<UIScene>(true))
+            {
                 UIManager.Instance.CloseScene(panel, true);
+            }
+
             Wait(0.1f);
         }
 

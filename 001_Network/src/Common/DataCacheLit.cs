@@ -46,7 +46,10 @@ namespace Common
                 return false;
             }
             if (touch)
+            {
                 entry.used = DateTime.UtcNow;
+            }
+
             value = entry.value;
             return true;
         }
@@ -59,8 +62,13 @@ namespace Common
             DateTime expired = DateTime.UtcNow.AddSeconds(-ExpireSeconds);
             var keys = new List<TKey>();
             foreach (var pair in m_entries)
+            {
                 if (force || pair.Value.used < expired)
+                {
                     keys.Add(pair.Key);
+                }
+            }
+
             keys.ForEach(k => m_entries.Remove(k));
             return keys.Count;
         }

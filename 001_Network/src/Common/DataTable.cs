@@ -31,7 +31,10 @@ namespace Common
             public double ToNumber()
             {
                 if (m_value is long || m_value is double)
+                {
                     return Convert.ToDouble(m_value);
+                }
+
                 return 0;
             }
 

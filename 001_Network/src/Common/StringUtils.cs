@@ -15,8 +15,13 @@ namespace Common
         {
             int n = 0;
             foreach (char x in s)
+            {
                 if (x == c)
+                {
                     n++;
+                }
+            }
+
             return n;
         }
     }

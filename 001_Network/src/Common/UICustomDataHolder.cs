@@ -14,7 +14,10 @@ namespace Common
         {
             UICustomDataHolder holder = go.GetComponent<UICustomDataHolder>();
             if (holder == null)
+            {
                 holder = go.AddComponent<UICustomDataHolder>();
+            }
+
             return holder;
         }
     }

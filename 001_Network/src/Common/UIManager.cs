@@ -48,9 +48,15 @@ namespace Common
         public override void Uninitialize()
         {
             foreach (UIScene scene in m_scenes.ToArray())
+            {
                 CloseScene(scene, true);
+            }
+
             if (m_uiRoot != null)
+            {
                 Object.Destroy(m_uiRoot.gameObject);
+            }
+
             m_uiRoot = null;
         }
 
@@ -75,8 +81,13 @@ namespace Common
         {
             m_scenes.RemoveAll(s => s == null);
             foreach (UIScene scene in m_scenes)
+            {
                 if (scene is T)
+                {
                     return (T)scene;
+                }
+            }
+
             return null;
         }
 
@@ -120,16 +131,25 @@ namespace Common
         public void CloseAllSceneButTypeOf(List<string> typeNames)
         {
             foreach (UIScene scene in m_scenes.ToArray())
+            {
                 if (scene != null && !typeNames.Contains(scene.GetType().Name))
+                {
                     CloseScene(scene, true);
+                }
+            }
         }
 
         /// <summary>Shows again the panels that ShowAllExclude hid.</summary>
         public void ShowAll()
         {
             foreach (UIScene scene in m_layerHidden)
+            {
                 if (scene != null)
+                {
                     scene.gameObject.SetActive(true);
+                }
+            }
+
             m_layerHidden.Clear();
         }
 

@@ -17,7 +17,9 @@ namespace Common
         {
             go.layer = layer;
             foreach (Transform child in go.transform)
+            {
                 child.gameObject.SetLayer(layer);
+            }
         }
 
         /// <summary>Sets the order the object (and, with children, all below it) is drawn in; nothing is drawn here.</summary>

@@ -19,7 +19,10 @@ namespace Database
         public static string DecodeFromUtf8(string s)
         {
             if (s == null)
+            {
                 return null;
+            }
+
             return Encoding.UTF8.GetString(Encoding.Latin1.GetBytes(s));
         }
 
@@ -33,7 +36,10 @@ namespace Database
             var table = new DataTable();
             q.GetField(field);
             if (L.IsTable(-1))
+            {
                 ReadLuaArray(L, table);
+            }
+
             L.SetTop(top);
             return table;
         }
@@ -57,13 +63,22 @@ namespace Database
                     value = sub;
                 }
                 else if (L.IsBoolean(-1))
+                {
                     value = L.ToBoolean(-1);
+                }
                 else if (L.IsInteger(-1))
+                {
                     value = L.ToInteger(-1);
+                }
                 else if (L.IsNumber(-1))
+                {
                     value = L.ToNumber(-1);
+                }
                 else if (L.IsString(-1))
+                {
                     value = DecodeFromUtf8(L.ToString(-1));
+                }
+
                 table.Add(value);
                 L.SetTop(array);
             }

@@ -21,7 +21,9 @@ namespace Database
             m_dbName = dbName;
             m_read = read;
             if (LuaDatabase.sharedInstance.Load(dbName))
+            {
                 DBLoadedItems.MarkAutoLoaded(dbName, typeof(T));
+            }
         }
 
         /// <summary>The row of an id; null for 0 or a missing one.</summary>
@@ -40,7 +42,10 @@ namespace Database
         {
             T row;
             if (m_rows.TryGetValue(key, out row))
+            {
                 return row;
+            }
+
             LuaDatabase db = LuaDatabase.sharedInstance;
             ILuaState L = db.GetLuaState();
             int top = db.GetLuaTop();
@@ -48,15 +53,28 @@ namespace Database
             {
                 db.PushDataset(m_dbName);
                 if (!L.IsTable(-1))
+                {
                     return null;
+                }
+
                 if (key is int)
+                {
                     L.RawGetI(-1, (int)key);
+                }
                 else
+                {
                     L.GetField(-1, (string)key);
+                }
+
                 if (!L.IsTable(-1))
+                {
                     return null;
+                }
+
                 using (LuaDatabase.Query q = db.CreateQuery(-1))
+                {
                     row = m_read(q, key is int ? (int)key : 0);
+                }
             }
             finally
             {

@@ -16,7 +16,10 @@ namespace Database
             DataTable cost = Dataset.LoadArray("materialcost", q);
             row.materialcost = new Materialcost[cost.GetArrayCount()];
             for (int i = 0; i < row.materialcost.Length; i++)
+            {
                 row.materialcost[i] = new Materialcost { id = cost.GetTable(i).GetInteger(0), needNum = cost.GetTable(i).GetInteger(1) };
+            }
+
             return row;
         });
 

@@ -30,7 +30,10 @@ namespace Database
                     data.describe = Dataset.DecodeFromUtf8(row.RawGetString("describe"));
                     DataTable pre = Dataset.LoadArray("preID", row);
                     for (int i = 0; i < pre.GetArrayCount(); i++)
+                    {
                         data.preID.Add(pre.GetInteger(i));
+                    }
+
                     levels.Add(data);
                 }
             });

@@ -12,7 +12,10 @@ namespace Database
             var row = new GuildWineBottle { id = id, dringk_number = q.RawGetInt("dringk_number"), once_time = q.RawGetInt("once_time") };
             row.once_drink_exp = new int[exp.GetArrayCount()];
             for (int i = 0; i < row.once_drink_exp.Length; i++)
+            {
                 row.once_drink_exp[i] = exp.GetInteger(i);
+            }
+
             return row;
         });
 

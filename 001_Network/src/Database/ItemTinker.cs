@@ -16,7 +16,10 @@ namespace Database
             DataTable need = Dataset.LoadArray("NeedItem", q);
             row.NeedItem = new Materialcost[need.GetArrayCount()];
             for (int i = 0; i < row.NeedItem.Length; i++)
+            {
                 row.NeedItem[i] = new Materialcost { id = need.GetTable(i).GetInteger(0), needNum = need.GetTable(i).GetInteger(1) };
+            }
+
             return row;
         });
 

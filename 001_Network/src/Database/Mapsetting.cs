@@ -72,7 +72,9 @@ namespace Database
             {
                 Mapsetting map = Get(id);
                 if (map.GetLevelName() == levelName && map.GetMapType() == type)
+                {
                     return map;
+                }
             }
             return null;
         }

@@ -32,7 +32,9 @@ namespace Database
         {
             WeddingFireworkshow data;
             if (m_cache.TryGetValue(id, out data))
+            {
                 return data;
+            }
 
             var db = DBUtil.sharedInstance;
             int top = db.GetLuaTop();
@@ -40,7 +42,10 @@ namespace Database
             {
                 int index = db.PushDatasetValue(DBName, id);
                 if (!db.GetLuaState().IsTable(index))
+                {
                     return null;
+                }
+
                 using (var q = db.CreateQuery(index))
                 {
                     data = new WeddingFireworkshow();

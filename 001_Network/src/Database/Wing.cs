@@ -42,8 +42,13 @@ namespace Database
         {
             int id;
             for (int i = 0; useItem != null && i < useItem.GetArrayCount(); i++)
+            {
                 if (useItem.TryGet<int>(i, out id) && id == itemId)
+                {
                     return true;
+                }
+            }
+
             return false;
         }
     }

@@ -12,7 +12,10 @@ public static class WordFilter
     public static string ReplaceKeyWords(string text, TFilterType type)
     {
         if (string.IsNullOrEmpty(text))
+        {
             return text;
+        }
+
         if (m_words == null)
         {
             m_words = new List<string>();
@@ -20,14 +23,18 @@ public static class WordFilter
             {
                 Database.FilterWord row = Database.FilterWord.Get(id);
                 if (row != null && !string.IsNullOrEmpty(row.word))
+                {
                     m_words.Add(row.word);
+                }
             }
         }
         foreach (string word in m_words)
         {
             int at;
             while ((at = text.IndexOf(word, System.StringComparison.OrdinalIgnoreCase)) >= 0)
+            {
                 text = text.Substring(0, at) + new string('*', word.Length) + text.Substring(at + word.Length);
+            }
         }
         return text;
     }

@@ -21,7 +21,10 @@ namespace Network
             {
                 List<NetMessageHandler> list;
                 if (!m_handlersByType.TryGetValue(pair.Key, out list))
+                {
                     m_handlersByType[pair.Key] = list = new List<NetMessageHandler>();
+                }
+
                 list.Add(pair.Value);
             }
         }
@@ -38,16 +41,26 @@ namespace Network
         {
             List<NetMessageHandler> list;
             if (m_handlersByType.TryGetValue(msg.GetId(), out list))
+            {
                 foreach (var handler in list.ToArray())
+                {
                     handler(msg);
+                }
+            }
         }
 
         public void Dispose()
         {
             if (m_handlers == null)
+            {
                 return;
+            }
+
             foreach (var pair in m_handlers)
+            {
                 m_handlersByType[pair.Key].Remove(pair.Value);
+            }
+
             m_handlers = null;
         }
     }

@@ -36,7 +36,9 @@ namespace Network
                 MethodInfo create = type.GetMethod("Create", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(BinaryReader) }, null);
                 FieldInfo id = type.GetField("ID", BindingFlags.Public | BindingFlags.Static);
                 if (typeof(BaseMessage).IsAssignableFrom(type) && create != null && id != null)
+                {
                     creators[(MessageType)id.GetValue(null)] = (Func<BinaryReader, BaseMessage>)create.CreateDelegate(typeof(Func<BinaryReader, BaseMessage>));
+                }
             }
             return creators;
         }
@@ -51,7 +53,10 @@ namespace Network
         {
             m_socket.Close();
             if (m_heartBeatReg != null)
+            {
                 m_heartBeatReg.Dispose();
+            }
+
             m_heartBeatReg = null;
         }
 
@@ -93,7 +98,9 @@ namespace Network
             {
                 Func<BinaryReader, BaseMessage> create;
                 if (m_creators.TryGetValue(frame.id, out create))
+                {
                     NetMessageReg.Dispatch(create(new BinaryReader(new MemoryStream(frame.payload))));
+                }
             }
         }
     }

@@ -67,7 +67,10 @@ namespace Network
         {
             m_status = Status.Disconnected;
             if (m_client != null)
+            {
                 m_client.Close();
+            }
+
             m_client = null;
             m_stream = null;
         }
@@ -87,7 +90,9 @@ namespace Network
             catch (Exception e) when (e is IOException || e is ObjectDisposedException)
             {
                 if (m_stream == stream)
+                {
                     m_status = Status.Disconnected;
+                }
             }
         }
 
@@ -112,7 +117,10 @@ namespace Network
         public void Flush()
         {
             if (m_status != Status.Connected || m_sendBuffer.Length == 0)
+            {
                 return;
+            }
+
             try
             {
                 m_sendBuffer.WriteTo(m_stream);

@@ -19,7 +19,10 @@ namespace UniLuax
             get
             {
                 if (m_sharedInstance == null)
+                {
                     m_sharedInstance = new LuaDatabase();
+                }
+
                 return m_sharedInstance;
             }
         }
@@ -45,15 +48,24 @@ namespace UniLuax
         public bool Load(string name)
         {
             if (m_loaded.Contains(name))
+            {
                 return true;
+            }
+
             string file = Path.Combine(DatabasePath, name + ".lua");
             if (!File.Exists(file))
+            {
                 return false;
+            }
+
             int top = m_L.GetTop();
             try
             {
                 if (!m_L.DoBytes(File.ReadAllBytes(file), name) || !m_L.IsTable(-1))
+                {
                     return false;
+                }
+
                 m_L.SetGlobal(GlobalName(name));
                 m_loaded.Add(name);
                 return true;
@@ -72,7 +84,10 @@ namespace UniLuax
         public bool Unload(string name)
         {
             if (!m_loaded.Remove(name))
+            {
                 return false;
+            }
+
             m_L.PushNil();
             m_L.SetGlobal(GlobalName(name));
             return true;
@@ -115,9 +130,14 @@ namespace UniLuax
         {
             PushDataset(name);
             if (m_L.IsTable(-1))
+            {
                 m_L.RawGetI(-1, id);
+            }
             else
+            {
                 m_L.PushNil();
+            }
+
             m_L.Remove(-2);
             return m_L.GetTop();
         }
@@ -133,9 +153,14 @@ namespace UniLuax
             for (int i = 1; i < parts.Length; i++)
             {
                 if (m_L.IsTable(-1))
+                {
                     m_L.RawGetI(-1, long.Parse(parts[i].TrimEnd(']')));
+                }
                 else
+                {
                     m_L.PushNil();
+                }
+
                 m_L.Remove(-2);
             }
         }
@@ -167,15 +192,22 @@ namespace UniLuax
         List<int> ReadIKeys(bool sort, Comparison<int> pred)
         {
             if (!m_L.IsTable(-1))
+            {
                 return null;
+            }
+
             var keys = new List<int>();
             LuaTable_iForEach(m_L, (L, id) => keys.Add(id));
             if (sort)
             {
                 if (pred == null)
+                {
                     keys.Sort();
+                }
                 else
+                {
                     keys.Sort(pred);
+                }
             }
             return keys;
         }
@@ -206,7 +238,10 @@ namespace UniLuax
             {
                 int key = L.GetTop() - 1;
                 if (L.IsInteger(key))
+                {
                     action(L, (int)L.ToInteger(key));
+                }
+
                 L.SetTop(key);
             }
         }

@@ -33,7 +33,10 @@ namespace Daily
         {
             ulong now = GameTime.GetCurTime;
             if (m_startTime == 0 || now < m_startTime)
+            {
                 return;
+            }
+
             answers = m_intervalTime == 0 ? 1 : (int)((now - m_startTime) / m_intervalTime) + 1;
         }
     }

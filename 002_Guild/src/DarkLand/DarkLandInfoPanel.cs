@@ -9,7 +9,9 @@ namespace DarkLand
         {
             DarkLandInfoPanel panel = UIManager.Instance.FindUISceneByType<DarkLandInfoPanel>();
             if (panel != null)
+            {
                 UIManager.Instance.CloseScene(panel, true);
+            }
         }
     }
 }

@@ -12,7 +12,10 @@ namespace Diamond
         {
             DiamondPanel panel = UIManager.Instance.FindUISceneByType<DiamondPanel>();
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<DiamondPanel>("UI/Panel/Diamond/DiamondPanel");
+            }
+
             panel.gameObject.SetActive(true);
             return panel;
         }

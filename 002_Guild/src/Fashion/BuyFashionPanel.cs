@@ -13,7 +13,10 @@ namespace Fashion
         {
             BuyFashionPanel panel = UIManager.Instance.FindUISceneByType<BuyFashionPanel>();
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<BuyFashionPanel>("UI/Panel/Fashion/BuyFashionPanel");
+            }
+
             panel.gameObject.SetActive(true);
             panel.transform.Find("Name").GetComponent<UILabel>().text = data.Name[ItemCheck.GetCareer];
             panel.transform.Find("Time").GetComponent<UILabel>().text = data.TimeDes;

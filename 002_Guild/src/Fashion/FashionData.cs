@@ -39,9 +39,15 @@ namespace Fashion
             get
             {
                 if (Time >= FashionManager.SecendsOneDay * FashionManager.Instance.foreverDay)
+                {
                     return TextManager.GetText_S(TextDef.Fashion_Forever);
+                }
+
                 if (Time <= 0)
+                {
                     return TextManager.GetText_S(TextDef.Fashion_Expired);
+                }
+
                 return string.Format(TextManager.GetText_S(TextDef.Fashion_TimeLeft), Time / FashionManager.SecendsOneDay, Time % FashionManager.SecendsOneDay / 3600);
             }
         }

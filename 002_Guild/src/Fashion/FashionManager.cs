@@ -32,7 +32,10 @@ namespace Fashion
         {
             Sig.property.slot_AttributeChange_int -= OnAttributeChange;
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             FashionList = new List<FashionData>();
         }
@@ -46,7 +49,10 @@ namespace Fashion
                 {
                     Database.Fashion row = Database.Fashion.Get((int)info.m_fashionID);
                     if (row == null)
+                    {
                         continue;
+                    }
+
                     data = new FashionData(row);
                     FashionList.Add(data);
                 }
@@ -59,7 +65,9 @@ namespace Fashion
         void OnAttributeChange(Character character, RolebaseAttribute type, int value, bool relativeValue)
         {
             if (type == RolebaseAttribute._FashionBegin || type == RolebaseAttribute.FashionMinorHand || type == RolebaseAttribute.FashionClothes)
+            {
                 Sig.fashion.emit_ChangeFashion(character, type, value);
+            }
         }
 
         public FashionData GetFashionByID(int id)
@@ -79,7 +87,10 @@ namespace Fashion
             FashionList.Sort((a, b) =>
             {
                 if ((a.Time > 0) != (b.Time > 0))
+                {
                     return a.Time > 0 ? -1 : 1;
+                }
+
                 return a.Quality != b.Quality ? b.Quality - a.Quality : a.ID - b.ID;
             });
         }
@@ -102,13 +113,18 @@ namespace Fashion
         public static TProperty[] GetPropertyByCareer(Database.Fashion row, int career)
         {
             if (row == null)
+            {
                 return null;
+            }
+
             var list = new List<TProperty>();
             for (int i = 0; i < row.property.GetArrayCount(); i++)
             {
                 Common.DataTable p = row.property.GetTable(i);
                 if (p.GetInteger(3) == 0 || p.GetInteger(3) == career)
+                {
                     list.Add(new TProperty { id = p.GetInteger(0), value = (float)p.GetNumber(1), calcType = p.GetInteger(2) == 1 });
+                }
             }
             return list.ToArray();
         }
@@ -130,7 +146,9 @@ namespace Fashion
                     case Career.Mechanic: props = row.MechanicProperty; break;
                 }
                 if (props != null)
+                {
                     list.AddRange(props);
+                }
             }
             return list.ToArray();
         }

@@ -11,7 +11,10 @@ namespace Fashion
         {
             FashionTips tips = UIManager.Instance.FindUISceneByType<FashionTips>();
             if (tips == null)
+            {
                 tips = UIManager.Instance.OpenScene<FashionTips>("UI/Panel/Tips/FashionTips");
+            }
+
             tips.gameObject.SetActive(true);
             tips.transform.Find("Name").GetComponent<UILabel>().text = career > 0 && career < data.Name.Length ? data.Name[career] : string.Empty;
             tips.transform.Find("Time").GetComponent<UILabel>().text = data.TimeDes;

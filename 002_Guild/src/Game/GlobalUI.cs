@@ -30,7 +30,10 @@ namespace Game
         {
             T panel = TryGet<T>(group, index);
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<T>("UI/Panel/" + typeof(T).Name + "/" + typeof(T).Name);
+            }
+
             return panel;
         }
     }

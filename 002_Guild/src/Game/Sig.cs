@@ -20,7 +20,9 @@ namespace Game
             public static void emit_ChangeMap(Mapsetting map)
             {
                 if (slot_ChangeMap != null)
+                {
                     slot_ChangeMap(map);
+                }
             }
 
             /// <summary>The player entered the scene of a map (by id).</summary>
@@ -31,7 +33,9 @@ namespace Game
             public static void emit_EnterScene(int mapId)
             {
                 if (slot_EnterScene != null)
+                {
                     slot_EnterScene(mapId);
+                }
             }
         }
 
@@ -45,7 +49,9 @@ namespace Game
             public static void emit_AttributeChange_int(Character character, RolebaseAttribute type, int value, bool relativeValue)
             {
                 if (slot_AttributeChange_int != null)
+                {
                     slot_AttributeChange_int(character, type, value, relativeValue);
+                }
             }
         }
 
@@ -57,7 +63,9 @@ namespace Game
             public static void emit_OnGuildDetailInfo(GS2U_OpenGuildForm info)
             {
                 if (slot_OnGuildDetailInfo != null)
+                {
                     slot_OnGuildDetailInfo(info);
+                }
             }
         }
 
@@ -69,7 +77,9 @@ namespace Game
             public static void emit_GuildGrabMap(List<ExpeditionMapInfo> maps)
             {
                 if (slot_GuildGrabMap != null)
+                {
                     slot_GuildGrabMap(maps);
+                }
             }
         }
 
@@ -81,7 +91,9 @@ namespace Game
             public static void emit_PetSpirite()
             {
                 if (slot_PetSpirite != null)
+                {
                     slot_PetSpirite();
+                }
             }
 
             /// <summary>The pet territory battle's cities arrived, or one city changed.</summary>
@@ -95,25 +107,33 @@ namespace Game
             public static void emit_NoticeCityList(List<global::MountAndPet.CityInfo> cities)
             {
                 if (slot_NoticeCityList != null)
+                {
                     slot_NoticeCityList(cities);
+                }
             }
 
             public static void emit_NoticeCityOne(global::MountAndPet.CityInfo city)
             {
                 if (slot_NoticeCityOne != null)
+                {
                     slot_NoticeCityOne(city);
+                }
             }
 
             public static void emit_NoticeSackNum(int num)
             {
                 if (slot_NoticeSackNum != null)
+                {
                     slot_NoticeSackNum(num);
+                }
             }
 
             public static void emit_NoticeBattleReport(List<PvpBattleReportInfo> reports)
             {
                 if (slot_NoticeBattleReport != null)
+                {
                     slot_NoticeBattleReport(reports);
+                }
             }
         }
 
@@ -131,7 +151,9 @@ namespace Game
             public static void emit_OnRecvRankInfo(byte type)
             {
                 if (slot_OnRecvRankInfo != null)
+                {
                     slot_OnRecvRankInfo(type);
+                }
             }
         }
 
@@ -145,13 +167,17 @@ namespace Game
             public static void emit_UpdateFashion(Fashion.FashionData data)
             {
                 if (slot_UpdateFashion != null)
+                {
                     slot_UpdateFashion(data);
+                }
             }
 
             public static void emit_ChangeFashion(Character character, RolebaseAttribute type, int value)
             {
                 if (slot_ChangeFashion != null)
+                {
                     slot_ChangeFashion(character, type, value);
+                }
             }
         }
 
@@ -167,7 +193,9 @@ namespace Game
             public static void emit_GoodsUpdateAll(byte bagType)
             {
                 if (slot_GoodsUpdateAll != null)
+                {
                     slot_GoodsUpdateAll(bagType);
+                }
             }
         }
 
@@ -181,13 +209,17 @@ namespace Game
             public static void emit_HeartBeatSent()
             {
                 if (slot_HeartBeatSent != null)
+                {
                     slot_HeartBeatSent();
+                }
             }
 
             public static void emit_HeartBeatReceived()
             {
                 if (slot_HeartBeatReceived != null)
+                {
                     slot_HeartBeatReceived();
+                }
             }
         }
 
@@ -199,7 +231,9 @@ namespace Game
             public static void emit_NetConditionChanged(Network.SocketClient.Status status)
             {
                 if (slot_NetConditionChanged != null)
+                {
                     slot_NetConditionChanged(status);
+                }
             }
         }
 
@@ -211,7 +245,9 @@ namespace Game
             public static void emit_PlayerRevived(Player player)
             {
                 if (slot_PlayerRevived != null)
+                {
                     slot_PlayerRevived(player);
+                }
             }
 
             /// <summary>A menu function has (or no longer has) something new to show (MainPrompt).</summary>
@@ -220,7 +256,9 @@ namespace Game
             public static void emit_PlayerPrompt(TMenuType type, bool isPrompt)
             {
                 if (slot_PlayerPrompt != null)
+                {
                     slot_PlayerPrompt(type, isPrompt);
+                }
             }
         }
 
@@ -236,7 +274,9 @@ namespace Game
             public static void emit_ClearCornerMark(int guideId)
             {
                 if (slot_ClearCornerMark != null)
+                {
                     slot_ClearCornerMark(guideId);
+                }
             }
         }
 
@@ -252,13 +292,17 @@ namespace Game
             public static void emit_TeamMemberChanged(TeamManager.TeamInfo team, ulong whoChanged)
             {
                 if (slot_TeamMemberChanged != null)
+                {
                     slot_TeamMemberChanged(team, whoChanged);
+                }
             }
 
             public static void emit_PrepareEnterCopy(int seconds)
             {
                 if (slot_PrepareEnterCopy != null)
+                {
                     slot_PrepareEnterCopy(seconds);
+                }
             }
         }
 
@@ -273,25 +317,33 @@ namespace Game
             public static void emit_OnRecvQuestion()
             {
                 if (slot_OnRecvQuestion != null)
+                {
                     slot_OnRecvQuestion();
+                }
             }
 
             public static void emit_OnRecvAnswerResult(GS2U_PlayerAnswerResult msg)
             {
                 if (slot_OnRecvAnswerResult != null)
+                {
                     slot_OnRecvAnswerResult(msg);
+                }
             }
 
             public static void emit_OnRecvAnswerInfo(GS2U_PlayerAnswerInfo msg)
             {
                 if (slot_OnRecvAnswerInfo != null)
+                {
                     slot_OnRecvAnswerInfo(msg);
+                }
             }
 
             public static void emit_OnRecvLastResult()
             {
                 if (slot_OnRecvLastResult != null)
+                {
                     slot_OnRecvLastResult();
+                }
             }
         }
 
@@ -303,7 +355,9 @@ namespace Game
             public static void emit_NPCTalk(ulong code, int npcId)
             {
                 if (slot_NPCTalk != null)
+                {
                     slot_NPCTalk(code, npcId);
+                }
             }
         }
 
@@ -315,7 +369,9 @@ namespace Game
             public static void emit_OnActStateChanged(int id, bool isOpen)
             {
                 if (slot_OnActStateChanged != null)
+                {
                     slot_OnActStateChanged(id, isOpen);
+                }
             }
         }
     }

@@ -39,7 +39,10 @@ namespace Goods
         public override void Uninitialize()
         {
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             UninitializeData();
         }
@@ -107,7 +110,10 @@ namespace Goods
         {
             int capacity;
             if (!m_capacities.TryGetValue(type, out capacity))
+            {
                 return 0;
+            }
+
             return System.Math.Max(0, capacity - GetBackpackInfoByType(type).m_goodsOfIndex.Count);
         }
 
@@ -119,7 +125,9 @@ namespace Goods
             {
                 Database.Item row = info is ItemInfo ? Database.Item.Get((int)info.m_id) : null;
                 if (row != null && row.useType == useType)
+                {
                     list.Add((ItemInfo)info);
+                }
             }
             return list;
         }
@@ -132,7 +140,10 @@ namespace Goods
         {
             float last;
             if (checkInterval && m_useTimes.TryGetValue(id, out last) && UnityEngine.Time.time - last < interval)
+            {
                 return;
+            }
+
             m_useTimes[id] = UnityEngine.Time.time;
             U2GS_PlayerUseItem msg = new U2GS_PlayerUseItem();
             msg.m_uid = uid;
@@ -145,8 +156,13 @@ namespace Goods
         {
             var list = new List<EquipInfo>();
             foreach (GoodsInfoBase info in GetBackpackInfoByType(ContainerType.Item_Location_Bag).m_goodsOfIndex.Values)
+            {
                 if (info is EquipInfo && info.m_id == id)
+                {
                     list.Add((EquipInfo)info);
+                }
+            }
+
             return list;
         }
 
@@ -160,7 +176,10 @@ namespace Goods
         public static long GetItemNum(int kind, int id, bool wealth)
         {
             if (wealth)
+            {
                 return LPersistentData.props == null ? 0 : LPersistentData.props.GetBaseProp<long>(m_wealth[(WealthType)id]);
+            }
+
             return Instance.GetItemCountInBag(id);
         }
 
@@ -172,8 +191,13 @@ namespace Goods
         {
             int count = 0;
             foreach (GoodsInfoBase info in GetBackpackInfoByType(type).m_goodsOfIndex.Values)
+            {
                 if (info.m_id == id && (bind < 0 || info.isBind == (bind == 1)))
+                {
                     count += (int)info.m_count;
+                }
+            }
+
             return count;
         }
     }

@@ -23,7 +23,9 @@ namespace Goods
         public void UpdateAll()
         {
             for (int i = 0; i < slots; i++)
+            {
                 UpdateOne((byte)i);
+            }
         }
 
         public void UpdateOne(byte index)
@@ -53,7 +55,9 @@ namespace Goods
             GoodsInfoBase info = UICustomDataHolder.Get(go).data as GoodsInfoBase;
             StoragePanel panel = UIManager.Instance.FindUISceneByType<StoragePanel>();
             if (info != null && panel != null)
+            {
                 panel.SetButtonInfo(info);
+            }
         }
     }
 }

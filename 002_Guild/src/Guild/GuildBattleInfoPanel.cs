@@ -17,7 +17,10 @@ namespace Guild
         {
             GuildBattleInfoPanel panel = UIManager.Instance.FindUISceneByType<GuildBattleInfoPanel>();
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<GuildBattleInfoPanel>("UI/Panel/GuildBattle/GuildBattleInfoPanel");
+            }
+
             panel.gameObject.SetActive(true);
             return panel;
         }
@@ -41,7 +44,9 @@ namespace Guild
                 show(row, entries[i]);
             }
             for (int i = n; i < list.childCount; i++)
+            {
                 list.GetChild(i).gameObject.SetActive(false);
+            }
         }
 
         public void NotifyRank(List<GuildWarRank> ranks)

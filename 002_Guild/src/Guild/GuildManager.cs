@@ -26,7 +26,10 @@ namespace Guild
         public override void Uninitialize()
         {
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             GuildDetailInfo = null;
             WineInfo = null;
@@ -44,7 +47,9 @@ namespace Guild
         {
             WineInfo = msg;
             if (Common.UIManager.Instance.FindUISceneByType<GuildTechDrink>() != null)
+            {
                 GuildTechDrink.Open();
+            }
         }
     }
 }

@@ -11,7 +11,10 @@ namespace Guild
         {
             GuildMissionPanel panel = UIManager.Instance.FindUISceneByType<GuildMissionPanel>();
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<GuildMissionPanel>("UI/Panel/Guild/GuildMissionPanel");
+            }
+
             panel.gameObject.SetActive(true);
             return panel;
         }
@@ -20,7 +23,9 @@ namespace Guild
         {
             GuildMissionPanel panel = UIManager.Instance.FindUISceneByType<GuildMissionPanel>();
             if (panel != null)
+            {
                 UIManager.Instance.CloseScene(panel, true);
+            }
         }
 
         void Awake()

@@ -23,10 +23,16 @@ namespace HUD
         public override void Uninitialize()
         {
             foreach (ulong code in new List<ulong>(m_plates.Keys))
+            {
                 RemoveCharaMsg(code);
+            }
+
             m_marks.Clear();
             if (m_root != null)
+            {
                 Object.Destroy(m_root.gameObject);
+            }
+
             m_root = null;
         }
 
@@ -54,14 +60,22 @@ namespace HUD
         {
             Entry_CharaMsg plate;
             if (!m_plates.TryGetValue(code, out plate))
+            {
                 return null;
+            }
+
             Entry_SpecialMark mark = new Entry_SpecialMark();
             UISprite sprite = new GameObject(boss ? "Boss" : "Mark").AddComponent<UISprite>();
             sprite.transform.parent = plate.label.transform;
             if (boss)
+            {
                 mark.monsterMark_Boss = sprite;
+            }
             else
+            {
                 mark.monsterMark = sprite;
+            }
+
             m_marks[code] = mark;
             return mark;
         }
@@ -71,7 +85,10 @@ namespace HUD
         {
             Entry_CharaMsg entry;
             if (!m_plates.TryGetValue(code, out entry))
+            {
                 return;
+            }
+
             Object.Destroy(entry.label.gameObject);
             m_plates.Remove(code);
             m_marks.Remove(code);

@@ -29,7 +29,10 @@ namespace HUD
         {
             UninitializeData();
             if (m_root != null)
+            {
                 Object.Destroy(m_root.gameObject);
+            }
+
             m_root = null;
         }
 

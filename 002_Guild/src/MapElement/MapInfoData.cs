@@ -23,9 +23,15 @@ namespace MapElement
                 Npc npc = Npc.Get(id);
                 Database.Mapsetting map = Database.Mapsetting.Get(npc.mapid);
                 if (map == null || map.GetLevelName() != sceneName)
+                {
                     continue;
+                }
+
                 if (body == null)
+                {
                     body = new MapBody();
+                }
+
                 body.mapNpcStubs.Add(new NpcStubData { m_id = id, m_pos = npc.position });
             }
             return body;

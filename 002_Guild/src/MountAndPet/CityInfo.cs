@@ -42,7 +42,10 @@ namespace MountAndPet
             Icon = row.icon;
             Level = row.level;
             if (row.pos != null && row.pos.GetArrayCount() >= 2)
+            {
                 Postion = new Vector3((float)row.pos.GetNumber(0), (float)row.pos.GetNumber(1), 0);
+            }
+
             if (row.reward != null && row.reward.GetArrayCount() >= 2)
             {
                 RewardOne.ID = row.reward.GetInteger(0);

@@ -29,7 +29,10 @@ namespace MountAndPet
         public override void Uninitialize()
         {
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             MAPetList = new List<MAPNode>();
             PetSpiriteInfo = null;
@@ -39,7 +42,10 @@ namespace MountAndPet
         {
             var list = new List<MAPNode>();
             foreach (PetNode p in msg.m_pets ?? new List<PetNode>())
+            {
                 list.Add(new MAPNode { ID = p.m_id, Name = p.m_name, Icon = p.m_icon, Quality = p.m_quality, BaseBattleValue = p.m_battleValue, BattleValue = p.m_battleValue, Status = p.m_status, IsLight = p.m_isLight, IsSpecial = p.m_isSpecial, reBorn = p.m_reBorn, SkillList = p.m_skills ?? new List<PetSkillBaseInfo>() });
+            }
+
             MAPetList = list;
         }
 
@@ -59,7 +65,9 @@ namespace MountAndPet
             {
                 pet.BattleValue = pet.BaseBattleValue;
                 foreach (ulong uid in Rune.RuneManager.Instance.GetRuneUIDs(pet.ID))
+                {
                     pet.BattleValue += Rune.RuneManager.Instance.GetRuneInfoPower(Rune.RuneManager.Instance.GetRuneInfo(uid));
+                }
             }
         }
 

@@ -13,7 +13,10 @@ namespace MountAndPet
         {
             MAndPPanel panel = UIManager.Instance.FindUISceneByType<MAndPPanel>();
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<MAndPPanel>("UI/Panel/MountAndPet/MAndPPanel");
+            }
+
             panel.gameObject.SetActive(true);
             return panel;
         }

@@ -45,7 +45,10 @@ namespace MountAndPet
             IncomeTime = new int[4];
             GlobalSetup setting = GlobalSetup.Get("petpvp_income");
             for (int i = 0; setting != null && setting.setpara != null && i < setting.setpara.GetArrayCount() && i < IncomeTime.Length; ++i)
+            {
                 IncomeTime[i] = setting.setpara.GetInteger(i);
+            }
+
             setting = GlobalSetup.Get("petpvp_time");
             if (setting != null && setting.setpara != null && setting.setpara.GetArrayCount() >= 2)
             {
@@ -57,7 +60,10 @@ namespace MountAndPet
         public override void Uninitialize()
         {
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             m_cities = new List<CityInfo>();
             m_reports = new List<PvpBattleReportInfo>();
@@ -78,7 +84,10 @@ namespace MountAndPet
             {
                 PetCity row = PetCity.Get(info.m_cityID);
                 if (row == null)
+                {
                     continue;
+                }
+
                 CityInfo city = new CityInfo(row);
                 city.SetServerInfo(info);
                 cities.Add(city);
@@ -98,7 +107,10 @@ namespace MountAndPet
         {
             CityInfo city = msg.m_pi == null ? null : GetCityInfoByID(msg.m_pi.m_cityID);
             if (city == null)
+            {
                 return;
+            }
+
             city.SetServerInfo(msg.m_pi);
             CountCaptured();
             Game.Sig.MountAndPet.emit_NoticeCityOne(city);

@@ -14,7 +14,10 @@ namespace MountAndPet
         {
             PetPVPBattlePanel panel = UIManager.Instance.FindUISceneByType<PetPVPBattlePanel>();
             if (panel == null)
+            {
                 panel = UIManager.Instance.OpenScene<PetPVPBattlePanel>("UI/Panel/MountAndPet/PetPVPBattlePanel");
+            }
+
             panel.Show(city);
             return panel;
         }

@@ -19,7 +19,10 @@ namespace NewMission
         {
             PlayerBT.Blackboard board = LPersistentData.backboard;
             if (board == null)
+            {
                 return;
+            }
+
             board.QueSubGole.Clear();
             board.QueSubGole.AddRange(steps);
             board.IsAutoMiss = true;

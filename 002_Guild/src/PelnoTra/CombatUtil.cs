@@ -11,7 +11,10 @@ namespace PelnoTra
         public static bool IsInAssociation(Character a, Character b)
         {
             if (a == null || b == null || a.props == null || b.props == null)
+            {
                 return false;
+            }
+
             ulong guild = a.props.GetBaseProp<ulong>(RolebaseAttribute.GuildID);
             return guild != 0 && guild == b.props.GetBaseProp<ulong>(RolebaseAttribute.GuildID);
         }

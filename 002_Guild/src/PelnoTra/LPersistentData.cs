@@ -47,7 +47,10 @@ namespace PelnoTra
         public static void Uninitialize()
         {
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             props = null;
         }
@@ -56,14 +59,19 @@ namespace PelnoTra
         static void OnNetMessage(GS2U_RoleProperties msg)
         {
             if (props == null)
+            {
                 props = new RolePropertyComponent();
+            }
+
             foreach (RoleProperty p in msg.m_props ?? new List<RoleProperty>())
             {
                 var attr = (RolebaseAttribute)p.m_attribute;
                 props.SetBaseProp(attr, string.IsNullOrEmpty(p.m_text) ? (object)p.m_value : p.m_text);
                 Scene scene = WorldState.activeScene;
                 if (string.IsNullOrEmpty(p.m_text))
+                {
                     Sig.property.emit_AttributeChange_int(scene == null ? null : scene.GetLocalPlayer(), attr, (int)p.m_value, false);
+                }
             }
         }
     }

@@ -24,7 +24,10 @@ namespace PelnoTra
         public void PostUIInfo(Transform uiAnchor, float uiSizeHeight, string playAnimationName, WrapMode playMode = WrapMode.Loop, bool resetModelAttr = true)
         {
             if (uiAnchor == null || root == null)
+            {
                 return;
+            }
+
             this.uiSizeHeight = uiSizeHeight;
             root.parent = uiAnchor;
             root.gameObject.layer = uiAnchor.gameObject.layer;
@@ -47,7 +50,10 @@ namespace PelnoTra
         public void Destroy()
         {
             if (root != null)
+            {
                 Object.Destroy(root.gameObject);
+            }
+
             root = null;
         }
     }

@@ -23,7 +23,9 @@ namespace PelnoTra
             root = new GameObject("Pet_" + id).transform;
             body = root.gameObject.AddComponent<CapsuleCollider>();
             if (m_plugin != null)
+            {
                 m_plugin.OnEquipVisualChangeJustDone();
+            }
         }
 
         public void Play(string animation, WrapMode mode, bool restart = false)
@@ -45,7 +47,10 @@ namespace PelnoTra
         public void Destroy()
         {
             if (root != null)
+            {
                 UnityEngine.Object.Destroy(root.gameObject);
+            }
+
             root = null;
         }
     }

@@ -16,7 +16,10 @@ namespace PelnoTra
         {
             object value;
             if (!m_values.TryGetValue(attr, out value))
+            {
                 return default(T);
+            }
+
             return (T)Convert.ChangeType(value, typeof(T));
         }
 

@@ -66,7 +66,10 @@ namespace PelnoTra
         public void Destroy()
         {
             if (root != null)
+            {
                 Object.Destroy(root.gameObject);
+            }
+
             root = null;
         }
     }

@@ -44,7 +44,10 @@ namespace PelnoTra
         public T Find<T>(ulong code) where T : Entity
         {
             if (code != 0 && code == LPersistentData.playerCode)
+            {
                 return m_localPlayer as T;
+            }
+
             Entity entity;
             return entities.TryGetValue(code, out entity) ? entity as T : null;
         }

@@ -26,9 +26,16 @@ namespace UICommon
         public ItemTips TipsPanelShow(ulong uid, GameObject anchor, UIEventListener.VoidDelegate left = null, UIEventListener.VoidDelegate right = null, bool autoClose = false)
         {
             foreach (ContainerType type in System.Enum.GetValues(typeof(ContainerType)))
+            {
                 foreach (GoodsInfoBase info in BackpackInfoManager.Instance.GetBackpackInfoByType(type).m_goodsOfIndex.Values)
+                {
                     if (info.m_uid == uid)
+                    {
                         return TipsPanelShow(info, anchor);
+                    }
+                }
+            }
+
             return null;
         }
 
@@ -50,10 +57,16 @@ namespace UICommon
         public RuneTips RuneTipsShow(GameObject anchor, RuneInfo rune, bool atAnchor = true, bool operable = true)
         {
             if (rune == null)
+            {
                 return null;
+            }
+
             RuneTips tips = Common.UIManager.Instance.FindUISceneByType<RuneTips>();
             if (tips == null)
+            {
                 tips = Common.UIManager.Instance.OpenScene<RuneTips>("UI/Panel/Tips/RuneTips");
+            }
+
             tips.gameObject.SetActive(true);
             tips.SetInfo(anchor, rune, operable);
             return tips;

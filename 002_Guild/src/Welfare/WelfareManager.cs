@@ -25,7 +25,10 @@ namespace Welfare
         public override void Uninitialize()
         {
             if (m_msgReg != null)
+            {
                 m_msgReg.Dispose();
+            }
+
             m_msgReg = null;
             UninitializeData();
         }

@@ -67,7 +67,10 @@ namespace Game.Tests.Auction
             Assert.False(up.GetComponent<BoxCollider>().enabled);
 
             for (int i = 0; i < 12; i++)
+            {
                 UICamera.Click(down);
+            }
+
             Assert.Equal("100", Raise(panel));
             Assert.False(down.GetComponent<BoxCollider>().enabled);
             Assert.True(up.GetComponent<BoxCollider>().enabled);

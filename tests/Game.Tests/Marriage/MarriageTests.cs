@@ -45,8 +45,13 @@ namespace Game.Tests.Marriage
         static GameObject Slot(WeddingBookingPanel panel, string time)
         {
             foreach (Transform row in panel.transform.Find(Grid))
+            {
                 if (row.Find("Label").GetComponent<UILabel>().text == time)
+                {
                     return row.gameObject;
+                }
+            }
+
             return null;
         }
 

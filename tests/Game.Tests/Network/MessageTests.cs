@@ -12,7 +12,10 @@ namespace Game.Tests.Network
         {
             var ms = new MemoryStream();
             using (var w = new BinaryWriter(ms))
+            {
                 write(w);
+            }
+
             return ms.ToArray();
         }
 

@@ -53,7 +53,10 @@ namespace Game.Tests.Pet
             GameFixture.Click(board, Board + button);
             MessageBox box = global::Common.UIManager.Instance.FindUISceneByType<MessageBox>();
             if (box != null && box.gameObject.activeSelf && box.transform.Find("ButtonCancel").gameObject.activeSelf)
+            {
                 GameFixture.Click(box, "ButtonOk");
+            }
+
             m_game.Pump();
             return m_game.Count("recv U2GS_RefreshPetTask") > before ? m_game.LastReceived("U2GS_RefreshPetTask") : null;
         }
@@ -134,7 +137,9 @@ namespace Game.Tests.Pet
             ChoosePetPanel chooser = GameFixture.Panel<ChoosePetPanel>();
             Assert.Equal("Wolf", GameFixture.Label(chooser, "Offset/ExploreTreasuring/List/petGrid/0/Name"));
             for (int i = 0; i < 3; i++)
+            {
                 GameFixture.Click(chooser, "Offset/ExploreTreasuring/List/petGrid/" + i + "/selecetPet/Switch");
+            }
             // Lost Trail takes two pets: the third is not taken.
             Assert.False(GameFixture.Shown(chooser.transform, "Offset/ExploreTreasuring/List/petGrid/2/selecetPet/Switch/selected"));
             GameFixture.Click(chooser, "Offset/ExploreTreasuring/btnSure");

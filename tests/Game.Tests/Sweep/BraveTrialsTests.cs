@@ -22,7 +22,9 @@ namespace Game.Tests.Sweep
             // A sweep needs a rewarded entry of the stage's map left and five free slots in each bag.
             m_game.Send("GS2U_SendPlayerDailyCountList", "{\"m_playerDailyCountList\": [{\"m_dailyType\": 1, \"m_dailyID\": 5101, \"m_dailyValue\": 0}]}");
             foreach (int bag in new[] { 1, 4, 6 })
+            {
                 m_game.Send("GS2U_ContainerGoods", "{\"m_container\": " + bag + ", \"m_goods\": [], \"m_capacity\": 20}");
+            }
 
             int init = m_game.Count("recv U2GS_WarriorTrialInit ");
             BraveTrialsPanel panel = BraveTrialsPanel.Open();

@@ -30,7 +30,10 @@ namespace Game.Tests.Sweep
         {
             var goods = new List<string>();
             for (int i = 0; i < filled; i++)
+            {
                 goods.Add("{\"m_uid\": " + (700 + i) + ", \"m_id\": 101, \"m_count\": 1, \"m_index\": " + i + "}");
+            }
+
             m_game.Send("GS2U_ContainerGoods", "{\"m_container\": " + (int)bag + ", \"m_goods\": [" + string.Join(", ", goods) + "], \"m_capacity\": " + capacity + "}");
         }
 
@@ -60,8 +63,13 @@ namespace Game.Tests.Sweep
         {
             var rows = new List<Transform>();
             foreach (Transform row in panel.transform.Find(Offset + "Items/DropItem"))
+            {
                 if (row.gameObject.activeSelf)
+                {
                     rows.Add(row);
+                }
+            }
+
             return rows;
         }
 
@@ -73,7 +81,9 @@ namespace Game.Tests.Sweep
             {
                 var info = global::Common.UICustomDataHolder.Get(cell.gameObject).data as GoodsInfoBase;
                 if (info != null)
+                {
                     cells.Add(info.m_id + "x" + info.m_count);
+                }
             }
             return string.Join(" ", cells);
         }

@@ -21,8 +21,13 @@ namespace Game.Tests.Team
         static Transform Row(Component panel, string name)
         {
             foreach (Transform row in panel.transform.Find("Anchor/Members/Grid"))
+            {
                 if (row.Find("name").GetComponent<UILabel>().text == name)
+                {
                     return row;
+                }
+            }
+
             return null;
         }
 

@@ -28,7 +28,9 @@ namespace Common.CommonHelper
             m_start = Time.time;
             m_over = false;
             if (m_onAlarm != null)
+            {
                 m_onAlarm();
+            }
         }
 
         /// <summary>The seconds since the alarm was set.</summary>
@@ -40,12 +42,17 @@ namespace Common.CommonHelper
         public bool OverTime()
         {
             if (Interval < m_time)
+            {
                 return false;
+            }
+
             if (!m_over)
             {
                 m_over = true;
                 if (m_onOverTime != null)
+                {
                     m_onOverTime();
+                }
             }
             return true;
         }

@@ -24,7 +24,10 @@ namespace Common.CommonHelper
             public T GetCacheData()
             {
                 if (m_data == null || !m_valid())
+                {
                     m_data = m_load();
+                }
+
                 return m_data;
             }
 
@@ -40,7 +43,9 @@ namespace Common.CommonHelper
             public void ForEach(Action<TKey, TValue> action)
             {
                 foreach (KeyValuePair<TKey, TValue> pair in this)
+                {
                     action(pair.Key, pair.Value);
+                }
             }
         }
     }

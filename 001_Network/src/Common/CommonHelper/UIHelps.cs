@@ -49,9 +49,14 @@ namespace Common.CommonHelper
             {
                 UITexture uiTexture = go == null ? null : go.GetComponent<UITexture>();
                 if (uiTexture != null)
+                {
                     uiTexture.mainTexture = texture as Texture2D;
+                }
+
                 if (onLoaded != null)
+                {
                     onLoaded(texture);
+                }
             });
         }
 
@@ -77,8 +82,13 @@ namespace Common.CommonHelper
         public static List<Transform> MakeRows(Transform list, GameObject template, int count)
         {
             foreach (Transform child in list)
+            {
                 if (child.gameObject != template)
+                {
                     UnityEngine.Object.Destroy(child.gameObject);
+                }
+            }
+
             var rows = new List<Transform>();
             for (int i = 0; i < count; i++)
             {
@@ -88,7 +98,10 @@ namespace Common.CommonHelper
             }
             UIGrid grid = list.GetComponent<UIGrid>();
             if (grid != null)
+            {
                 grid.repositionNow = true;
+            }
+
             return rows;
         }
 
@@ -106,7 +119,10 @@ namespace Common.CommonHelper
         public static bool GetGameObjectPositionFromUICameraToTagCamera(GameObject go, Camera uiCamera, Camera tagCamera, ref Vector3 pos, float depth)
         {
             if (go == null)
+            {
                 return false;
+            }
+
             pos = go.transform.position;
             return true;
         }
@@ -126,17 +142,24 @@ namespace Common.CommonHelper
         {
             UILabel label = GetComponentInChild<UILabel>(root, path);
             if (label != null)
+            {
                 label.text = text;
+            }
         }
 
         /// <summary>Runs before, waits the seconds, then runs after (either may be null).</summary>
         public static IEnumerator DoFuncAfterFunc(Action before, float seconds, Action after)
         {
             if (before != null)
+            {
                 before();
+            }
+
             yield return new WaitForSeconds(seconds);
             if (after != null)
+            {
                 after();
+            }
         }
 
         /// <summary>Makes the object catch the clicks that fall on it, so they go no further.</summary>
@@ -150,7 +173,9 @@ namespace Common.CommonHelper
         {
             T panel = UIManager.Instance.FindUISceneByType<T>();
             if (panel != null)
+            {
                 UIManager.Instance.CloseScene(panel, true);
+            }
         }
 
         /// <summary>Where a model of that size shows at a UI anchor: the anchor's position.</summary>

@@ -186,10 +186,16 @@ namespace Network.Messages
         {
             short length = s.ReadInt16();
             if (length <= 0)
+            {
                 return null;
+            }
+
             var listValue = new List<T>(length);
             for (int i = 0; i < length; ++i)
+            {
                 listValue.Add(read(s));
+            }
+
             return listValue;
         }
         /// <summary>
@@ -199,7 +205,9 @@ namespace Network.Messages
         {
             Write_Int16(s, (short)(value == null ? 0 : value.Count));
             if (value != null)
+            {
                 value.ForEach(v => write(s, v));
+            }
         }
         /// <summary>
         /// A record of type T read from its own Deserialize.

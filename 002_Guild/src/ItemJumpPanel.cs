@@ -17,9 +17,7 @@ public class ItemJumpPanel : UIScene
 
         panel.gameObject.SetActive(true);
         panel.from = from;
-        Database.Item item = Database.Item.Get(itemId);
-        Database.Equipment equip = Database.Equipment.Get(itemId);
-        panel.transform.Find("Name").GetComponent<UILabel>().text = item != null ? item.name : equip != null ? equip.name : string.Empty;
+        panel.transform.Find("Name").GetComponent<UILabel>().text = ItemSet.GetName(itemId);
         return panel;
     }
 

@@ -19,6 +19,14 @@ public static class ItemSet
         Lock,
     }
 
+    /// <summary>The name of the item of that id, or of the equipment where no item has it; empty for neither.</summary>
+    public static string GetName(int id)
+    {
+        Database.Item item = Database.Item.Get(id);
+        Database.Equipment equip = item == null ? Database.Equipment.Get(id) : null;
+        return item != null ? item.name : equip != null ? equip.name : string.Empty;
+    }
+
     static GameObject SetCell(GameObject parent, GoodsInfoBase info)
     {
         GameObject cell = NGUITools.AddChild(parent, (GameObject)Resources.Load(CellPath));

@@ -16,9 +16,7 @@ public class ItemTips : UIScene
         }
 
         tips.gameObject.SetActive(true);
-        Database.Item item = Database.Item.Get(itemId);
-        Database.Equipment equip = Database.Equipment.Get(itemId);
-        tips.transform.Find("Name").GetComponent<UILabel>().text = item != null ? item.name : equip != null ? equip.name : string.Empty;
+        tips.transform.Find("Name").GetComponent<UILabel>().text = ItemSet.GetName(itemId);
         tips.SetButton("ButtonLeft", left);
         tips.SetButton("ButtonRight", right);
         return tips;

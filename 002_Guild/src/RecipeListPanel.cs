@@ -26,9 +26,7 @@ public abstract class RecipeListPanel : MakeResTemp
             }
 
             List<int> noEnoughId;
-            Item target = Item.Get(tinker.itemid);
-            Equipment equip = Equipment.Get(tinker.itemid);
-            item.transform.Find("Name").GetComponent<UILabel>().text = target != null ? target.name : equip != null ? equip.name : string.Empty;
+            item.transform.Find("Name").GetComponent<UILabel>().text = ItemSet.GetName(tinker.itemid);
             item.transform.Find("CanMake").localScale = ResourceMakeManager.GetNoEnoughMaterialId(tinker.NeedItem, out noEnoughId) ? Vector3.one : Vector3.zero;
             GameObject row = NGUITools.AddChild(m_itemListParent.gameObject, item);
             if (count == 0)

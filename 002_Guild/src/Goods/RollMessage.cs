@@ -13,9 +13,7 @@ namespace Goods
             string text = string.Empty;
             if (item != null)
             {
-                Database.Item row = Database.Item.Get((int)item.m_id);
-                Database.Equipment equip = row == null ? Database.Equipment.Get((int)item.m_id) : null;
-                text = (row != null ? row.name : equip != null ? equip.name : string.Empty) + " x" + item.m_count;
+                text = ItemSet.GetName((int)item.m_id) + " x" + item.m_count;
             }
             transform.Find("Label").GetComponent<UILabel>().text = text;
         }

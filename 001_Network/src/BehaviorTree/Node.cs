@@ -640,7 +640,7 @@ namespace BehaviorTree
                 }
             }
 
-            return RunningStatus.Finish;
+            return RunningStatus.Executing;
         }
         /// <summary>
         /// Protected, so only subclasses can switch between Or and And.

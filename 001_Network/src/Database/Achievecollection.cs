@@ -318,7 +318,8 @@ namespace Database
             int totalCount = 0;
             for (int i = 0; i < allIds.Count; i++)
             {
-                List<int> actItem = Get(allIds[i]).GetItems();
+                Achievecollection record = Get(allIds[i]);
+                List<int> actItem = record != null ? record.GetItems() : null;
                 if (actItem != null)
                 {
                     totalCount += actItem.Count;

@@ -423,7 +423,7 @@ namespace Database
             {
                 Achievement actAchi = Achievement.Get(allKeys[i]);
                 // Only achievements with open equal to 0 count toward the totals and the type map.
-                if (actAchi.open == 0)
+                if (actAchi != null && actAchi.open == 0)
                 {
                     AddAchiToType(actAchi);
                     for (int j = 0; j < actAchi.m_rewardTable.GetArrayCount(); j++)
@@ -481,9 +481,9 @@ namespace Database
                 }
                 else
                 {
-                    // -1 in position 0 means the target is the last value of the step's goal_kill
-                    // array.
-                    if (list[0] != -1)
+                    // -1 or -2 in position 0 means the target is the last value of the step's
+                    // goal_kill array.
+                    if (list[0] != -1 && list[0] != -2)
                     {
                         return list[0];
                     }

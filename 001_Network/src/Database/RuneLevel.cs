@@ -193,7 +193,8 @@ namespace Database {
 				}
 			}
 			RuneLevel data = GetByIdAndLevel(id, level);
-			exp = (int)(exp * data.m_smeltRatio);
+			if (data != null)
+				exp = (int)(exp * data.m_smeltRatio);
             return exp;
         }
 		//根据当前经验获取到达的等级

@@ -145,6 +145,8 @@ namespace Database {
 			if (r == null)
 			return 0;
 			RuneSmeltcost daraEx = Get(r.smeltcost);
+			if (daraEx == null)
+			return 0;
 			return (int)Math.Round(daraEx.ratio_quality[r.quality]*daraEx.cost);
 		}
 }

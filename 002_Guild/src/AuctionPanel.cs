@@ -396,8 +396,8 @@ public class AuctionPanel : UIScene {
                 EventDelegate.Add(ts.onFinished, () =>
                 {
                     label.pivot = UIWidget.Pivot.Left;
-                });
-            });
+                }, true);
+            }, true);
             ts.enabled = true;
         }
     }

@@ -48,6 +48,13 @@ namespace Game.Tests.Auction
             Assert.False(panel.transform.Find(Lot + "auctionBtn").GetComponent<BoxCollider>().enabled);
             Transform log = panel.transform.Find(Lot + "DropDownBg/SceneList/grid");
             Assert.Equal(new[] { "Bram bid 600 gold", "Arin bid 800 gold" }, Enumerable.Range(1, log.childCount).Select(i => log.Find(i.ToString()).GetComponentInChildren<UILabel>().text));
+
+            // A line's tween plays out and back once, then leaves its label on the left.
+            m_game.Wait(0.5f);
+            TweenScale tween = log.Find("1").GetComponent<TweenScale>();
+            Assert.False(tween.enabled);
+            Assert.Empty(tween.onFinished);
+            Assert.Equal(UIWidget.Pivot.Left, log.Find("1").GetComponentInChildren<UILabel>().pivot);
         }
 
         [Fact]

@@ -72,10 +72,10 @@ public class CopyMadeaArtifactPanel : UIScene
             {
                 m_curTime = 0;
             }
-            // Only minutes and seconds are shown, so whole hours are dropped: 3725 seconds becomes
-            // 125 and displays 02:05.
-            m_curTime = m_curTime % 3600;
-            m_timeLabel.text = string.Format("{0:D2}:{1:D2}", m_curTime / 60, m_curTime % 60);
+            // Only minutes and seconds are shown, so whole hours are dropped from the display: 3725
+            // seconds displays 02:05.
+            int shownTime = m_curTime % 3600;
+            m_timeLabel.text = string.Format("{0:D2}:{1:D2}", shownTime / 60, shownTime % 60);
         }
     }
 
@@ -83,6 +83,7 @@ public class CopyMadeaArtifactPanel : UIScene
     {
         // Stops the tick and restores the hidden main-screen parts before the panel goes away.
         CancelInvoke("CountDown");
+        NewMission.MissionManager.Instance.MissUI.SetMissionPanelVisible(true);
         SetMainPanelShow(true);
     }
 }

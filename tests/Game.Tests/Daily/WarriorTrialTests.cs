@@ -68,9 +68,11 @@ namespace Game.Tests.Daily
             Assert.Equal("02:03", GameFixture.Label(panel, "Anchor/Time"));
             Assert.False(main.transform.Find("Left").gameObject.activeSelf);
             Assert.False(main.transform.Find("TopRight/ActivityOffset/MenuTwo").gameObject.activeSelf);
+            Assert.False(NewMission.MissionManager.Instance.MissUI.missionPanelVisible);
 
             m_game.Send("GS2U_EnterMap", "{\"m_mapId\": 1}");
             Assert.False(IsOpen<CopyMadeaArtifactPanel>());
+            Assert.True(NewMission.MissionManager.Instance.MissUI.missionPanelVisible);
             Assert.True(main.transform.Find("Left").gameObject.activeSelf);
             Assert.True(main.transform.Find("TopRight/ActivityOffset/MenuTwo").gameObject.activeSelf);
         }

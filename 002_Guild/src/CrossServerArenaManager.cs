@@ -516,7 +516,7 @@ public class CrossServerArenaManager : Singleton<CrossServerArenaManager>
                     {
                         for (int j = 0; j < arenaStageData.Length - i - 1; j++)
                         {
-                            if (arenaStageData[j].stageValue > arenaStageData[j + 1].stageValue)
+                            if (arenaStageData[j] == null || (arenaStageData[j + 1] != null && arenaStageData[j].stageValue > arenaStageData[j + 1].stageValue))
                             {
                                 ArenaStageData temp = arenaStageData[j];
                                 arenaStageData[j] = arenaStageData[j + 1];

@@ -1884,7 +1884,10 @@ namespace Daily
             Networker.Instance.SendMessage(msg);
         }
 
-        private void PreEnterMap()
+        /// <summary>
+        /// Returns false when the player is in combat and the switch is refused.
+        /// </summary>
+        private bool PreEnterMap()
         {
             PelnoTra.Scene scene = WorldState.activeScene;
 
@@ -1894,13 +1897,13 @@ namespace Daily
 
                 if (null != player && null != player.props)
                 {
-                    // In combat the switch is refused with a prompt. The enter request in
-                    // EnterDailyMap is still sent afterwards.
+                    // In combat the switch is refused with a prompt. EnterDailyMap then skips
+                    // the enter request.
                     if (player.props.IsInCombatState())
                     {
                         //正在战斗中提示无法切换
                         Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.Scene_Combat_Block), null, null, 0, MsgPriority.Low);
-                        return;
+                        return false;
                     }
 
                     else  //停下所有的移动
@@ -1925,6 +1928,7 @@ namespace Daily
                     }
                 }
             }
+            return true;
         }
 
         private void SendEnterCopyMessage(uint mapid)
@@ -1956,7 +1960,10 @@ namespace Daily
             // a resource check.
             if ((null != m && ResourcePatch.CheckSceneAssetFile(m.GetLevelName())) || map == -1)
             {
-                PreEnterMap();
+                if (!PreEnterMap())
+                {
+                    return;
+                }
                 U2GS_EnterActiveMap req = new U2GS_EnterActiveMap();
                 req.m_activeID = (UInt16)dailyId;
                 req.m_npcCode = NewMission.NewNpcDialoguePanel.m_model.NpcCode;

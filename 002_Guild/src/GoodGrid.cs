@@ -541,8 +541,8 @@ class GoodGrid : MonoBehaviour
     }
 
     /// <summary>
-    /// Passing false re-enables the icon, count, quality background and bind mark. Each setup then
-    /// hides whichever of them it does not need.
+    /// Passing false re-enables the icon, count and quality background; passing true also hides the
+    /// bind mark. Each setup then hides whichever of them it does not need.
     /// </summary>
     void SetupEmpty(bool isEmpty)
     {
@@ -558,7 +558,7 @@ class GoodGrid : MonoBehaviour
         {
             m_sprQualityBg.gameObject.SetActive(!isEmpty);
         }
-        if (m_sprBind)
+        if (m_sprBind && isEmpty)
         {
             m_sprBind.gameObject.SetActive(!isEmpty);
         }

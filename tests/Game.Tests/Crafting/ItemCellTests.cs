@@ -22,6 +22,7 @@ namespace Game.Tests.Crafting
             GoodGrid grid = GoodGrid.Create(global::Database.Item.Get(102), 3);
             Assert.Equal("3", GameFixture.Label(grid, "Num"));
             Assert.Equal("Public/Grid_2", grid.transform.Find("Quality").GetComponent<UISprite>().spriteName);
+            Assert.False(GameFixture.Shown(grid, "Bind"));
             GameFixture.Click(grid, "BG");
             Assert.Equal("Large Potion", GameFixture.Label(GameFixture.Panel<ItemTips>(), "Name"));
 

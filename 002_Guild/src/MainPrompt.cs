@@ -63,8 +63,8 @@ public class MainPrompt
             //op动态类型使用num累加设置
             m_promptNum[index] += num;
             m_promptNum[index] = (m_promptNum[index] >= 0) ? m_promptNum[index] : 0;
-            //值为0的时候设置为false，否则设置为true
-            m_prompt[index] =  (m_promptNum[index] > 0) ? value : false;
+            //静态类型(num为0)直接使用value；否则计数为0的时候设置为false，否则设置为true
+            m_prompt[index] =  (num == 0) ? value : ((m_promptNum[index] > 0) ? value : false);
             CountPromptSum();
             //更新UI
             Sig.player.emit_PlayerPrompt(type, value);

@@ -25,12 +25,12 @@ namespace Game.Tests.Main
                 Assert.Equal(4, MainPrompt.GetPromptNum(TMenuType.Daily));
                 Assert.True(MainPrompt.GetPrompt(TMenuType.Bag));
 
-                // A count taken below zero stops at zero and drops the badge; without a count there is none.
+                // A count taken below zero stops at zero and drops the badge; a type set without a count takes the value.
                 MainPrompt.SetPrompt(TMenuType.Bag, true, -5);
                 Assert.Equal(0, MainPrompt.GetPromptNum(TMenuType.Bag));
                 Assert.False(MainPrompt.GetPrompt(TMenuType.Bag));
                 MainPrompt.SetPrompt(TMenuType.Welfare, true);
-                Assert.False(MainPrompt.GetPrompt(TMenuType.Welfare));
+                Assert.True(MainPrompt.GetPrompt(TMenuType.Welfare));
                 Assert.Equal(4, MainPrompt.m_promptSum);
                 Assert.Equal((TMenuType.Welfare, true), told[told.Count - 1]);
 

@@ -339,9 +339,9 @@ public class MakeResTemp : UIScene
                 showInfo.getBtnLab.text = TextManager.GetText_S((TextDef)151207);
                 //设置数量颜色
                 bool enough = UILabelTool.SetMaterial(numLabel, material.id, material.needNum);
-                // The get button is shown when SetMaterial reports enough of the material and
-                // hidden when it does not.
-                showInfo.getBtnTrs.localScale = enough ? Vector3.one : Vector3.zero;
+                // The get button is hidden when SetMaterial reports enough of the material and
+                // shown when it does not.
+                showInfo.getBtnTrs.localScale = enough ? Vector3.zero : Vector3.one;
                 UIEventListener.Get(showInfo.getBtnTrs.gameObject).onClick = (GameObject _go) =>
                 {
                     ItemJumpPanel.ItemJump(material.id, UIPanelName.ResourceMakePanel);

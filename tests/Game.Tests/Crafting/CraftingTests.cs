@@ -29,6 +29,7 @@ namespace Game.Tests.Crafting
             m_game.Wait(0.5f);
             Assert.Equal("5/3", GameFixture.Label(panel, Detail + "NeedMaterial/0/GoodsNode(Clone)/Num"));
             Assert.Equal("100", GameFixture.Label(panel, Detail + "NeedMoney/0/Num"));
+            Assert.Equal(UnityEngine.Vector3.zero, panel.transform.Find(Detail + "NeedMaterial/0/GetBtn").localScale);
 
             int makes = m_game.Count("recv U2GS_EqupmentCombin");
             GameFixture.Click(panel, Detail + "MakeButton");
@@ -45,6 +46,7 @@ namespace Game.Tests.Crafting
             ResourceMakePanel panel = ResourceMakePanel.Open();
             m_game.Wait(0.5f);
             Assert.Equal(UnityEngine.Color.red, panel.transform.Find(Detail + "NeedMaterial/0/GoodsNode(Clone)/Num").GetComponent<UILabel>().color);
+            Assert.Equal(UnityEngine.Vector3.one, panel.transform.Find(Detail + "NeedMaterial/0/GetBtn").localScale);
             int makes = m_game.Count("recv U2GS_EqupmentCombin");
             GameFixture.Click(panel, Detail + "MakeButton");
             Assert.Equal("Not enough materials.", GameFixture.Label(GameFixture.Panel<MessageBox>(), "Text"));

@@ -206,11 +206,12 @@ public class ManualSelectionPanel : UIScene
     }
 
     /// <summary>
-    /// Drops the list reference without destroying the objects, so the next CreateBtn starts a new
-    /// list and leaves older objects in the scene.
+    /// Destroys the spawned button objects and drops the list reference, so the next CreateBtn
+    /// starts a new list.
     /// </summary>
     public void ClearBtnNodes()
     {
+        this.ClearBtnObj();
         if (m_btns != null)
             m_btns = null;
         SetSizeOfBG(0);

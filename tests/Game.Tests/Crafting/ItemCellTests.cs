@@ -57,7 +57,10 @@ namespace Game.Tests.Crafting
         public void ASelectionRunsTheChosenButtonThenCloses()
         {
             List<ManualSelectionPanel.Btn> buttons = null;
+            ManualSelectionPanel.CreateNewPanel(3, ref buttons);
             ManualSelectionPanel panel = ManualSelectionPanel.CreateNewPanel(2, ref buttons);
+            m_game.Pump();
+            Assert.Equal(2, panel.transform.Find("Anchor_Btn").childCount);
             string chosen = null;
             buttons[0].SetButton("North", go => chosen = "North");
             buttons[1].SetButton("South", go => chosen = "South");

@@ -313,9 +313,12 @@ namespace Marriage
         }
         private void OnNetMessage(GS2U_MarriageWeddingFlower_Ack msg)//[Notice] 洒花回复
         {
-            // Assumes a wedding is running now. If GetNowEngagementCell returns null, this line
-            // throws.
-            Database.WeddingType wedding = Database.WeddingType.Get((int)Singleton<MarriageManager>.Instance.GetNowEngagementCell().m_weddingType);
+            // Plays only while a wedding is running: when GetNowEngagementCell returns null, nothing
+            // is played.
+            EngagementCell nowCell = Singleton<MarriageManager>.Instance.GetNowEngagementCell();
+            if (nowCell == null)
+                return;
+            Database.WeddingType wedding = Database.WeddingType.Get((int)nowCell.m_weddingType);
             // The effect path is built from the wedding type's sys_flower_type field.
             Singleton<VFXManager>.Instance.PlayAt("wedding/" + wedding.sys_flower_type, Vector3.up, LayerUtils.UITop, null);
 

@@ -382,8 +382,8 @@ public class PersonalityPanelLogic
             return;
         }
 
-		// The section buffer is kept across messages while the section count stays the same, and a
-		// count change discards any sections already received.
+		// The section buffer is kept across messages while the section count stays the same, until
+		// the photo is complete; a count change discards any sections already received.
 		if(m_sectionPic==null || m_sectionPic.Length!=msg.m_sectionNum)
 		{
 			m_sectionPic = new List<byte>[msg.m_sectionNum];
@@ -392,6 +392,8 @@ public class PersonalityPanelLogic
 		// Until every section has arrived this returns null and overwrites any earlier photo, so
 		// hasPhoto reads false during reassembly.
 		m_picData = LinkPhotoData(m_sectionPic,msg);
+		if(m_picData!=null)
+			m_sectionPic = null;
 	}
 
 	/// <summary>

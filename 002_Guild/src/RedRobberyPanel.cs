@@ -28,6 +28,7 @@ public class RedRobberyPanel : UIScene
         // Reuses a panel that is already open instead of opening a second one; either way the
         // latest message replaces the stored one.
         RedRobberyPanel panel = Singleton<Common.UIManager>.Instance.FindUISceneByType<RedRobberyPanel>();
+        bool reused = panel != null;
         if (panel == null)
         {
             panel = Singleton<Common.UIManager>.Instance.OpenScene<RedRobberyPanel>("UI/Panel/RedEnvelopeSystem/RedRobberyPanel", true, true, true);
@@ -36,8 +37,13 @@ public class RedRobberyPanel : UIScene
             panel.gameObject.SetActive(true);
 
         // Assigned after OpenScene returns; Start reads this field, and it runs later, before the
-        // first Update.
+        // first Update. A reused panel has had its Start, so it is redrawn here.
         panel.m_RedEnvelopeInfoAck = msg;
+        if (reused)
+        {
+            panel.m_noPlayerGetIt.gameObject.SetActive(false);
+            panel.Start();
+        }
 
         return panel;
     }

@@ -84,6 +84,11 @@ namespace Game.Tests.RedEnvelope
             Assert.Equal("2026-12-15 20:25", grid.Find("1/0").GetComponent<UILabel>().text);
             Assert.Equal(-60, grid.Find("1").localPosition.y);
             Assert.False(RedTips().gameObject.activeSelf);
+
+            // Another envelope asked for while the panel is open takes its place.
+            m_game.Send("GS2U_ConfigRedEnvelopeInfoAck", "{\"m_red\": " + Red(0, "").Replace("Bram", "Dana") + ", \"m_canRob\": true}");
+            Assert.Equal("Dana", GameFixture.Label(panel, Body + "txtName"));
+            Assert.True(panel.transform.Find(Body + "btnRobberyRed").gameObject.activeSelf);
         }
 
         [Fact]

@@ -36,12 +36,21 @@ public class ResourceMakePanel : UIScene
     }
     /// <summary>
     /// The flag is read by CheckMakeEquipsOpen two frames after Awake, so it must be set before
-    /// then.
+    /// then. A panel that already exists switches to the rune tab at once.
     /// </summary>
     public static ResourceMakePanel OpenWithRune()
     {
+        bool existed = Singleton<UIManager>.Instance.FindUISceneByType<ResourceMakePanel>() != null;
         var p = Open();
-        p.needGotoRune = true;
+        if (existed)
+        {
+            p.offsetTrs.FindChild("SwitchButton/MakeRunes").GetComponent<UIToggle>().SetValue(true);
+            p.OnMakeRunesClick(null);
+        }
+        else
+        {
+            p.needGotoRune = true;
+        }
         return p;
     }
     public static void Close()

@@ -310,6 +310,7 @@ namespace Rune
                 }
             }
 
+            ClearSkins();
             roleSkin = new RoleSkinUI((Career)career, arrEquipId[0], arrEquipId[1], arrEquipId[2]);
             roleSkin.SetServerWingData(wingLevel);
             roleSkin.SetEnhanceLevel(equipRefineLevel);
@@ -331,6 +332,7 @@ namespace Rune
         /// <param name="reBorn"></param>
         void ShowPetSkin(Database.Pet petDb, int reBorn)
         {
+            ClearSkins();
             petSkin = new PetSkinUI(petDb.id);
             if (petSkin != null && petSkin.root != null)
             {
@@ -346,6 +348,22 @@ namespace Rune
                 petSkin.SetEquipData(1, reBorn);
                 StartCoroutine(UpdateSkin());
             }
+        }
+        /// <summary>
+        /// 移除已显示的模型
+        /// </summary>
+        void ClearSkins()
+        {
+            if (roleSkin != null)
+            {
+                roleSkin.Destroy();
+            }
+            roleSkin = null;
+            if (petSkin != null)
+            {
+                petSkin.Destroy();
+            }
+            petSkin = null;
         }
         /// <summary>
         /// 根据传入的类型更新模型

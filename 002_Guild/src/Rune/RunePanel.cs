@@ -1697,14 +1697,14 @@ namespace Rune
             petlist.Sort((MountAndPet.MAPNode x, MountAndPet.MAPNode y) =>
             {
                 // Pets with Status below 2 come after the rest; among themselves they are ordered
-                // by BattleValue, highest first. Both Status 2 or above returns -1 each way, which
-                // is not a consistent comparison.
+                // by BattleValue, highest first. Pets with Status 2 or above compare as equal
+                // among themselves.
                 if (x.Status < 2)
                 {
                     return y.Status < 2 ? y.BattleValue - x.BattleValue : 1;
                 }
                 else
-                    return -1;
+                    return y.Status < 2 ? -1 : 0;
             });
             int count = 0;
             for (int i = 0; i < petlist.Count; i++)

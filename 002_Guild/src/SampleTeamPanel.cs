@@ -66,7 +66,8 @@ public class SampleTeamPanel : UIScene
         UIEventListener listener = UIEventListener.Get(state.gameObject);
         listener.onClick = this.OnClickState;
         m_btn = state;
-        // The leave button stays hidden here and in SetState. Start only positions it.
+        // The leave button starts hidden here. SetState shows it in PrepareTeam. Start only
+        // positions it.
         m_btn.gameObject.SetActive(false);
 
         state = transform.FindChild("TAnchor/Timer/Text");
@@ -135,7 +136,7 @@ public class SampleTeamPanel : UIScene
 
         if (m_btn)
         {
-            m_btn.gameObject.SetActive(false);
+            m_btn.gameObject.SetActive(m_state == TState.PrepareTeam);
         }
     }
 

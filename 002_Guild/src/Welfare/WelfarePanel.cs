@@ -47,8 +47,8 @@ namespace Welfare
         List<TContentConfig> m_contents = new List<TContentConfig>();
 
         /// <summary>
-        /// Read when a button is built: the mobile-bind button can be shown only while this is 0,
-        /// so 1 and 2 both hide it as the code stands.
+        /// Read when a button is built: 0 keeps the usual conditions for the mobile-bind button,
+        /// 1 shows it and 2 hides it.
         /// </summary>
         public static uint showByCommand_mobileBind = 0; // 手机绑定（通过外部命令控制） 0:按照以往流程， 1:开启显示， 2:关闭显示
 
@@ -218,6 +218,7 @@ namespace Welfare
                 return null;
             }
             int num = 0;
+            m_dailyObj.Clear();
             scroll = content.GetComponent<UIScrollView>();
             UISprite back = item.FindChild("Background").GetComponent<UISprite>();
             // Spacing is taken from the prototype before cloning so every button is laid out with
@@ -250,7 +251,7 @@ namespace Welfare
                 e.parameter = m_dailyInfo[num];
 
                 // 初始化obj
-                m_dailyObj[m_dailyInfo[num].id] = new DailyObj(m_dailyInfo[num], obj.transform);
+                m_dailyObj.Add(m_dailyInfo[num].id, new DailyObj(m_dailyInfo[num], obj.transform));
             }
             // Leftover children from an earlier, longer list are hidden rather than destroyed.
             for (; num < content.childCount; num++)
@@ -290,7 +291,7 @@ namespace Welfare
                 switch (info.type)
                 {
                     case WelfareType.MobileBind:
-                        isShow = isShow && showByCommand_mobileBind == 0;
+                        isShow = showByCommand_mobileBind == 1 || (isShow && showByCommand_mobileBind == 0);
                         break;
                     case WelfareType.SevenDay:
                         isShow = isShow && Singleton<WelfareManager>.Instance.NeedShowSevenDay();
@@ -456,6 +457,10 @@ namespace Welfare
             }
             else
             {
+                if (m_dailyObj.Count == 0)
+                {
+                    InitDailyList();
+                }
 
                 // Matches on type and param. When no button matches, nothing changes and no page
                 // is shown.

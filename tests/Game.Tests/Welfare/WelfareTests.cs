@@ -39,6 +39,12 @@ namespace Game.Tests.Welfare
             Assert.False(GameFixture.Shown(panel, Offset + "Content/OptAct_5"));
             Assert.Same(panel, WelfarePanel.Open());
             Assert.True(GameFixture.Shown(panel, Offset + "Content/NewEveryDay"));
+
+            // Opened anew on a page, it builds its buttons and shows that page.
+            m_game.CloseAllPanels();
+            panel = WelfarePanel.Open(WelfareType.SevenDay);
+            Assert.True(GameFixture.Shown(panel, Offset + "ChangeButton/SevenDay"));
+            Assert.True(GameFixture.Shown(panel, Offset + "Content/SevenDay"));
         }
     }
 }

@@ -1,4 +1,4 @@
-// ErrorDesc.4.cs names this namespace in a using; nothing of it is used.
+// ErrorDescJPN.cs names this namespace in a using; nothing of it is used.
 namespace Tianyu
 {
 }

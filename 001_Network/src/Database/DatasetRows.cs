@@ -7,7 +7,7 @@ namespace Database
 {
     /// <summary>
     /// The rows of one dataset, read on first use and kept by their key (an id or a name); the
-    /// table classes that the first commit's files use and do not hold share it.
+    /// smaller table classes share it.
     /// </summary>
     public class DatasetRows<T> where T : class
     {

@@ -2,8 +2,8 @@ namespace GameLogic
 {
     public partial class ErrorDesc
     {
-        // The first commit holds no texts for these languages, so their tables stay empty and a
-        // lookup in them gives null.
+        // No texts are given for these languages, so their tables stay empty and a lookup in them
+        // gives null.
         static void InitErrorCode_ENG() { }
         static void InitErrorCode_KOR() { }
         static void InitErrorCode_RUS() { }

@@ -111,13 +111,13 @@ public class CopyClearPanel : UIScene
     {
         // In trial mode the counter shows the server's current point instead of the local clear
         // count.
-        m_sweepTimes.text = string.Format(TextManager.GetText_S((TextDef)173383), msg.m_cur);
+        m_sweepTimes.text = string.Format(TextManager.GetText_S(TextDef.common_wipe_titleInfo), msg.m_cur);
         m_curPoint = msg.m_cur;
     }
 
     void btnOnClick_ExplainHandler(GameObject go)
     {
-        SinglePanelMgr.Instance.MessagePanel(MsgType.SystemMsg,TextManager.GetText_S((TextDef)126121),null,null,0,MsgPriority.Low,true);
+        SinglePanelMgr.Instance.MessagePanel(MsgType.SystemMsg,TextManager.GetText_S(TextDef.Dekaron_30),null,null,0,MsgPriority.Low,true);
         MessageBoxPanel mpTemp = Common.UIManager.Instance.FindUISceneByType<MessageBoxPanel>();
         if(mpTemp!=null)
         {
@@ -155,7 +155,7 @@ public class CopyClearPanel : UIScene
             int openMinLv = getSweepOpenMinLv;
             if (ItemCheck.GetLevel < openMinLv)
             {
-                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)479993) + openMinLv, null, null, 0, MsgPriority.Low, true);
+                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.common_wipe_open_level) + openMinLv, null, null, 0, MsgPriority.Low, true);
                 return null;
             }
 
@@ -170,7 +170,7 @@ public class CopyClearPanel : UIScene
             else
             {
                 // Tells the player the level needed for this map: its entry level plus the gap.
-                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)479993) + (mapInfo.playerEnter_MinLevel + getSweepLv), null, null, 0, MsgPriority.Low, true);
+                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.common_wipe_open_level) + (mapInfo.playerEnter_MinLevel + getSweepLv), null, null, 0, MsgPriority.Low, true);
                 return null;
             }
         }
@@ -208,7 +208,7 @@ public class CopyClearPanel : UIScene
         string showName = mapInfo.show_name;
         if (mapInfo.subtype == 6)
         {
-            showName += "(" + TextManager.GetText_S((TextDef)203796) + ")";
+            showName += "(" + TextManager.GetText_S(TextDef.map_diif_hero) + ")";
         }
         this.offsetTrs.FindChild("Title").GetComponent<UILabel>().text = showName;
         // Rebinding each open replaces the handler instead of adding another.
@@ -233,7 +233,7 @@ public class CopyClearPanel : UIScene
             m_noPrompt.SetActive(false);
             sweepTimes++;
             if(tempAction == null)
-                m_sweepTimes.text = string.Format(TextManager.GetText_S((TextDef)173383), sweepTimes);
+                m_sweepTimes.text = string.Format(TextManager.GetText_S(TextDef.common_wipe_titleInfo), sweepTimes);
             m_dropExp.text = msg.m_expReward.ToString();
             GameObject drop = NGUITools.AddChild(dropParent.gameObject, dropClone);
             drop.SetActive(true);
@@ -335,19 +335,19 @@ public class CopyClearPanel : UIScene
             {
                 costMoney = temp.cost_money;
                 if (temp.cost_type == 6)
-                    desc = TextManager.GetText_S((TextDef)447853);
+                    desc = TextManager.GetText_S(TextDef.role_BindDiamond);
                 else if (temp.cost_type == 2)
-                    desc = TextManager.GetText_S((TextDef)494851);
+                    desc = TextManager.GetText_S(TextDef.role_BindGold);
                 else if (temp.cost_type == 1)
-                    desc = TextManager.GetText_S((TextDef)486599);
+                    desc = TextManager.GetText_S(TextDef.role_gold);
                 else if (temp.cost_type == 3)
-                    desc = TextManager.GetText_S((TextDef)439601);
+                    desc = TextManager.GetText_S(TextDef.role_diamond);
             }
         }
         int times = allTimes - Daily.DailyManager.Instance.GetMapEnterCount(mapId, 1);
         // Clamped so more entries than the daily allowance show as zero rather than negative.
         times = times <= 0 ? 0 : times;
-        m_resetInfo.text = string.Format(TextManager.GetText_S((TextDef)231765), times, desc, costMoney);
+        m_resetInfo.text = string.Format(TextManager.GetText_S(TextDef.common_wipe_baseInfo), times, desc, costMoney);
     }
 
 
@@ -397,7 +397,7 @@ public class CopyClearPanel : UIScene
         {
             return true;
         }
-        SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)42837), null, null, 0, MsgPriority.Low, true);
+        SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.common_wipe_message2), null, null, 0, MsgPriority.Low, true);
         return false;
     }
 
@@ -419,7 +419,7 @@ public class CopyClearPanel : UIScene
         {
             return true;
         }
-        SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)181823), null, null, 0, MsgPriority.Low, true);
+        SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.J_2), null, null, 0, MsgPriority.Low, true);
         return false;
     }
 
@@ -438,23 +438,23 @@ public class CopyClearPanel : UIScene
                 {
                     return true;
                 }
-                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)60032), null, null, 0, MsgPriority.Low, true);
+                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.common_backpack_message1), null, null, 0, MsgPriority.Low, true);
             }
             else
             {
-                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)24937), null, null, 0, MsgPriority.Low, true);
+                SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.common_backpack_message2), null, null, 0, MsgPriority.Low, true);
             }
         }
         else
         {
-            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)20691), null, null, 0, MsgPriority.Low, true);
+            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.common_backpack_message3), null, null, 0, MsgPriority.Low, true);
         }
         return false;
     }
 
     private void RefreshClearAllState()
     {
-        offsetTrs.FindChild("ClearAll").GetComponent<UILabel>().text = isLoopSweep ? TextManager.GetText_S((TextDef)131110) : TextManager.GetText_S((TextDef)523690);        
+        offsetTrs.FindChild("ClearAll").GetComponent<UILabel>().text = isLoopSweep ? TextManager.GetText_S(TextDef.UPDATEPANEL_STOP) : TextManager.GetText_S(TextDef.common_wipe_message3);        
     }
 
     #endregion

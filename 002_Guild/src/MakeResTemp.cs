@@ -92,7 +92,7 @@ public class MakeResTemp : UIScene
                 if (noEnoughId != null && noEnoughId.Count > 0)
                 {
                     //预请求系统提示
-                    SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)456572), null);
+                    SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.prompt_materialNotEnough), null);
                     ItemJumpPanel.ItemJump(noEnoughId[0], UIPanelName.ResourceMakePanel);
                 }
                 else
@@ -336,7 +336,7 @@ public class MakeResTemp : UIScene
                     numLabel.enabled = true;
                 }
 
-                showInfo.getBtnLab.text = TextManager.GetText_S((TextDef)151207);
+                showInfo.getBtnLab.text = TextManager.GetText_S(TextDef.common_Prompt_Get);
                 //设置数量颜色
                 bool enough = UILabelTool.SetMaterial(numLabel, material.id, material.needNum);
                 // The get button is hidden when SetMaterial reports enough of the material and
@@ -395,7 +395,7 @@ public class MakeResTemp : UIScene
                 showInfo.getBtnTrs.localScale = Vector3.one;
                 if (hasEquip)
                 {
-                    showInfo.getBtnLab.text = TextManager.GetText_S((TextDef)269581);
+                    showInfo.getBtnLab.text = TextManager.GetText_S(TextDef.common_Prompt_Replace);
                     UIEventListener.Get(showInfo.getBtnTrs.gameObject).onClick = (GameObject _go) =>
                     {
                         // When swapping, the old preview and its claimed UID are released before
@@ -419,7 +419,7 @@ public class MakeResTemp : UIScene
                 }
                 else
                 {
-                    showInfo.getBtnLab.text = TextManager.GetText_S((TextDef)151207);
+                    showInfo.getBtnLab.text = TextManager.GetText_S(TextDef.common_Prompt_Get);
                     UIEventListener.Get(showInfo.getBtnTrs.gameObject).onClick = (GameObject _go) =>
                     {
                         ItemJumpPanel.ItemJump(material.id, UIPanelName.ResourceMakePanel);

@@ -112,7 +112,7 @@ public class PetExploreTreasure: UIScene
 		if (m_usedFreeNumber >= m_useAllfreeNum && PelnoTra.LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Diamond) < m_qichong_price)
         {
 
-            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)421707), null, null, 0, MsgPriority.Low, true);
+            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.NotEnough_dimond), null, null, 0, MsgPriority.Low, true);
             return;
         }
 	
@@ -133,7 +133,7 @@ public class PetExploreTreasure: UIScene
 
 
 
-		string message = string.Format(TextManager.GetText_S((TextDef)132076),m_qichong_price);
+		string message = string.Format(TextManager.GetText_S(TextDef.qichong_prompt),m_qichong_price);
 
         SinglePanelMgr.Instance.MessagePanel(MsgType.SystemMsg, message,
                                                                 confirmBtn, cancelBtn,
@@ -155,7 +155,7 @@ public class PetExploreTreasure: UIScene
 		if (m_usedFreeNumber >= m_useAllfreeNum && PelnoTra.LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Diamond) < m_qichong_price)
         {
 	
-            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)421707), null, null, 0, MsgPriority.Low, true);
+            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.NotEnough_dimond), null, null, 0, MsgPriority.Low, true);
             return;
         }
      
@@ -173,7 +173,7 @@ public class PetExploreTreasure: UIScene
 		if (m_accpetedTaskNumber >= m_accpetedAllNum && PelnoTra.LPersistentData.props.GetBaseProp<int>(RolebaseAttribute.Diamond) < m_qichong_hugeprice)
         {
 
-            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)421707), null, null, 0, MsgPriority.Low, true);
+            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.NotEnough_dimond), null, null, 0, MsgPriority.Low, true);
             return;
         }
 
@@ -191,7 +191,7 @@ public class PetExploreTreasure: UIScene
         cancelBtn.buttonName = TextManager.Instance.GetTextCancel();
         cancelBtn.buttonFunc = null;
 
-		string message = string.Format(TextManager.GetText_S((TextDef)132076), m_qichong_hugeprice);
+		string message = string.Format(TextManager.GetText_S(TextDef.qichong_prompt), m_qichong_hugeprice);
 
         SinglePanelMgr.Instance.MessagePanel(MsgType.SystemMsg, message,
                                                                 confirmBtn, cancelBtn,

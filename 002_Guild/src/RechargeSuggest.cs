@@ -52,13 +52,13 @@ public class RechargeSuggest : MonoBehaviour {
 	IEnumerator SetupUI()
 	{
 		Database.RechargeFirst first = Database.RechargeFirst.Get(3);
-		string notice = Locale.TextManager.GetText_S((Locale.TextDef)6015);
+		string notice = Locale.TextManager.GetText_S(Locale.TextDef.recharge_activity_suggest_notice);
 
 		// suggest diamond activity
 		Transform trans = transform.FindChild("Reward1/Text");
 		UILabel lb = (trans==null) ? null : trans.GetComponent<UILabel>();
 		if (lb) {
-			string msg = Locale.TextManager.GetText_S((Locale.TextDef)6340);
+			string msg = Locale.TextManager.GetText_S(Locale.TextDef.recharge_activity_suggest_need);
 			msg = string.Format(msg, "[ffff00]"+((first!=null)?first.diamond:0)+"[-]");
 			lb.text = msg;
 		}
@@ -71,7 +71,7 @@ public class RechargeSuggest : MonoBehaviour {
 			// The accumulation text shows the gap between tier 4 accumulation and tier 3
 			// first-purchase diamonds, 0 if either row is missing.
 			int amount = ((calc!=null) && (first!=null)) ? (calc.diamond-first.diamond) : 0;
-			string msg = Locale.TextManager.GetText_S((Locale.TextDef)165185);
+			string msg = Locale.TextManager.GetText_S(Locale.TextDef.recharge_activity_suggest_add_need);
 			msg = string.Format(msg, "[ffff00]"+amount+"[-]");
 			lb.text = msg;
 		}

@@ -146,9 +146,9 @@ public class RedRobberyPanel : UIScene
             else
             {
                 if (msg.m_red.m_sendNumber - msg.m_red.m_takenNumber > 0)
-                    m_txtNum.text = Locale.TextManager.GetText_S((Locale.TextDef)516020);
+                    m_txtNum.text = Locale.TextManager.GetText_S(Locale.TextDef.bribery_money_over);
                 else
-                    m_txtNum.text = Locale.TextManager.GetText_S((Locale.TextDef)410824);
+                    m_txtNum.text = Locale.TextManager.GetText_S(Locale.TextDef.VeryRegret);
 
             }
         }
@@ -170,10 +170,10 @@ public class RedRobberyPanel : UIScene
         UIResourPath.GetHeadByCareer(this.m_headicon, cre.m_createRoleCareer);
         m_headicon.MakePixelPerfect();
         m_txtName.text = cre.m_createRoleName;
-        m_txtAlreadyReceive.text = string.Format(Locale.TextManager.GetText_S((Locale.TextDef)6645), cre.m_takenNumber, cre.m_sendNumber);
+        m_txtAlreadyReceive.text = string.Format(Locale.TextManager.GetText_S(Locale.TextDef.AlreadyReceive), cre.m_takenNumber, cre.m_sendNumber);
 
         // Only target type 1 gets the alternate title text.
-        m_titleName.text = cre.m_targetType != 1 ? Locale.TextManager.GetText_S((Locale.TextDef)9093) : Locale.TextManager.GetText_S((Locale.TextDef)99503);
+        m_titleName.text = cre.m_targetType != 1 ? Locale.TextManager.GetText_S(Locale.TextDef.legionRedPacket) : Locale.TextManager.GetText_S(Locale.TextDef.worldRedPacket);
         m_txtMessage.text = cre.m_luckContent;
 
         int index = 0;

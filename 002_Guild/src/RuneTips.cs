@@ -90,11 +90,11 @@ public class RuneTips : UIScene
         transAttribute = trans.FindChild("Attribute");
 
         transTxtBasePage = trans.FindChild("Attribute/TxtBasePage");
-        transTxtBasePage.GetComponent<UILabel>().text = TextManager.GetText_S((TextDef)142833);  //"基本属性";
+        transTxtBasePage.GetComponent<UILabel>().text = TextManager.GetText_S(TextDef.tips_baseAttribute);  //"基本属性";
         transTxtRandomPage = trans.FindChild("Attribute/TxtRandomPage");
-        transTxtRandomPage.GetComponent<UILabel>().text = TextManager.GetText_S((TextDef)209650);  //"随机属性";
+        transTxtRandomPage.GetComponent<UILabel>().text = TextManager.GetText_S(TextDef.tips_addAttribute);  //"随机属性";
         transTxtSuitePage = trans.FindChild("Attribute/TxtSuitePage");
-        transTxtSuitePage.GetComponent<UILabel>().text = TextManager.GetText_S((TextDef)478702);  //"图钉属性";
+        transTxtSuitePage.GetComponent<UILabel>().text = TextManager.GetText_S(TextDef.tips_suitAttribute);  //"图钉属性";
 
         transEquipForce = trans.FindChild("EquipForce");
 
@@ -343,7 +343,7 @@ public class RuneTips : UIScene
         // a prompt and closes the tip.
         if (ri == null || ri.m_randProps == null)
         {
-            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)382602), null, null, 0,
+            SinglePanelMgr.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.rune_noRandProp), null, null, 0,
                                                   MsgPriority.Low, true);
             OnClose(null);
             return;

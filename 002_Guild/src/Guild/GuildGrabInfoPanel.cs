@@ -324,7 +324,7 @@ namespace Guild
                 node.localPosition = new Vector3(m_node.localPosition.x, startPosY - nodeHeight * n, 0);
                 node.gameObject.SetActive(true);
                 node.Find("Name").GetComponent<UILabel>().text = mapset.show_name;
-                node.Find("Value").GetComponent<UILabel>().text = string.Format(TextManager.GetText_S((TextDef)143260), info.m_onlineNumber);
+                node.Find("Value").GetComponent<UILabel>().text = string.Format(TextManager.GetText_S(TextDef.guildGrabPlayerNum), info.m_onlineNumber);
                 node.Find("Selected").gameObject.SetActive(false);
 
                 UICustomDataHolder.Get(node.gameObject).data = info;
@@ -446,13 +446,13 @@ namespace Guild
             {
                 ExpeditionGuildBattleInfo gInfo = info.m_topGuildInfoList[i];
                 m_guildName[i].text = gInfo.m_guildName;
-                m_guildPointName[i].text = string.Format(TextManager.GetText_S((TextDef)79471), gInfo.m_guildScore);
+                m_guildPointName[i].text = string.Format(TextManager.GetText_S(TextDef.guildGragPoint), gInfo.m_guildScore);
             }
 
             if (info != null)
             {
-                m_selfGuildPoint.text = info.m_selfGuildBattleInfo == null ? string.Empty : string.Format(TextManager.GetText_S((TextDef)79471), info.m_selfGuildBattleInfo.m_guildScore);
-                m_selfPoint.text = string.Format(TextManager.GetText_S((TextDef)79471), info.m_selfScore);
+                m_selfGuildPoint.text = info.m_selfGuildBattleInfo == null ? string.Empty : string.Format(TextManager.GetText_S(TextDef.guildGragPoint), info.m_selfGuildBattleInfo.m_guildScore);
+                m_selfPoint.text = string.Format(TextManager.GetText_S(TextDef.guildGragPoint), info.m_selfScore);
             }
         }
 
@@ -532,7 +532,7 @@ namespace Guild
             }
             else
             {
-                string text = string.Format(TextManager.GetText_S((TextDef)201433), (m_clickPostTime - (int)Time.unscaledTime));
+                string text = string.Format(TextManager.GetText_S(TextDef.guildGrabCD), (m_clickPostTime - (int)Time.unscaledTime));
                 Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, text, null, null, 0, MsgPriority.Low, true);
             }
 

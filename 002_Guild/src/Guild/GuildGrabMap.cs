@@ -104,7 +104,7 @@ namespace Guild
                 node.Find("Name").GetComponent<UILabel>().text = info == null ? string.Empty : ServerStrings.Localize(info.m_guildName);
                 node.Find("NameInfo").GetComponent<UILabel>().text = mapSetting == null ? string.Empty : mapSetting.show_name;
                 // Zero or negative online counts show nothing rather than "0".
-                node.Find("Number").GetComponent<UILabel>().text = (info == null || info.m_onlineNumber <= 0) ? string.Empty : string.Format(TextManager.GetText_S((TextDef)143260), info.m_onlineNumber);
+                node.Find("Number").GetComponent<UILabel>().text = (info == null || info.m_onlineNumber <= 0) ? string.Empty : string.Format(TextManager.GetText_S(TextDef.guildGrabPlayerNum), info.m_onlineNumber);
                 node.Find("Level").GetComponent<UILabel>().text = mapSetting == null ? string.Empty : mapSetting.playerEnter_MinLevel.ToString();
 
                 bool reward = info != null && info.m_isGetReward > 0;

@@ -94,7 +94,7 @@ namespace Marriage
             lblBachelor = transform.Find("SpBachelor/Label").GetComponent<UILabel>();
             lblBtnBachelor = transform.Find("SpBachelor/BtnGo/Label").GetComponent<UILabel>();
 
-            lblDesc.text = TextManager.GetText_S((TextDef)295666);
+            lblDesc.text = TextManager.GetText_S(TextDef.wedding_privilege);
 
             // hasInit is set after base.Start so the first UpdateUI sees every label assigned.
             base.Start();
@@ -121,13 +121,13 @@ namespace Marriage
                 transform.FindChild("GoRing").gameObject.SetActive(false);
                 if (MarriageManager.Instance.GetMyEngagementCell() != null)
                 {
-                    lblBachelor.text = TextManager.GetText_S((TextDef)284908);
-                    lblBtnBachelor.text = TextManager.GetText_S((TextDef)327027);
+                    lblBachelor.text = TextManager.GetText_S(TextDef.wedding_hasBooking);
+                    lblBtnBachelor.text = TextManager.GetText_S(TextDef.wedding_btnHasBooking);
                 }
                 else
                 {
-                    lblBachelor.text = TextManager.GetText_S((TextDef)424210);
-                    lblBtnBachelor.text = TextManager.GetText_S((TextDef)288134);
+                    lblBachelor.text = TextManager.GetText_S(TextDef.wedding_goBooking);
+                    lblBtnBachelor.text = TextManager.GetText_S(TextDef.map_transfer_to);
                 }
                 return;
             }
@@ -137,7 +137,7 @@ namespace Marriage
                 transform.FindChild("GoRing").gameObject.SetActive(true);
             }
 
-            lblPartner.text = string.Format(TextManager.GetText_S((TextDef)244856), MarriageManager.Instance.partnerRoleName);
+            lblPartner.text = string.Format(TextManager.GetText_S(TextDef.wedding_partner), MarriageManager.Instance.partnerRoleName);
 
             WeddingRing currWeddingRingData = WeddingRing.Get((int)MarriageManager.Instance.weddingRingLv);
             WeddingRing nextWeddingRingData = WeddingRing.Get((int)MarriageManager.Instance.weddingRingLv + 1);
@@ -181,7 +181,7 @@ namespace Marriage
                     lblAtt2.text += contents[i * 2 + 1] + "\n";
             }
             // extra_exp is shown scaled by 0.1 and truncated, so 155 shows as 15.
-            lblExpAdd.text = string.Format(TextManager.GetText_S((TextDef)43280), (int)(wr.extra_exp * 0.1f));
+            lblExpAdd.text = string.Format(TextManager.GetText_S(TextDef.wedding_teamExpAdd), (int)(wr.extra_exp * 0.1f));
         }
 
         private void UpdateBlessingItemUI()
@@ -259,7 +259,7 @@ namespace Marriage
             List<ItemInfo> itemList = BackpackInfoManager.Instance.GetItemList(32);
             if (itemList.Count <= 0)
             {
-                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)456572), null, null, 0, MsgPriority.Low, true);
+                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.prompt_materialNotEnough), null, null, 0, MsgPriority.Low, true);
                 return;
             }
 
@@ -275,7 +275,7 @@ namespace Marriage
             List<ItemInfo> goods = BackpackInfoManager.Instance.GetItemList(32);
             if (goods.Count <= 0)
             {
-                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S((TextDef)456572), null, null, 0, MsgPriority.Low, true);
+                Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemPrompt, TextManager.GetText_S(TextDef.prompt_materialNotEnough), null, null, 0, MsgPriority.Low, true);
                 return;
             }
             // Rounds up: each item gives 10 exp here, so 185 remaining needs 19 items; 0 remaining
@@ -293,7 +293,7 @@ namespace Marriage
             // Capped at the number held, so the player is asked to use at most what they have.
             useCount = (ushort)Math.Min((uint)useCount, totleCount);
 
-            ConfirmPanel.OpenWith(string.Format(TextManager.GetText_S((TextDef)98962), useCount),
+            ConfirmPanel.OpenWith(string.Format(TextManager.GetText_S(TextDef.wedding_use), useCount),
                 delegate(bool isOk)
                 {
                     if (!isOk)
@@ -318,7 +318,7 @@ namespace Marriage
 
         private void BtnDivorceHandler(GameObject go)
         {
-            ConfirmPanel.OpenWith(string.Format(TextManager.GetText_S((TextDef)37400), MarriageManager.Instance.partnerRoleName),
+            ConfirmPanel.OpenWith(string.Format(TextManager.GetText_S(TextDef.wedding_isDivorce), MarriageManager.Instance.partnerRoleName),
                 delegate(bool isOk)
                 {
                     if (!isOk)

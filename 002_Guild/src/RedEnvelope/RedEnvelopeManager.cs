@@ -83,7 +83,7 @@ namespace RedEnvelope
 
 		void OnNetMessage(GS2U_addRedEnvelope msg)
 		{
-			Singleton<SinglePanelMgr>.Instance.MarqueeShow(string.Format(Locale.TextManager.GetText_S((Locale.TextDef)39785),msg.m_sendRoleName), 1);
+			Singleton<SinglePanelMgr>.Instance.MarqueeShow(string.Format(Locale.TextManager.GetText_S(Locale.TextDef.bribery_money),msg.m_sendRoleName), 1);
 			// Each add message is appended without a uid check, so repeats are counted twice.
 			m_RedEnvelopeList.Add (msg);
 			MainPanel pan = Singleton<UIManager>.Instance.FindUISceneByType<MainPanel>();

@@ -24,16 +24,16 @@ namespace Rune
             
             // The cost reads the first parameter of the "rune_regain" global setup and inserts it
             // into the localized format string.
-            lblCost.text = string.Format(Locale.TextManager.GetText_S((Locale.TextDef)390248),Database.GlobalSetup.Get("rune_regain").setpara.Get<string>(0) );
+            lblCost.text = string.Format(Locale.TextManager.GetText_S(Locale.TextDef.cast_ok_tips),Database.GlobalSetup.Get("rune_regain").setpara.Get<string>(0) );
             UIEventListener.Get(transform.FindChild("BtnClose").gameObject).onClick += BtnOkHandler;
             UIEventListener.Get(transform.FindChild("BtnOk").gameObject).onClick += BtnOkHandler;
             UIEventListener.Get(transform.FindChild("BtnCancel").gameObject).onClick += BtnCancelHandler;
 
-            transform.Find("TxtTitle").GetComponent<UILabel>().text = Locale.TextManager.GetText_S((Locale.TextDef)363853);
-            transform.Find("LblInfo1").GetComponent<UILabel>().text = Locale.TextManager.GetText_S((Locale.TextDef)517433);
-            transform.Find("LblInfo2").GetComponent<UILabel>().text = Locale.TextManager.GetText_S((Locale.TextDef)188720);
-            transform.Find("BtnOk/Label").GetComponent<UILabel>().text = Locale.TextManager.GetText_S((Locale.TextDef)471776);
-            transform.Find("BtnCancel/Label").GetComponent<UILabel>().text = Locale.TextManager.GetText_S((Locale.TextDef)418675);
+            transform.Find("TxtTitle").GetComponent<UILabel>().text = Locale.TextManager.GetText_S(Locale.TextDef.cast_ok);
+            transform.Find("LblInfo1").GetComponent<UILabel>().text = Locale.TextManager.GetText_S(Locale.TextDef.old_prop);
+            transform.Find("LblInfo2").GetComponent<UILabel>().text = Locale.TextManager.GetText_S(Locale.TextDef.new_prop);
+            transform.Find("BtnOk/Label").GetComponent<UILabel>().text = Locale.TextManager.GetText_S(Locale.TextDef.D_4);
+            transform.Find("BtnCancel/Label").GetComponent<UILabel>().text = Locale.TextManager.GetText_S(Locale.TextDef.attribute_totelRecover_show);
 
         }
         /// <summary>

@@ -599,7 +599,7 @@ public class ActivityPanel : UIScene
                             Singleton<MessageBoxManager>.Instance.ClosePanel();
                         }
 
-                        UILabel label = (UILabel)m_btnLeaveCopyMap.transform.FindChild("Label").GetComponent<UILabel>();
+                        UILabel label = m_btnLeaveCopyMap.transform.FindChild("Label").GetComponent<UILabel>();
                         if (label)
                         {
                             label.text = GetLeaveBtnName(mapType);

@@ -639,10 +639,10 @@ public class CrossSerPVETeamPanel : UIScene {
 				
 				// Each bit selects one MutualPanel.TOption. AddFriend is left out for players who
 				// are already friends.
-				uint option = (isFriend ? 0u : (uint)(1u << (int)MutualPanel.TOption.AddFriend));
-				option |= (uint)(1u << (int)MutualPanel.TOption.AddBlack) 
-						| (uint)(1u << (int)MutualPanel.TOption.SendMail)
-						| (uint)(1u << (int)MutualPanel.TOption.Ex);
+				uint option = (isFriend ? 0u : 1u << (int)MutualPanel.TOption.AddFriend);
+				option |= (1u << (int)MutualPanel.TOption.AddBlack) 
+						| (1u << (int)MutualPanel.TOption.SendMail)
+						| (1u << (int)MutualPanel.TOption.Ex);
 				
 				MutualPanel panel = MutualPanel.Open(memberInfo.m_playerName, id, memberInfo.m_code, 
 				                                     option, go, m_optEx);

@@ -161,7 +161,7 @@ class LogReportPanel : UIScene
         // The prompt and close happen even when nothing was selected or no file was sent.
         Singleton<SinglePanelMgr>.Instance.MessagePanel(
             MsgType.SystemPrompt,
-            TextManager.GetText_S((Locale.TextDef)(TextDef.tip_send_log)),
+            TextManager.GetText_S(TextDef.tip_send_log),
             null,
             null,
             0,

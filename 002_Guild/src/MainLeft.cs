@@ -111,7 +111,7 @@ public class MainLeft : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        offset = (Transform)transform;
+        offset = transform;
         m_mount = offset.FindChild("Mount").gameObject;
         m_activityTips = offset.FindChild("btnActivityTips").gameObject;
         m_activityTips.SetActive(false);

@@ -96,7 +96,7 @@ public class ResourceMakeManager : Singleton<ResourceMakeManager>
                     {
                         find = new Materialcost();
                         find.id = cost[i].id;
-                        find.needNum = (int)1;
+                        find.needNum = 1;
                         eqiListNeedCount.Add(find);
                     }
                     else

@@ -185,7 +185,7 @@ public class WingOneTouch : UIScene
 		if ((Time.time - m_curTime) > 0.1f)
 		{
             m_curTime = Time.time;
-			if (m_status == (byte)1)
+			if (m_status == 1)
 			{
 				++m_curNum;
 				m_curNum = Math.Min(m_maxNum, m_curNum);

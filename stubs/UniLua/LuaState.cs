@@ -28,7 +28,7 @@ namespace UniLua
         public void GetField(int index, string key) { m_lua.GetField(index, key); }
         public void RawGet(int index) { m_lua.RawGet(index); }
         public void RawGetI(int index, long n) { m_lua.RawGetInteger(index, n); }
-        public int RawLen(int index) { return (int)m_lua.RawLen(index); }
+        public int RawLen(int index) { return m_lua.RawLen(index); }
         public bool Next(int index) { return m_lua.Next(index); }
 
         public bool DoBytes(byte[] chunk, string name)

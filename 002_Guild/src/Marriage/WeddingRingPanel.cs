@@ -55,7 +55,7 @@ namespace Marriage
         public static WeddingRingPanel Open()
         {
             // An existing instance is reactivated instead of opening a second one.
-            WeddingRingPanel panel = UIManager.Instance.FindUISceneByType<WeddingRingPanel>() as WeddingRingPanel;
+            WeddingRingPanel panel = UIManager.Instance.FindUISceneByType<WeddingRingPanel>();
             if (panel == null)
                 panel = UIManager.Instance.OpenScene<WeddingRingPanel>("UI/Panel/Marriage/WeddingRingPanel", true, true, true);
             else

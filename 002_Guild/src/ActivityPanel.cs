@@ -476,10 +476,10 @@ public class ActivityPanel : UIScene
                 case RolebaseAttribute.PriProp_PreRecharge:
                     
                     isResetUI = true;
-                    GameObject obj1 = GetObjByType(TMenuType.RechargeReturn);
-                    if (obj1 != null)
+                    GameObject rechargeReturn = GetObjByType(TMenuType.RechargeReturn);
+                    if (rechargeReturn != null)
                     {
-                        obj1.SetActive(value == 0 ? false : true);
+                        rechargeReturn.SetActive(value == 0 ? false : true);
                     }
 
                     break;

@@ -114,14 +114,14 @@ namespace Guild
             {
                 if (m_data != null)
                 {
-                    ButtonInformation button1 = new ButtonInformation();
-                    button1.buttonName = Singleton<Locale.TextManager>.Instance.GetTextConfirm();
-                    button1.buttonFunc = GuildConfirm;
-                    ButtonInformation button2 = new ButtonInformation();
-                    button2.buttonName = Singleton<Locale.TextManager>.Instance.GetTextCancel();
-                    button2.buttonFunc = null;
+                    ButtonInformation confirm = new ButtonInformation();
+                    confirm.buttonName = Singleton<Locale.TextManager>.Instance.GetTextConfirm();
+                    confirm.buttonFunc = GuildConfirm;
+                    ButtonInformation cancel = new ButtonInformation();
+                    cancel.buttonName = Singleton<Locale.TextManager>.Instance.GetTextCancel();
+                    cancel.buttonFunc = null;
                     string msg = string.Format(Locale.TextManager.GetText_S(Locale.TextDef.IDS_Guildwine_520795), m_data.m_resetMoney);
-                    Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemMsg, msg, button1, button2);
+                    Singleton<SinglePanelMgr>.Instance.MessagePanel(MsgType.SystemMsg, msg, confirm, cancel);
                 }
             };
 

@@ -188,16 +188,16 @@ namespace Marriage
             this.currSelectTimeId = 0;
             List<int> keys = Database.WeddingTime.GetKeys(false, null);
             int count = keys.Count;
-            GameObject gameObject = this.transGrid.GetChild(0).gameObject;
-            gameObject.SetActive(true);
+            GameObject template = this.transGrid.GetChild(0).gameObject;
+            template.SetActive(true);
             // Only adds rows when there are more slots than children and never removes extras. Row
             // j sits 50 units below row j-1.
             for (int j = this.transGrid.childCount; j < count; j++)
             {
-                GameObject obj3 = UnityEngine.Object.Instantiate(gameObject) as GameObject;
-                obj3.transform.parent = this.transGrid;
-                obj3.transform.localScale = Vector3.one;
-                obj3.transform.localPosition = new Vector3(0f, (float) (j * -50));
+                GameObject row = UnityEngine.Object.Instantiate(template) as GameObject;
+                row.transform.parent = this.transGrid;
+                row.transform.localScale = Vector3.one;
+                row.transform.localPosition = new Vector3(0f, (float) (j * -50));
             }
             ulong getTodayStartSecond = MarriageManager.GetTodayStartSecond;
             for (int i = 0; i < count; i++)
@@ -213,24 +213,24 @@ namespace Marriage
                 // 1700000000 + 3 gives 1700000003, and % 100 recovers 3 only if the start second
                 // is a multiple of 100. The int cast truncates the ulong.
                 listener.parameter = (int) getTodayStartSecond + keys[i];
-                UILabel component = child.FindChild("Label").GetComponent<UILabel>();
-                component.text = time.start_time + "-" + time.end_time;
+                UILabel label = child.FindChild("Label").GetComponent<UILabel>();
+                label.text = time.start_time + "-" + time.end_time;
                 // A slot whose start has passed turns gray, a slot already booked today turns red,
                 // and a free slot turns green.
                 if ((ulong) ((long) getTodayStartSecond + time.start_time.totalSecond) <= GameTime.GetCurTime)
                 {
-                    component.color = Color.gray;
+                    label.color = Color.gray;
                 }
                 else
                 {
                     EngagementCell engagementCellByWeddingTimeId = Singleton<MarriageManager>.Instance.GetEngagementCellByWeddingTimeId(keys[i]);
                     if (engagementCellByWeddingTimeId != null)
                     {
-                        component.color = Color.red;
+                        label.color = Color.red;
                     }
                     else
                     {
-                        component.color = Color.green;
+                        label.color = Color.green;
                     }
                 }
                 UISprite sprite = child.GetComponent<UISprite>();
@@ -257,8 +257,8 @@ namespace Marriage
         {
             // Parses the epoch with the current culture. The "hh" format gives a 12-hour clock
             // without AM/PM, so 13:05 shows as 01:05.
-            DateTime time2 = DateTime.Parse("01/01/1970");
-            return time2.AddSeconds((double) time).ToString("hh:mm");
+            DateTime epoch = DateTime.Parse("01/01/1970");
+            return epoch.AddSeconds((double) time).ToString("hh:mm");
         }
 
         private void BtnOkHandler(GameObject go)
@@ -290,19 +290,19 @@ namespace Marriage
         private void TypeItem1ClickHandler(GameObject go)
         {
             this.currSelectType = 1;
-            UISprite component = base.transform.Find("GoBook/SpTypeBg/TypeItem1").GetComponent<UISprite>();
-            UISprite sprite2 = base.transform.Find("GoBook/SpTypeBg/TypeItem2").GetComponent<UISprite>();
-            component.color = new Color(1f, 0.7f, 0.7f);
-            sprite2.color = Color.white;
+            UISprite typeItem1 = base.transform.Find("GoBook/SpTypeBg/TypeItem1").GetComponent<UISprite>();
+            UISprite typeItem2 = base.transform.Find("GoBook/SpTypeBg/TypeItem2").GetComponent<UISprite>();
+            typeItem1.color = new Color(1f, 0.7f, 0.7f);
+            typeItem2.color = Color.white;
         }
 
         private void TypeItem2ClickHandler(GameObject go)
         {
             this.currSelectType = 2;
-            UISprite component = base.transform.Find("GoBook/SpTypeBg/TypeItem1").GetComponent<UISprite>();
-            UISprite sprite2 = base.transform.Find("GoBook/SpTypeBg/TypeItem2").GetComponent<UISprite>();
-            component.color = Color.white;
-            sprite2.color = new Color(1f, 0.7f, 0.7f);
+            UISprite typeItem1 = base.transform.Find("GoBook/SpTypeBg/TypeItem1").GetComponent<UISprite>();
+            UISprite typeItem2 = base.transform.Find("GoBook/SpTypeBg/TypeItem2").GetComponent<UISprite>();
+            typeItem1.color = Color.white;
+            typeItem2.color = new Color(1f, 0.7f, 0.7f);
         }
 
         /// <summary>

@@ -86,12 +86,11 @@ namespace Marriage
             // The couple can invite and give candies during their own ceremony, while guests can
             // bless. Flowers need only a known ceremony.
             bool isMyWeddingTime = Singleton<MarriageManager>.Instance.IsMyWeddingTime;
-            bool flag2 = Singleton<MarriageManager>.Instance.partnerRoleID != 0;
+            bool hasPartner = Singleton<MarriageManager>.Instance.partnerRoleID != 0;
             base.transform.FindChild("Left/BtnInvitation").gameObject.SetActive(isMyWeddingTime);
             base.transform.FindChild("BottomRight/BtnBlessing").gameObject.SetActive((this.nowCell != null) && !isMyWeddingTime);
             base.transform.FindChild("BottomRight/BtnRedEnvelope").gameObject.SetActive(false);
-            // flag2 means the player has a partner.
-            base.transform.FindChild("BottomRight/BtnCandies").gameObject.SetActive(flag2 && isMyWeddingTime);
+            base.transform.FindChild("BottomRight/BtnCandies").gameObject.SetActive(hasPartner && isMyWeddingTime);
             base.transform.FindChild("BottomRight/BtnFlower").gameObject.SetActive(this.nowCell != null);
             this.lblName.text = (this.nowCell != null) ? string.Format("[ff0000]{0}[-] & [ff0000]{1}[-]", this.nowCell.m_inviteeRoleName, this.nowCell.m_suitorRoleName) : string.Empty;
         }
@@ -113,11 +112,11 @@ namespace Marriage
                     // Seconds left until the slot ends today, clamped at 0. For example, 125 s
                     // left gives "02:05". With no WeddingTime row the end is treated as day start,
                     // which shows 00:00.
-                    int num = ((((int) MarriageManager.GetTodayStartSecond) + ((time != null) ? time.end_time.totalSecond : 0)) - ((int) GameTime.GetCurTime));
-                    num = (num >= 0) ? num : 0;
-                    int num2 = num / 60;
-                    int num3 = num % 60;
-                    this.lblTime.text = string.Format("{0}:{1}", num2.ToString("00"), num3.ToString("00"));
+                    int secondsLeft = ((((int) MarriageManager.GetTodayStartSecond) + ((time != null) ? time.end_time.totalSecond : 0)) - ((int) GameTime.GetCurTime));
+                    secondsLeft = (secondsLeft >= 0) ? secondsLeft : 0;
+                    int minutes = secondsLeft / 60;
+                    int seconds = secondsLeft % 60;
+                    this.lblTime.text = string.Format("{0}:{1}", minutes.ToString("00"), seconds.ToString("00"));
                 }
             }
         }
@@ -192,17 +191,17 @@ namespace Marriage
             }
             if (this.listBarrageItem.Count < MAX_BARRAGE_COUNT)
             {
-                BarrageItem item2 = new BarrageItem();
-                GameObject obj2 = UnityEngine.Object.Instantiate(this.goBarragePrefab) as GameObject;
-                obj2.SetActive(true);
-                obj2.transform.parent = this.goBarragePrefab.transform.parent;
-                obj2.transform.localScale = Vector3.one;
+                BarrageItem item = new BarrageItem();
+                GameObject go = UnityEngine.Object.Instantiate(this.goBarragePrefab) as GameObject;
+                go.SetActive(true);
+                go.transform.parent = this.goBarragePrefab.transform.parent;
+                go.transform.localScale = Vector3.one;
                 // Each new label gets its own row, 27 units below the previous one, starting 120
                 // below the top edge. It is parked off screen at x 9999.
-                obj2.transform.localPosition = new Vector3(9999f, ((((Screen.height * 0.5f) - (this.listBarrageItem.Count * 27)) - 120f) * this.uiScale));
-                item2.lbl = obj2.GetComponent<UILabel>();
-                this.listBarrageItem.Add(item2);
-                return item2;
+                go.transform.localPosition = new Vector3(9999f, ((((Screen.height * 0.5f) - (this.listBarrageItem.Count * 27)) - 120f) * this.uiScale));
+                item.lbl = go.GetComponent<UILabel>();
+                this.listBarrageItem.Add(item);
+                return item;
             }
             return null;
         }

@@ -291,7 +291,7 @@ namespace BehaviorTree
     /// </summary>
     public class NonePrioritySelector : PrioritySelector
     {
-        private NonePrioritySelector(Precondition pred = null, string name = null, params Node[] children) : base(pred, name, children){ }
+        public NonePrioritySelector(Precondition pred = null, string name = null, params Node[] children) : base(pred, name, children){ }
 
         /// <summary>
         /// Stays with the current child while it still evaluates true, even if a higher-priority

@@ -67,6 +67,21 @@ namespace Game.Tests.BehaviorTree
         }
 
         [Fact]
+        public void ANonePrioritySelectorStaysWithItsRunningChild()
+        {
+            var log = new List<string>();
+            bool urgent = false;
+            var root = new NonePrioritySelector(null, "root",
+                new Work("urgent", 10, log, new TPrecondition(o => urgent)),
+                new Work("idle", 10, log));
+
+            Assert.Equal(RunningStatus.Executing, Step(root));
+            urgent = true;
+            Assert.Equal(RunningStatus.Executing, Step(root));
+            Assert.Equal(new[] { "idle.enter" }, log);
+        }
+
+        [Fact]
         public void PreconditionsCombine()
         {
             Assert.True(new PreconditionNOT(new PreconditionFALSE()).Evaluate(null));

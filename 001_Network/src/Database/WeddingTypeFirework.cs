@@ -161,9 +161,7 @@ namespace Database
             data.m_id = id;
             data.m_cooldown = q.RawGetInt("cooldown");
             data.m_cost = q.RawGetInt("cost");
-            // Unlike the name fields in the other tables, this name is kept as a raw string
-            // without UTF-8 decoding.
-            data.m_name = q.RawGetString("name");
+            data.m_name = Dataset.DecodeFromUtf8(q.RawGetString("name"));
 
             return data;
         }
